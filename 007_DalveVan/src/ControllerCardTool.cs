@@ -9,7 +9,6 @@ using System.Reflection;
 using RALNONO;
 using RALNONO.Gui;
 using RALNONO.SmartCard;
-using RALNONO.SmartCard.MsCapi;
 using RALNONO.SmartCardReader;
 using RALNONO.SmartCardReader.Pcsc;
 
@@ -266,7 +265,7 @@ namespace DalveVan
         {
             mainPcscDriver = new PcscDriver();
             StatusInfo pcscConnectionResult = mainPcscDriver.establishContext(
-                RALNONO.SmartCardReader.Pcsc.SCARD_SCOPE.SCARD_SCOPE_USER);
+                RALNONO.SmartCardReader.Pcsc.SCARD_SCOPE.User);
             if (!pcscConnectionResult.IsSuccess)
             {
                 notifier.NotifyWarning(

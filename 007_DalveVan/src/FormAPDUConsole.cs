@@ -6,7 +6,6 @@ using RALNONO.Gui.CustomControls;
 using RALNONO.Utilities;
 
 
-using RALNONO.PCSC;
 
 namespace DalveVan
 {
@@ -395,7 +394,7 @@ namespace DalveVan
             this.DGHexLe.ColumnHeadersVisible = false;
             this.DGHexLe.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DGHexLe.Font = null;
-            this.DGHexLe.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DGHexLe.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DGHexLe.Name = "DGHexLe";
             this.DGHexLe.NumberOfColumns = 0;
             this.DGHexLe.NumberOfEnabledCells = 0;
@@ -428,7 +427,7 @@ namespace DalveVan
             this.DGHexCommand.ColumnHeadersVisible = false;
             this.DGHexCommand.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DGHexCommand.Font = null;
-            this.DGHexCommand.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DGHexCommand.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DGHexCommand.Name = "DGHexCommand";
             this.DGHexCommand.NumberOfColumns = 0;
             this.DGHexCommand.NumberOfEnabledCells = 0;
@@ -495,7 +494,7 @@ namespace DalveVan
             this.DGHexDataIn.ColumnHeadersVisible = false;
             this.DGHexDataIn.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DGHexDataIn.Font = null;
-            this.DGHexDataIn.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DGHexDataIn.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DGHexDataIn.Name = "DGHexDataIn";
             this.DGHexDataIn.NumberOfColumns = 0;
             this.DGHexDataIn.NumberOfEnabledCells = 0;
@@ -540,7 +539,7 @@ namespace DalveVan
             this.DGHexDataOut.ColumnHeadersVisible = false;
             this.DGHexDataOut.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DGHexDataOut.Font = null;
-            this.DGHexDataOut.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DGHexDataOut.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DGHexDataOut.Name = "DGHexDataOut";
             this.DGHexDataOut.NumberOfColumns = 0;
             this.DGHexDataOut.NumberOfEnabledCells = 0;
@@ -572,7 +571,7 @@ namespace DalveVan
             this.DGHexSWStatus.ColumnHeadersVisible = false;
             this.DGHexSWStatus.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DGHexSWStatus.Font = null;
-            this.DGHexSWStatus.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DGHexSWStatus.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DGHexSWStatus.Name = "DGHexSWStatus";
             this.DGHexSWStatus.NumberOfColumns = 0;
             this.DGHexSWStatus.NumberOfEnabledCells = 0;

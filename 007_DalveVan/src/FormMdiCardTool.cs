@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Resources;
 using System.Globalization;
-using RALNONO.Readers;
 using RALNONO.Gui;
 
 namespace DalveVan

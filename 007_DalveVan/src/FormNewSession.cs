@@ -165,9 +165,9 @@ namespace DalveVan
                     // root.
                     if (entry.Key.FileName.Contains("acos"))
                         smartCards = TreeViewLibraries.Nodes["smartcard"].Nodes["acos"];
-                    else if (entry.Value.CardType == CARD_TYPE.CT_CONTACT)
+                    else if (entry.Value.CardType == CARD_TYPE.Contact)
                         smartCards = TreeViewLibraries.Nodes["smartcard"].Nodes["icc"];
-                    else if (entry.Value.CardType == CARD_TYPE.CT_CONTACTLESS)
+                    else if (entry.Value.CardType == CARD_TYPE.Contactless)
                         smartCards = TreeViewLibraries.Nodes["smartcard"].Nodes["picc"];
                     
                     node = new TreeNode();
@@ -192,9 +192,9 @@ namespace DalveVan
 
                 foreach (KeyValuePair<RALNONO.DllInfo, RALNONO.SmartCardReader.ISmartCardReader> entry in value)
                 {
-                    if (entry.Value.Driver.DriverType == RALNONO.DRIVER_TYPE.DRIVER_PCSC)
+                    if (entry.Value.Driver.DriverType == RALNONO.DRIVER_TYPE.Pcsc)
                         smartCardReaders = TreeViewLibraries.Nodes["smartcardreader"].Nodes["pcsc"];
-                    else if (entry.Value.Driver.DriverType == RALNONO.DRIVER_TYPE.DRIVER_PROPRIETARY)
+                    else if (entry.Value.Driver.DriverType == RALNONO.DRIVER_TYPE.Proprietary)
                         smartCardReaders = TreeViewLibraries.Nodes["smartcardreader"].Nodes["proprietary"];
 
                     node = new TreeNode();

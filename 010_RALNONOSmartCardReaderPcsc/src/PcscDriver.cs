@@ -21,7 +21,7 @@ namespace RALNONO.SmartCardReader.Pcsc
         /// so a failed release keeps the old handle usable for a retry.
         /// </summary>
         private int _hContext = 0;
-        private DRIVER_TYPE _driverType = DRIVER_TYPE.PCSC;
+        private DRIVER_TYPE _driverType = DRIVER_TYPE.Pcsc;
         private SCARD_SCOPE _scope = SCARD_SCOPE.User;
 
         #endregion

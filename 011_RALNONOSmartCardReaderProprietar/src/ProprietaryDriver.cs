@@ -6,7 +6,8 @@ namespace RALNONO.SmartCardReader.Proprietary
     public class ProprietaryDriver : ISmartCardDriver
     {
         private DllInfo _dllInfo = null;
-        private DRIVER_TYPE _driverType = DRIVER_TYPE.DRIVER_TYPE_PROPRIETARY;
+        private DRIVER_TYPE _driverType = DRIVER_TYPE.Proprietary;
+        protected ErrorCodes _errorCodes = null;
 
         public ProprietaryDriver()
         {
@@ -18,6 +19,14 @@ namespace RALNONO.SmartCardReader.Proprietary
         public DllInfo DllInfo
         {
             get { return _dllInfo; }
+        }
+
+        /// <summary>
+        /// Set by the driver of each proprietary reader.
+        /// </summary>
+        public ErrorCodes ErrorCodes
+        {
+            get { return _errorCodes; }
         }
 
         public DRIVER_TYPE DriverType

@@ -1,6 +1,10 @@
 namespace RALNONO.SmartCardReader.Proprietary
 {
-    public class ProprietaryReader : ISmartCardReader
+    /// <summary>
+    /// Base of the readers reached through their own driver instead of PC/SC; each such reader
+    /// implements the exchange itself.
+    /// </summary>
+    public abstract class ProprietaryReader : ISmartCardReader
 	{
         protected ProprietaryDriver _proprietaryDriver = null;
         protected READER_TYPE _readerType;
@@ -24,6 +28,20 @@ namespace RALNONO.SmartCardReader.Proprietary
         {
             get { return _readerType; }
         }
+
+        public abstract string ReaderName { get; }
+        public abstract int Handle { get; }
+        public abstract TransmitData LastTransmitData { get; }
+
+        public ErrorCodes ErrorCodes
+        {
+            get { return _proprietaryDriver.ErrorCodes; }
+        }
+
+        public abstract StatusInfo getAtr(out byte[] atr, out int atrLength);
+        public abstract StatusInfo transmit(byte[] dataSend, int dataSendLength, ref byte[] dataReceived, ref int dataReceivedLength);
+        public abstract TransmitData transmit(TransmitCommand command);
+        public abstract ControlResponse transmit(ControlCommand command);
 
 	    #region Event handling
 
