@@ -149,7 +149,7 @@ namespace Acr1251uReaderToolWidget
 		{
 			// Card emulation is switched off before the reset, and the reset runs whether or not
 			// that call worked.
-			_session.Controllers.DeviceSettings.enableCardEmulationMode(NFC_MODE.DISABLE_CARD_EMULATION);
+			_session.Controllers.DeviceSettings.enableCardEmulationMode(NFC_MODE.CARD_READER_WRITER);
 			StatusInfo nErr = _session.ActiveConnection.reset();
 			if (!nErr.IsSuccess)
 			{
@@ -170,7 +170,7 @@ namespace Acr1251uReaderToolWidget
 		public void ResetConnection()
 		{
             // Unlike Reset, this forces shared mode with T=0 or T=1 whatever the form last held.
-            StatusInfo nErr = _session.ActiveConnection.reset(SCARD_SHARE_MODE.SCARD_SHARE_SHARED, SCARD_PROTOCOL.T0T1);
+            StatusInfo nErr = _session.ActiveConnection.reset(SCARD_SHARE_MODE.Shared, SCARD_PROTOCOL.T0 | SCARD_PROTOCOL.T1);
 			if (!nErr.IsSuccess)
 			{
 				_session.Notifier.NotifyError("Reset Connection",
@@ -226,9 +226,9 @@ namespace Acr1251uReaderToolWidget
 
     		// Releasing first keeps only one context open, as this runs before every connect.
     		_session.PcscDriver.releaseContext();
-            _session.PcscDriver.establishContext(SCARD_SCOPE.SCARD_SCOPE_USER);
+            _session.PcscDriver.establishContext(SCARD_SCOPE.User);
 			
-			StatusInfo nErr = _session.PcscDriver.listReaders(ref p_stReaderList, ref count);
+			StatusInfo nErr = _session.PcscDriver.listReaders(out p_stReaderList, out count);
 			if (!(nErr.ReturnCode == _session.PcscDriver.ErrorCodes.SUCCESS_CODE))
 			{
 				// error is still 0, so this looks up the text for 0, not for nErr.ReturnCode; the

@@ -16,7 +16,6 @@ namespace Acr1251uReaderToolWidget
 		private Session session;
 		private List<ControlTransmitLog> logs;
 
-        public delegate void delEventOnExportLogs(String logs);
         public event delEventOnExportLogs EventOnExportLogs;
 
 		public CControlTransmit(Session session)

@@ -157,7 +157,7 @@ namespace Acr1251uReaderToolWidget
             PiccPolling polling = new PiccPolling();
             // The panel takes Reader.PollingSetting, not the local polling argument, which stays
             // unused here.
-            _session.ActiveConnection.Reader.readAutomaticPiccPolling(ref polling);
+            _session.ActiveConnection.Reader.readAutomaticPiccPolling(out polling);
             _uiPanel.SelectedAutomaticPiccPolling = _session.ActiveConnection.Reader.PollingSetting;
         }
 
@@ -174,8 +174,8 @@ namespace Acr1251uReaderToolWidget
         public void resetSetting()
         {
             LedStates ledStates = new LedStates();
-            ledStates.Green = LED_STATE.kLedStateOn;
-            ledStates.Red = LED_STATE.kLedStateOn;
+            ledStates.Green = LED_STATE.ON;
+            ledStates.Red = LED_STATE.ON;
             _session.ActiveConnection.Reader.ledControl(ledStates);
             _uiPanel.SelectedLedStates = _session.ActiveConnection.Reader.LedStates;
 
@@ -198,7 +198,7 @@ namespace Acr1251uReaderToolWidget
             piccPolling.turnOffAntennaIfNoPicc = true;
             piccPolling.turnOffAntennaIfPiccInactive = true;
             piccPolling.activatePiccWhenDetected = true;
-            piccPolling.pollingInterval = POLLING_INTERVAL.PollingInterval250MilliSecond;
+            piccPolling.pollingInterval = POLLING_INTERVAL.Interval250ms;
             piccPolling.enforceIso14443A = true;
             _session.ActiveConnection.Reader.setAutomaticPiccPolling(piccPolling);
             _uiPanel.SelectedAutomaticPiccPolling = _session.ActiveConnection.Reader.PollingSetting;
@@ -222,7 +222,7 @@ namespace Acr1251uReaderToolWidget
         {
             // _nfc is only set by the Connected handler or resetSetting; before either one runs,
             // this call throws.
-            ControlResponse response = _nfc.enterInitiatorMode(NFC_MODE.NFC_INITIATOR_MODE, operationMode, speed);
+            ControlResponse response = _nfc.enterInitiatorMode(NFC_MODE.PEER_TO_PEER_INITIATOR, operationMode, speed);
             // Data[5] is read before Status is checked, so a response shorter than 6 bytes throws
             // instead of counting as a failure. A 0x63 at that index is treated as a failed mode
             // change.
@@ -272,9 +272,9 @@ namespace Acr1251uReaderToolWidget
         public void setTimeout(NFC_MODE mode, byte[] timeout)
         {
             // Modes other than initiator and target are ignored and no timeout is sent.
-            if (mode == NFC_MODE.NFC_INITIATOR_MODE)
+            if (mode == NFC_MODE.PEER_TO_PEER_INITIATOR)
                 _nfc.setInitiatorModeTimeout(timeout);
-            else if (mode == NFC_MODE.NFC_TARGET_MODE)
+            else if (mode == NFC_MODE.PEER_TO_PEER_TARGET)
                 _nfc.setTargetModeTimeout(timeout);
         }
 
@@ -288,6 +288,9 @@ namespace Acr1251uReaderToolWidget
                         // Notifications are muted while the panel reloads all the settings, then
                         // turned back on once the reload is done.
                         _session.Notifier.IsSilent = true;
+                        // A new Nfc helper is created on each connection, so it is bound to the
+                        // current Reader; resetNfc below already sends through it.
+                        _nfc = new Nfc(_session.ActiveConnection.Reader);
                         _uiPanel.Enabled = true;
                         getFirmwareVersion();
                         getLedStates();
@@ -302,9 +305,6 @@ namespace Acr1251uReaderToolWidget
                         else
                             _uiPanel.enableNfcTab(true);
                         _session.Notifier.IsSilent = false;
-                        // A new Nfc helper is created on each connection, so it is bound to the
-                        // current Reader.
-                        _nfc = new Nfc(_session.ActiveConnection.Reader);
                         // This is added on every Connected and removed on Disconnected; two
                         // Connected events in a row without a Disconnected leave a duplicate
                         // subscription.

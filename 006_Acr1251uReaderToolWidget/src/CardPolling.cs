@@ -9,4 +9,17 @@ namespace Acr1251uReaderToolWidget
     public delegate void CardStatusChangeDelegate(object sender, CardPollingEventArg e);
     public delegate void CardPollingErrorDelegate(object sender, CardPollingErrorEventArg e);
 
+    /// <summary>
+    /// Card polling for the session; the session creates it and nothing else uses it yet.
+    /// </summary>
+    public class CardPolling
+    {
+        private Session _session;
+
+        public CardPolling(Session session)
+        {
+            _session = session;
+        }
+    }
+
 }

@@ -123,7 +123,7 @@ namespace Acr1251uReaderToolWidget
                 // Contactless readers report card details through ATS, the contact slot through
                 // ATR. Only the matching information object is refreshed; the other keeps its
                 // previous value.
-                if (_reader.ReaderType == READER_TYPE.CL)
+                if (_reader.ReaderType == READER_TYPE.Contactless)
                     getAts();
                 else
                     getAtr();
@@ -149,7 +149,7 @@ namespace Acr1251uReaderToolWidget
 
             // The card is unpowered on disconnect. State becomes Disconnected and listeners are
             // told even when the returned status reports a failure.
-            StatusInfo rv = _reader.disconnect(SCARD_DISPOSITION.SCARD_UNPOWER_CARD);
+            StatusInfo rv = _reader.disconnect(SCARD_DISPOSITION.Unpower);
             _state = CONNECTION_STATE.Disconnected;
             notifyConnectionStateChanged(_state);
             // The reader is cleared only after listeners have run, so handlers can still read
@@ -170,7 +170,7 @@ namespace Acr1251uReaderToolWidget
             StatusInfo rv = _reader.reconnect();
             if (rv.IsSuccess)
             {
-                if (_reader.ReaderType == READER_TYPE.CL)
+                if (_reader.ReaderType == READER_TYPE.Contactless)
                     getAts();
                 else
                     getAtr();
@@ -192,10 +192,10 @@ namespace Acr1251uReaderToolWidget
         public StatusInfo reset(SCARD_SHARE_MODE shareMode, SCARD_PROTOCOL protocol)
         {
             // The card is left powered while reconnecting with the new share mode and protocol.
-            StatusInfo rv = _reader.reconnect(shareMode, protocol, SCARD_DISPOSITION.SCARD_LEAVE_CARD);
+            StatusInfo rv = _reader.reconnect(shareMode, protocol, SCARD_DISPOSITION.Leave);
             if (rv.IsSuccess)
             {
-                if (_reader.ReaderType == READER_TYPE.CL)
+                if (_reader.ReaderType == READER_TYPE.Contactless)
                     getAts();
                 else
                     getAtr();
@@ -279,7 +279,7 @@ namespace Acr1251uReaderToolWidget
         {
             // The LED states read here stay local to the method and are not stored in this class.
             LedStates currentLedStates = default(LedStates);
-            ControlResponse ctrlResponse = _reader.ledStatus(ref currentLedStates);
+            ControlResponse ctrlResponse = _reader.ledStatus(out currentLedStates);
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace Acr1251uReaderToolWidget
         public void getLedAndBuzzerSettings()
         {
             LedAndBuzzerBehavior ledBuzzerBehavior = default(LedAndBuzzerBehavior);
-            ControlResponse ctrlResponse = _reader.readDefaultLedAndBuzzerBehaviors(ref ledBuzzerBehavior);
+            ControlResponse ctrlResponse = _reader.readDefaultLedAndBuzzerBehaviors(out ledBuzzerBehavior);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace Acr1251uReaderToolWidget
         public void getPiccOperatingParameters()
         {
             PiccParameters operatingParameters = default(PiccParameters);
-            ControlResponse ctrlResponse = _reader.readPiccOperatingParameters(ref operatingParameters);
+            ControlResponse ctrlResponse = _reader.readPiccOperatingParameters(out operatingParameters);
         }
 
         /// <summary>

@@ -39,6 +39,20 @@ namespace Acr1251uReaderToolWidget
         TERMINATOR_TLV = 0xFE,
     }
 
+    /// <summary>
+    /// NFC Forum URI identifier codes: the first payload byte of a URI record.
+    /// </summary>
+    public enum URI_IDENTIFIER_CODE
+    {
+        NONE = 0x00,
+        HTTP_WWW = 0x01,
+        HTTPS_WWW = 0x02,
+        HTTP = 0x03,
+        HTTPS = 0x04,
+        TEL = 0x05,
+        MAIL_TO = 0x06
+    }
+
     public enum ACTION_RECORD
     {
         DO_THE_ACTION = 0x00,

@@ -22,6 +22,8 @@ namespace Acr1251uReaderToolWidget
             this.TabControlTransmit = new System.Windows.Forms.TabControl();
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.ACR1251DeviceTransmitPanel = new Acr1251uReaderToolWidget.UICustomDeviceTransmit();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.ACR1251DirectTransmitPanel = new Acr1251uReaderToolWidget.UICustomDirectTransmit();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.ACR1251ApduTransmitPanel = new Acr1251uReaderToolWidget.UICustomApduTransmit();
             this.TabPageNdefTool = new System.Windows.Forms.TabPage();
@@ -34,6 +36,7 @@ namespace Acr1251uReaderToolWidget
             this.splitContainer2.SuspendLayout();
             this.TabControlTransmit.SuspendLayout();
             this.tabPage5.SuspendLayout();
+            this.tabPage6.SuspendLayout();
             this.tabPage7.SuspendLayout();
             this.TabPageNdefTool.SuspendLayout();
             this.SuspendLayout();
@@ -102,6 +105,7 @@ namespace Acr1251uReaderToolWidget
             // TabControlTransmit
             // 
             this.TabControlTransmit.Controls.Add(this.tabPage5);
+            this.TabControlTransmit.Controls.Add(this.tabPage6);
             this.TabControlTransmit.Controls.Add(this.tabPage7);
             this.TabControlTransmit.Controls.Add(this.TabPageNdefTool);
             this.TabControlTransmit.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -131,6 +135,26 @@ namespace Acr1251uReaderToolWidget
             this.ACR1251DeviceTransmitPanel.Name = "ACR1251DeviceTransmitPanel";
             this.ACR1251DeviceTransmitPanel.Size = new System.Drawing.Size(882, 351);
             this.ACR1251DeviceTransmitPanel.TabIndex = 0;
+            // 
+            // tabPage6
+            // 
+            this.tabPage6.Controls.Add(this.ACR1251DirectTransmitPanel);
+            this.tabPage6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage6.Name = "tabPage6";
+            this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage6.Size = new System.Drawing.Size(888, 357);
+            this.tabPage6.TabIndex = 1;
+            this.tabPage6.Text = "Direct Transmit";
+            this.tabPage6.UseVisualStyleBackColor = true;
+            // 
+            // ACR1251DirectTransmitPanel
+            // 
+            this.ACR1251DirectTransmitPanel.BackColor = System.Drawing.Color.White;
+            this.ACR1251DirectTransmitPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ACR1251DirectTransmitPanel.Location = new System.Drawing.Point(3, 3);
+            this.ACR1251DirectTransmitPanel.Name = "ACR1251DirectTransmitPanel";
+            this.ACR1251DirectTransmitPanel.Size = new System.Drawing.Size(882, 351);
+            this.ACR1251DirectTransmitPanel.TabIndex = 0;
             // 
             // tabPage7
             // 
@@ -194,6 +218,7 @@ namespace Acr1251uReaderToolWidget
             this.splitContainer2.ResumeLayout(false);
             this.TabControlTransmit.ResumeLayout(false);
             this.tabPage5.ResumeLayout(false);
+            this.tabPage6.ResumeLayout(false);
             this.tabPage7.ResumeLayout(false);
             this.TabPageNdefTool.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -205,6 +230,8 @@ namespace Acr1251uReaderToolWidget
         private UICustomDeviceSettings ACR1251DeviceSettingsPanel;
         private System.Windows.Forms.TabControl TabControlTransmit;
         private System.Windows.Forms.TabPage tabPage5;
+        private System.Windows.Forms.TabPage tabPage6;
+        private UICustomDirectTransmit ACR1251DirectTransmitPanel;
         private System.Windows.Forms.TabPage tabPage7;
         private UICustomApduTransmit ACR1251ApduTransmitPanel;
         private UICustomConnectionPanel ACR1251ConnectionPanel;

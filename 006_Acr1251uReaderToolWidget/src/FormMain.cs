@@ -37,6 +37,12 @@ namespace Acr1251uReaderToolWidget
             set { ACR1251DeviceTransmitPanel = value; }
         }
 
+        public UICustomDirectTransmit UiDirectTransmitPanel
+        {
+            get { return ACR1251DirectTransmitPanel; }
+            set { ACR1251DirectTransmitPanel = value; }
+        }
+
         public UICustomDeviceSettings UiDeviceSettingsPanel
         {
             get { return ACR1251DeviceSettingsPanel; }

@@ -175,7 +175,7 @@ namespace Acr1251uReaderToolWidget
 
 			Int32 atrLength = 0;
 			Byte[] atr = null;
-			StatusInfo StatusInfo = Reader.getAtr(ref atr, ref atrLength);
+			StatusInfo StatusInfo = Reader.getAtr(out atr, out atrLength);
 			Code = StatusInfo.ReturnCode;
 			if (Code != 0 || atrLength <= 2)
 			{

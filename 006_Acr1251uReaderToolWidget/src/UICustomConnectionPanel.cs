@@ -224,7 +224,7 @@ namespace Acr1251uReaderToolWidget
                 childNode = deviceInformationNode.Nodes["mode"];
                 // PICC readers show contactless details, where Get ATS applies. Other readers show
                 // contact details, and Get ATS is hidden.
-                if (((PcscReader)activeConnection.Reader).ReaderType == READER_TYPE.PICC)
+                if (((PcscReader)activeConnection.Reader).ReaderType == READER_TYPE.Contactless)
                 {
                     DisplayContactlessCardInformation(ref smartCardInformationNode, activeConnection.ContactlessCardInformation);
                     ToolStripMenuItemGetATR.Visible = true;

@@ -51,7 +51,7 @@ namespace Acr1251uReaderToolWidget
         {
             if (RadioButtonCardReaderWriter.Checked)
             {
-                controller.enableCardEmulationMode(NFC_MODE.ACR1251U_CARD_READER_WRITER);
+                controller.enableCardEmulationMode(NFC_MODE.CARD_READER_WRITER);
                 GroupBoxPeerToPeer.Enabled = false;
                 resetP2pControls();
 
@@ -77,7 +77,7 @@ namespace Acr1251uReaderToolWidget
         {
             if (RadioButtonInitiator.Checked)
             {
-                nfcMode = NFC_MODE.ACR1251U_INITIATOR;
+                nfcMode = NFC_MODE.PEER_TO_PEER_INITIATOR;
                 PanelConnectionSpeed.Enabled = true;
                 PanelOperationMode.Enabled = true;
                 RadioButton212kbps.Checked = true;
@@ -99,7 +99,7 @@ namespace Acr1251uReaderToolWidget
         {
             if (RadioButtonTarget.Checked)
             {
-                nfcMode = NFC_MODE.ACR1251U_TARGET;
+                nfcMode = NFC_MODE.PEER_TO_PEER_TARGET;
                 PanelConnectionSpeed.Enabled = true;
                 PanelOperationMode.Enabled = true;
                 RadioButtonPassive.Checked = true;
@@ -129,9 +129,9 @@ namespace Acr1251uReaderToolWidget
             {
                 int timeout = (int)NumericUpDownTimeout.Value;
                 byte[] bNewTimeout = new byte[2];
-                if (nfcMode == NFC_MODE.ACR1251U_TARGET)
+                if (nfcMode == NFC_MODE.PEER_TO_PEER_TARGET)
                     timeout *= 100;
-                bNewTimeout = Helper.intToByte(timeout);
+                bNewTimeout = Acr1251u.intToByte(timeout);
                 controller.setTimeout(nfcMode, bNewTimeout);
             }
         }
@@ -141,16 +141,16 @@ namespace Acr1251uReaderToolWidget
             if (e.Button != MouseButtons.Left)
                 return;
             
-            var operationMode = OPERATION_MODE.NONE;
-            var connectionSpeed = CONNECTION_SPEED.NONE;
+            var operationMode = OPERATION_MODE.UNKNOWN;
+            var connectionSpeed = CONNECTION_SPEED.UNKNOWN;
 
             // With no speed or mode button checked, NONE is passed through to the controller.
             if (RadioButton106kbps.Checked)
-                connectionSpeed = CONNECTION_SPEED._106kbps;
+                connectionSpeed = CONNECTION_SPEED.KBPS_106;
             else if (RadioButton212kbps.Checked)
-                connectionSpeed = CONNECTION_SPEED._212kbps;
+                connectionSpeed = CONNECTION_SPEED.KBPS_212;
             else if (RadioButton424kbps.Checked)
-                connectionSpeed = CONNECTION_SPEED._424kbps;
+                connectionSpeed = CONNECTION_SPEED.KBPS_424;
 
             if (RadioButtonPassive.Checked)
                 operationMode = OPERATION_MODE.PASSIVE;
@@ -161,11 +161,11 @@ namespace Acr1251uReaderToolWidget
             controller.operationMode = operationMode;
             controller.connectionSpeed = connectionSpeed;
 
-            if (nfcMode == NFC_MODE.ACR1251U_INITIATOR)
+            if (nfcMode == NFC_MODE.PEER_TO_PEER_INITIATOR)
             {
                 controller.enableInitiatorMode(operationMode, connectionSpeed);
             }
-            else if (nfcMode == NFC_MODE.ACR1251U_TARGET)
+            else if (nfcMode == NFC_MODE.PEER_TO_PEER_TARGET)
             {
                 controller.enableTargetMode(operationMode, connectionSpeed);
             }
@@ -174,7 +174,7 @@ namespace Acr1251uReaderToolWidget
             // initiator gets the P2P controls, a target only receiving.
             if (controller.nfcModeSet)
             {
-                if (controller.nfcMode == NFC_MODE.ACR1251U_INITIATOR)
+                if (controller.nfcMode == NFC_MODE.PEER_TO_PEER_INITIATOR)
                     controller.session.Controllers.NdefTool.UiPanel.enableP2pControls(true);
                 else
                     controller.session.Controllers.NdefTool.UiPanel.enableReceiveMessage();
@@ -221,9 +221,9 @@ namespace Acr1251uReaderToolWidget
             // default timeout at once, before the user edits anything.
             int timeout = Convert.ToInt32(LabelTimeoutValue.Text);
             byte[] bNewTimeout = new byte[2];
-            if (nfcMode == NFC_MODE.ACR1251U_TARGET)
+            if (nfcMode == NFC_MODE.PEER_TO_PEER_TARGET)
                 timeout *= 100;
-            bNewTimeout = Helper.intToByte(timeout);
+            bNewTimeout = Acr1251u.intToByte(timeout);
             controller.setTimeout(nfcMode, bNewTimeout);
         }
 

@@ -1,7 +1,6 @@
 namespace Acr1251uReaderToolWidget
 {
     using RALNONO.SmartCardReader.Pcsc.Acr1251u;
-    using RALNONO.SmartCardReader.Uicc;
     using RALNONO.Utilities;
     using System;
     using System.ComponentModel;
@@ -609,19 +608,19 @@ namespace Acr1251uReaderToolWidget
                 // PiccPolling starts with.
                 if (this.RadioButton250ms.Checked)
                 {
-                    polling.pollingInterval = POLLING_INTERVAL._250ms;
+                    polling.pollingInterval = POLLING_INTERVAL.Interval250ms;
                 }
                 if (this.RadioButton500ms.Checked)
                 {
-                    polling.pollingInterval = POLLING_INTERVAL._500ms;
+                    polling.pollingInterval = POLLING_INTERVAL.Interval500ms;
                 }
                 if (this.RadioButton1sec.Checked)
                 {
-                    polling.pollingInterval = POLLING_INTERVAL._1sec;
+                    polling.pollingInterval = POLLING_INTERVAL.Interval1sec;
                 }
                 if (this.RadioButton25sec.Checked)
                 {
-                    polling.pollingInterval = POLLING_INTERVAL._2_5sec;
+                    polling.pollingInterval = POLLING_INTERVAL.Interval25sec;
                 }
                 return polling;
             }
@@ -636,19 +635,19 @@ namespace Acr1251uReaderToolWidget
                 // case returns straight away because nothing follows the switch.
                 switch (value.pollingInterval)
                 {
-                    case POLLING_INTERVAL._250ms:
+                    case POLLING_INTERVAL.Interval250ms:
                         this.RadioButton250ms.Checked = true;
                         return;
 
-                    case POLLING_INTERVAL._500ms:
+                    case POLLING_INTERVAL.Interval500ms:
                         this.RadioButton500ms.Checked = true;
                         return;
 
-                    case POLLING_INTERVAL._1sec:
+                    case POLLING_INTERVAL.Interval1sec:
                         this.RadioButton1sec.Checked = true;
                         return;
 
-                    case POLLING_INTERVAL._2_5sec:
+                    case POLLING_INTERVAL.Interval25sec:
                         this.RadioButton25sec.Checked = true;
                         return;
                 }

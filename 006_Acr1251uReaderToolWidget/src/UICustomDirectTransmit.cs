@@ -83,14 +83,14 @@ namespace Acr1251uReaderToolWidget
             this.splitContainer3.SuspendLayout();
             this.panel11.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            this.DataGridViewHexExpectedLength.BeginInit();
+            ((ISupportInitialize) this.DataGridViewHexExpectedLength).BeginInit();
             this.groupBox2.SuspendLayout();
-            this.DataGridViewHexCommand.BeginInit();
+            ((ISupportInitialize) this.DataGridViewHexCommand).BeginInit();
             this.groupBox3.SuspendLayout();
             this.panel12.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.toolStrip2.SuspendLayout();
-            this.DataGridViewHexLength.BeginInit();
+            ((ISupportInitialize) this.DataGridViewHexLength).BeginInit();
             base.SuspendLayout();
             this.splitContainer3.Dock = DockStyle.Fill;
             this.splitContainer3.FixedPanel = FixedPanel.Panel1;
@@ -329,9 +329,9 @@ namespace Acr1251uReaderToolWidget
             this.splitContainer3.ResumeLayout(false);
             this.panel11.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
-            this.DataGridViewHexExpectedLength.EndInit();
+            ((ISupportInitialize) this.DataGridViewHexExpectedLength).EndInit();
             this.groupBox2.ResumeLayout(false);
-            this.DataGridViewHexCommand.EndInit();
+            ((ISupportInitialize) this.DataGridViewHexCommand).EndInit();
             this.groupBox3.ResumeLayout(false);
             this.panel12.ResumeLayout(false);
             this.panel12.PerformLayout();
@@ -339,7 +339,7 @@ namespace Acr1251uReaderToolWidget
             this.toolStrip1.PerformLayout();
             this.toolStrip2.ResumeLayout(false);
             this.toolStrip2.PerformLayout();
-            this.DataGridViewHexLength.EndInit();
+            ((ISupportInitialize) this.DataGridViewHexLength).EndInit();
             base.ResumeLayout(false);
         }
 

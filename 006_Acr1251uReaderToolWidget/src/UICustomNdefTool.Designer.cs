@@ -598,7 +598,7 @@ namespace Acr1251uReaderToolWidget
             this.Column2});
             this.DataGridViewHexNdefMessage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DataGridViewHexNdefMessage.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexNdefMessage.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Byte;
+            this.DataGridViewHexNdefMessage.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexNdefMessage.Location = new System.Drawing.Point(0, 45);
             this.DataGridViewHexNdefMessage.Margin = new System.Windows.Forms.Padding(5);
             this.DataGridViewHexNdefMessage.Name = "DataGridViewHexNdefMessage";
@@ -743,7 +743,7 @@ namespace Acr1251uReaderToolWidget
             this.dataGridViewTextBoxColumn2});
             this.DataGridViewHexReceivedMessage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DataGridViewHexReceivedMessage.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexReceivedMessage.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Byte;
+            this.DataGridViewHexReceivedMessage.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexReceivedMessage.Location = new System.Drawing.Point(0, 17);
             this.DataGridViewHexReceivedMessage.Margin = new System.Windows.Forms.Padding(5);
             this.DataGridViewHexReceivedMessage.Name = "DataGridViewHexReceivedMessage";

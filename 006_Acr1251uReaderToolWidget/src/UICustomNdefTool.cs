@@ -192,7 +192,7 @@ namespace Acr1251uReaderToolWidget
                     return;
                 }
 
-                if (nfcController.nfcMode == NFC_MODE.TARGET)
+                if (nfcController.nfcMode == NFC_MODE.PEER_TO_PEER_TARGET)
                     ToolStripButtonSend.Enabled = false;
 
                 ndefMessageType = NDEF_MESSAGE_TYPE.SMART_POSTER;
@@ -248,7 +248,7 @@ namespace Acr1251uReaderToolWidget
                     return;
                 }
 
-                if (nfcController.nfcMode == NFC_MODE.TARGET && !_p2pOnGoing)
+                if (nfcController.nfcMode == NFC_MODE.PEER_TO_PEER_TARGET && !_p2pOnGoing)
                     ToolStripButtonSend.Enabled = true;
 
                 ndefMessageType = NDEF_MESSAGE_TYPE.URL_RECORD;
@@ -286,7 +286,7 @@ namespace Acr1251uReaderToolWidget
                     return;
                 }
 
-                if (nfcController.nfcMode == NFC_MODE.TARGET && !_p2pOnGoing)
+                if (nfcController.nfcMode == NFC_MODE.PEER_TO_PEER_TARGET && !_p2pOnGoing)
                     ToolStripButtonSend.Enabled = true;
 
                 ndefMessageType = NDEF_MESSAGE_TYPE.TEXT;
@@ -377,7 +377,7 @@ namespace Acr1251uReaderToolWidget
             ToolStripButtonStop.Enabled = false;
             _stopProcess = false;
 
-            if (nfcController.nfcMode == NFC_MODE.INITIATOR)
+            if (nfcController.nfcMode == NFC_MODE.PEER_TO_PEER_INITIATOR)
                 enableP2pControls(true);
             else
             {
@@ -395,12 +395,12 @@ namespace Acr1251uReaderToolWidget
             peerToPeerWorker.ReportProgress(0, "Starting communication");
             byte[] message = DataGridViewHexNdefMessage.GetHexData();
 
-            if (nfcController.nfcMode == NFC_MODE.INITIATOR)
+            if (nfcController.nfcMode == NFC_MODE.PEER_TO_PEER_INITIATOR)
             {
                 nfcController.enableInitiatorMode(nfcController.operationMode, nfcController.connectionSpeed);
                 startInitiatorMode(nfcController.operationMode, nfcController.connectionSpeed, message);
             }
-            else if (nfcController.nfcMode == NFC_MODE.TARGET)
+            else if (nfcController.nfcMode == NFC_MODE.PEER_TO_PEER_TARGET)
             {
                 nfcController.enableTargetMode(nfcController.operationMode, nfcController.connectionSpeed);
                 startTargetMode(nfcController.operationMode, nfcController.connectionSpeed, message);
@@ -530,7 +530,7 @@ namespace Acr1251uReaderToolWidget
             _p2pParams.receiveSequence = (byte)0x00;
             _p2pParams.connectRequest = 0x00;
             _p2pParams.connectComplete = 0x00;
-            _p2pParams.receiveState = RECEIVE_STATE.NIL;
+            _p2pParams.receiveState = RECEIVE_STATE.RECEIVE_IDLE;
 
             byte[] temporaryMessage = { 0x11, (byte)(_p2pParams.pni & 0x03), 0x02, (byte)((_p2pParams.dsap << 2 & 0xFC) | 0x01), (byte)((_p2pParams.ssap) & 0x3F) };
 
@@ -610,14 +610,14 @@ namespace Acr1251uReaderToolWidget
 
                     switch ((PDU_TYPES)connectionMode)
                     {
-                        case PDU_TYPES.CONNECT_REQUEST:
+                        case PDU_TYPES.SYMMETRY:
                             peerToPeerWorker.ReportProgress(0, "Sending request");
 
                             if (!_p2pParams.sendMessage)
                             {
                                 temporaryMessage = new byte[5] { 0x11, (byte)(_p2pParams.pni & 0x03), 0x02, 0x00, 0x00 };
 
-                                if (_p2pParams.receiveState == RECEIVE_STATE.CONFIRM_RECEIPT)
+                                if (_p2pParams.receiveState == RECEIVE_STATE.RECEIVE_FINISHED)
                                 {
                                     temporaryMessage[0] = 0x11;
                                     temporaryMessage[1] = (byte)(_p2pParams.pni & 0x03);
@@ -688,16 +688,16 @@ namespace Acr1251uReaderToolWidget
                             _p2pParams.receiveSequence = (byte)0x00;
 
                             temporaryMessage = new byte[9] { 0x11, (byte)(_p2pParams.pni & 0x03), 0x06, (byte)(sendBit << 2 & 0xFC | 0x01), (byte)((receiveBit & 0x3F) | 0x80), 0x02, 0x02, 0x00, 0x78 };
-                            _p2pParams.receiveState = RECEIVE_STATE.MSG_1;
+                            _p2pParams.receiveState = RECEIVE_STATE.RECEIVE_CONNECTED;
 
                             break;
 
-                        case PDU_TYPES.DISCONNECT:
+                        case PDU_TYPES.DISCONNECTED_MODE:
                             peerToPeerWorker.ReportProgress(0, "Disconnected");
 
-                            if (_p2pParams.receiveState == RECEIVE_STATE.CONFIRM_RECEIPT)
+                            if (_p2pParams.receiveState == RECEIVE_STATE.RECEIVE_FINISHED)
                             {
-                                _p2pParams.receiveState = RECEIVE_STATE.NIL;
+                                _p2pParams.receiveState = RECEIVE_STATE.RECEIVE_IDLE;
                                 _p2pParams.endLoop = true;
                             }
                             else
@@ -710,7 +710,7 @@ namespace Acr1251uReaderToolWidget
                         case PDU_TYPES.INFORMATION:
                             peerToPeerWorker.ReportProgress(0, "Receiving information");
 
-                            if (_p2pParams.receiveState != RECEIVE_STATE.MSG_1)
+                            if (_p2pParams.receiveState != RECEIVE_STATE.RECEIVE_CONNECTED)
                                 break;
 
                             // receive data            
@@ -733,17 +733,17 @@ namespace Acr1251uReaderToolWidget
 
                             _p2pParams.receiveSequence = cr.Data[startIndex + 1];
                             temporaryMessage = new byte[6] { 0x11, (byte)(_p2pParams.pni & 0x03), 0x03, (byte)(sendBit << 2 & 0xFC | 0x03), (byte)(receiveBit & 0x3F | 0x40), (byte)((_p2pParams.receiveSequence + 1) & 0x0F) };
-                            _p2pParams.receiveState = RECEIVE_STATE.CONFIRM_RECEIPT;
+                            _p2pParams.receiveState = RECEIVE_STATE.RECEIVE_FINISHED;
 
                             break;
 
-                        case PDU_TYPES.RELEASE_REQUEST:
+                        case PDU_TYPES.DISCONNECT:
                             peerToPeerWorker.ReportProgress(0, "Disconnecting");
                             temporaryMessage = new byte[6] { 0x11, (byte)(_p2pParams.pni & 0x03), 0x03, (byte)(sendBit << 2 & 0xFC | 0x01), (byte)((receiveBit & 0x3F) | 0xC0), 0x00 };
 
                             break;
 
-                        case PDU_TYPES.RELEASE_RESPONSE:
+                        case PDU_TYPES.CONNECTION_COMPLETE:
                             peerToPeerWorker.ReportProgress(0, "Connected");
                             _p2pParams.connectComplete = 1;
 
@@ -762,7 +762,7 @@ namespace Acr1251uReaderToolWidget
 
                             break;
 
-                        case PDU_TYPES.INFORMATION_COMPLETE:
+                        case PDU_TYPES.RECEIVE_READY:
                             peerToPeerWorker.ReportProgress(0, "Received information");
 
                             ushort counter = 0;
@@ -801,12 +801,12 @@ namespace Acr1251uReaderToolWidget
                             _p2pParams.endLoop = true;
                             break;
 
-                        case PDU_TYPES.INFORMATION_FAILED:
+                        case PDU_TYPES.RECEIVE_NOT_READY:
                             peerToPeerWorker.ReportProgress(0, "Receiving information failed");
                             _p2pParams.endLoop = true;
                             break;
 
-                        case PDU_TYPES.INFORMATION_COMPLETE_2:
+                        case PDU_TYPES.AGGREGATED_FRAME:
                             peerToPeerWorker.ReportProgress(0, "Sending request");
 
                             startIndex = startIndex + 3;
@@ -842,7 +842,7 @@ namespace Acr1251uReaderToolWidget
                         {
                             lenCounter = 0;
 
-                            if (_p2pParams.receiveState != RECEIVE_STATE.CONFIRM_RECEIPT)
+                            if (_p2pParams.receiveState != RECEIVE_STATE.RECEIVE_FINISHED)
                             {
                                 temporaryMessage[0] = 0x11;
                                 temporaryMessage[1] = (byte)(_p2pParams.pni & 0x03);
@@ -930,7 +930,7 @@ namespace Acr1251uReaderToolWidget
 
             _p2pParams.connectRequest = 0x00;
             _p2pParams.connectComplete = 0x00;
-            _p2pParams.receiveState = RECEIVE_STATE.NIL;
+            _p2pParams.receiveState = RECEIVE_STATE.RECEIVE_IDLE;
 
             do
             {
@@ -939,7 +939,7 @@ namespace Acr1251uReaderToolWidget
                 else
                 {
                     peerToPeerWorker.ReportProgress(0, "Detecting initiator");
-                    cr = _nfcController.nfc.getInitiatorMessage(ref tempMsg);
+                    cr = _nfcController.nfc.getInitiatorMessage(out tempMsg);
                     Thread.Sleep(10);
 
                     if (cr.Data[5] == 0x63 && !_p2pParams.endLoop)
@@ -1044,7 +1044,7 @@ namespace Acr1251uReaderToolWidget
                         break;
                     }
 
-                    cr = _nfcController.nfc.getInitiatorMessage(ref tempMsg);
+                    cr = _nfcController.nfc.getInitiatorMessage(out tempMsg);
                 }
                 while (cr.Data[5] == 0x63 && !_p2pParams.endLoop);
 
@@ -1073,11 +1073,11 @@ namespace Acr1251uReaderToolWidget
                         }
                         break;
 
-                    case MESSAGE_TYPES.WAKEUP_REQUEST:
+                    case MESSAGE_TYPES.WUP_REQUEST:
                         cr = _nfcController.nfc.wakeUpResponse();
                         break;
 
-                    case MESSAGE_TYPES.PARAMETER_SELECTION_REQUEST:
+                    case MESSAGE_TYPES.PSL_REQUEST:
                         cr = _nfcController.nfc.parameterSelectionResponse(tempMsg[startBack+1], tempMsg[startBack+2]);
                         break;
 
@@ -1085,12 +1085,12 @@ namespace Acr1251uReaderToolWidget
                         depRequest(startBack, tempMsg, snepMessage);
                         break;
 
-                    case MESSAGE_TYPES.DESELECT_REQUEST:
+                    case MESSAGE_TYPES.DSL_REQUEST:
                         cr = _nfcController.nfc.deselectResponse();
                         _p2pParams.endLoop = true;
                         break;
 
-                    case MESSAGE_TYPES.RELEASE_REQUEST:
+                    case MESSAGE_TYPES.RLS_REQUEST:
                         cr = _nfcController.nfc.releaseResponse();
                         _p2pParams.endLoop = true;
                         break;
@@ -1152,19 +1152,19 @@ namespace Acr1251uReaderToolWidget
 
                 switch ((PDU_TYPES)connectionMode)
                 {
-                    case PDU_TYPES.CONNECT_REQUEST:
+                    case PDU_TYPES.SYMMETRY:
                         if (!_p2pParams.sendMessage)
                         {
                             peerToPeerWorker.ReportProgress(0, "Waiting for request");
 
-                            if (_p2pParams.receiveState == RECEIVE_STATE.CONFIRM_RECEIPT)
+                            if (_p2pParams.receiveState == RECEIVE_STATE.RECEIVE_FINISHED)
                             {
                                 temporaryMessage = new byte[3] {
                                     (byte)(_p2pParams.pni & 0x03), 
                                     (byte)((sendBit << 2 & 0xFC) | 0x01), 
                                     (byte)((receiveBit & 0x3F) | 0x40)};
                             }
-                            else if (_p2pParams.receiveState == RECEIVE_STATE.SEND_COMPLETE)
+                            else if (_p2pParams.receiveState == RECEIVE_STATE.RECEIVE_DISCONNECTED)
                             {
                                 temporaryMessage = new byte[0];
                             }
@@ -1246,16 +1246,16 @@ namespace Acr1251uReaderToolWidget
                             (byte)(sendBit << 2 & 0xFC | 0x01), 
                             (byte)((receiveBit & 0x3F) | 0x80), 
                             0x02, 0x02, 0x00, 0x78 };
-                        _p2pParams.receiveState = RECEIVE_STATE.MSG_1;
+                        _p2pParams.receiveState = RECEIVE_STATE.RECEIVE_CONNECTED;
 
                         break;
 
-                    case PDU_TYPES.DISCONNECT:
+                    case PDU_TYPES.DISCONNECTED_MODE:
                         peerToPeerWorker.ReportProgress(0, "Disconnected");
 
-                        if (_p2pParams.receiveState == RECEIVE_STATE.CONFIRM_RECEIPT)
+                        if (_p2pParams.receiveState == RECEIVE_STATE.RECEIVE_FINISHED)
                         {
-                            _p2pParams.receiveState = RECEIVE_STATE.NIL;
+                            _p2pParams.receiveState = RECEIVE_STATE.RECEIVE_IDLE;
                             _p2pParams.endLoop = true;
                         }
                         else
@@ -1271,7 +1271,7 @@ namespace Acr1251uReaderToolWidget
                     case PDU_TYPES.INFORMATION:
                         peerToPeerWorker.ReportProgress(0, "Receiving information");
 
-                        if (_p2pParams.receiveState != RECEIVE_STATE.MSG_1)
+                        if (_p2pParams.receiveState != RECEIVE_STATE.RECEIVE_CONNECTED)
                             return;
 
                         receivedMessage = new byte[] { };
@@ -1300,11 +1300,11 @@ namespace Acr1251uReaderToolWidget
                                 (byte)((receiveBit & 0x3F) | 0x40),  
                                 (byte)((_p2pParams.receiveSequence + 1) & 0x0F) };
                         _p2pParams.receiveComplete = true;
-                        _p2pParams.receiveState = RECEIVE_STATE.CONFIRM_RECEIPT;
+                        _p2pParams.receiveState = RECEIVE_STATE.RECEIVE_FINISHED;
 
                         break;
 
-                    case PDU_TYPES.RELEASE_REQUEST:
+                    case PDU_TYPES.DISCONNECT:
                         peerToPeerWorker.ReportProgress(0, "Disconnecting");
 
                         temporaryMessage = new byte[4] { 
@@ -1314,7 +1314,7 @@ namespace Acr1251uReaderToolWidget
                             0x00 };
                         break;
 
-                    case PDU_TYPES.RELEASE_RESPONSE:
+                    case PDU_TYPES.CONNECTION_COMPLETE:
                         peerToPeerWorker.ReportProgress(0, "Connected");
                         _p2pParams.connectComplete = 1;
 
@@ -1339,7 +1339,7 @@ namespace Acr1251uReaderToolWidget
 
                         break;
 
-                    case PDU_TYPES.INFORMATION_COMPLETE:
+                    case PDU_TYPES.RECEIVE_READY:
                         peerToPeerWorker.ReportProgress(0, "Received information");
                         byte length = 0;
                         _p2pParams.sendMessage = false;
@@ -1368,7 +1368,7 @@ namespace Acr1251uReaderToolWidget
                         _p2pParams.endLoop = true;
                         break;
                     
-                    case PDU_TYPES.INFORMATION_FAILED:
+                    case PDU_TYPES.RECEIVE_NOT_READY:
                         peerToPeerWorker.ReportProgress(0, "Receiving information failed");
                         _p2pParams.endLoop = true;
                         break;
@@ -1464,7 +1464,7 @@ namespace Acr1251uReaderToolWidget
                     return;
                 }
 
-                if (nfcController.nfcMode == NFC_MODE.TARGET)
+                if (nfcController.nfcMode == NFC_MODE.PEER_TO_PEER_TARGET)
                     ToolStripButtonSend.Enabled = false;
 
                 ndefMessageType = NDEF_MESSAGE_TYPE.VCARD;

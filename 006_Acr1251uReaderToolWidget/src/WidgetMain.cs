@@ -67,7 +67,7 @@ namespace Acr1251uReaderToolWidget
 			{
 				// A new context is set up only when no arguments come in, so the driver from the
 				// host keeps its own context.
-				_pcscDriver.establishContext(SCARD_SCOPE.SCARD_SCOPE_USER);
+				_pcscDriver.establishContext(SCARD_SCOPE.User);
 			}
 
 			//Notify Widget Loaded
@@ -85,6 +85,9 @@ namespace Acr1251uReaderToolWidget
 
 				session.Controllers.ControlTransmit.UiPanel = _mainForm.UiControlTransmitPanel;
 				session.Controllers.ControlTransmit.UiPanel.Enabled = false;
+
+				session.Controllers.DirectTransmit.UiPanel = _mainForm.UiDirectTransmitPanel;
+				session.Controllers.DirectTransmit.UiPanel.Enabled = false;
 
 				session.Controllers.DeviceSettings.UiPanel = _mainForm.UiDeviceSettingsPanel;
 				session.Controllers.DeviceSettings.UiPanel.Enabled = false;
@@ -104,7 +107,7 @@ namespace Acr1251uReaderToolWidget
                 // Maximize Widget Inside an MDI
 				_mainForm.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 				_mainForm.ControlBox = false;
-				_mainForm.WidgetLayOutPosition = WidgetLayOuts.WL_FULLSCREEN;
+				_mainForm.WidgetLayOutPosition = WidgetLayOuts.Fill;
 				_mainForm.Text = _widgetInfo.Name;
 
 				//Running inside an MDI host

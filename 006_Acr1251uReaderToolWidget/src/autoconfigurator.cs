@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Timers;
 using System.IO.Ports;
-using acr1251uR;
 
 namespace Acr1251uReaderToolWidget
 {
