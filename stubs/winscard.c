@@ -61,7 +61,7 @@ static const struct {
     /* 8-byte contactless ATR with byte 4 = 0x41: 006 then asks 80 14 for the ACOS version */
     { "RALNONO ACR1251U PICC Interface 1", "3B83800141030040", PROTO_T1 },
     /* T=0 contact ATR */
-    { "RALNONO ACR1251U 1SAM ICC Interface 0", "3BBE11000041060100000000000000009000", PROTO_T0 },
+    { "RALNONO ACR1251U 1SAM ICC Interface 0", "3BBE1100004106010A00000000000000009000", PROTO_T0 },
 };
 
 /* The cards' fixed identity: the answer to (card, CLA, INS, P1) and, when file is not -1,
@@ -96,7 +96,7 @@ static const struct {
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static int next_handle = 0x1000;
 static int contexts[MAX_CTX];
-static struct { int handle, reader, share, protocol; } cards[MAX_CARD];
+static struct { int handle, reader, protocol; } cards[MAX_CARD];
 static long selected[NREADERS];                  /* file selected on each card */
 static struct { int used, reader; long file; int p1, p2, len; unsigned char d[CELL_SIZE]; } cells[MAX_CELLS];
 static struct { int len; unsigned char d[CELL_SIZE]; } escapes[NREADERS][256]; /* escape values */
@@ -205,12 +205,8 @@ static int cell_find(int reader, long file, int p1, int p2, int create)
     }
     if (!create || free_slot < 0)
         return -1;
-    cells[free_slot].used = 1;
-    cells[free_slot].reader = reader;
-    cells[free_slot].file = file;
-    cells[free_slot].p1 = p1;
-    cells[free_slot].p2 = p2;
-    cells[free_slot].len = 0;
+    cells[free_slot].used = 1, cells[free_slot].reader = reader, cells[free_slot].file = file;
+    cells[free_slot].p1 = p1, cells[free_slot].p2 = p2, cells[free_slot].len = 0;
     return free_slot;
 }
 
@@ -231,31 +227,22 @@ static unsigned long be32(const unsigned char *b)
 static int value_op(int reader, int blk, const unsigned char *data, int lc)
 {
     long file = selected[reader];
-    int c = cell_find(reader, file, 0, blk, 0), t;
-    unsigned char cur[4] = { 0 }, v[4];
+    int c = cell_find(reader, file, 0, blk, 0), target = blk;
+    unsigned char cur[4] = { 0 };
     unsigned long value;
     if (c >= 0)
         fit(cur, cells[c].d, cells[c].len, 4);
-    if (lc == 2 && data[0] == 0x03) { /* copy to block data[1] */
-        t = data[1];
-        memcpy(v, cur, 4);
-    } else if (lc == 5 && data[0] <= 0x02) {
-        t = blk;
-        value = be32(cur);
-        if (data[0] == 0x00)
-            value = be32(data + 1);
-        else if (data[0] == 0x01)
-            value += be32(data + 1);
-        else
-            value -= be32(data + 1);
-        for (int i = 0; i < 4; i++)
-            v[i] = (unsigned char)(value >> (24 - 8 * i));
-    } else {
+    value = be32(cur);
+    if (lc == 2 && data[0] == 0x03) /* copy: the value goes to block data[1] */
+        target = data[1];
+    else if (lc == 5 && data[0] <= 0x02) /* store, increment, decrement */
+        value = data[0] == 0x00 ? be32(data + 1) : data[0] == 0x01 ? value + be32(data + 1) : value - be32(data + 1);
+    else
         return 0;
-    }
-    if ((c = cell_find(reader, file, 0, t, 1)) < 0)
+    if ((c = cell_find(reader, file, 0, target, 1)) < 0)
         return -1;
-    memcpy(cells[c].d, v, 4);
+    for (int i = 0; i < 4; i++)
+        cells[c].d[i] = (unsigned char)(value >> (24 - 8 * i));
     cells[c].len = 4;
     return 1;
 }
@@ -383,32 +370,27 @@ static void reset_card(int reader)
 /* ---- exported functions ---- */
 int SCardEstablishContext(int scope, int r1, int r2, int *ctx)
 {
-    int rv = E_INVALID_VALUE, i;
+    int i;
     (void)r1, (void)r2;
     if (!ctx)
         return E_INVALID_PARAMETER;
+    if (scope < 0 || scope > 2)
+        return E_INVALID_VALUE;
     pthread_mutex_lock(&lock);
-    if (scope >= 0 && scope <= 2) {
-        rv = E_NO_MEMORY;
-        for (i = 0; i < MAX_CTX && contexts[i]; i++)
-            ;
-        if (i < MAX_CTX) {
-            contexts[i] = *ctx = ++next_handle;
-            rv = S_OK;
-        }
-    }
+    for (i = 0; i < MAX_CTX && contexts[i]; i++)
+        ;
+    if (i < MAX_CTX)
+        contexts[i] = *ctx = ++next_handle;
     pthread_mutex_unlock(&lock);
-    return rv;
+    return i < MAX_CTX ? S_OK : E_NO_MEMORY;
 }
 
 int SCardReleaseContext(int ctx)
 {
     int rv = E_INVALID_HANDLE, i;
     pthread_mutex_lock(&lock);
-    if ((i = find_context(ctx)) >= 0) {
-        contexts[i] = 0;
-        rv = S_OK;
-    }
+    if ((i = find_context(ctx)) >= 0)
+        contexts[i] = 0, rv = S_OK;
     pthread_mutex_unlock(&lock);
     return rv;
 }
@@ -450,34 +432,31 @@ int SCardListReadersA(int ctx, const unsigned char *groups, char *list, int *len
     return S_OK;
 }
 
-/* Declared with "ref string": the list is handed back as a newly allocated char* (Mono frees it). */
-int SCardListReaders(int ctx, const char *group, char **list, int *len)
+/* Hands a multi-string back as a newly allocated char*, for a "ref string" parameter
+ * (Mono frees it after copying it into a string). */
+static int hand_out(int ctx, const char *text, int len, char **out, int *out_len)
 {
-    int need = reader_list(NULL);
-    (void)group;
-    if (!list || !len)
+    if (!out || !out_len)
         return E_INVALID_PARAMETER;
     if (!check_list_context(ctx))
         return E_INVALID_HANDLE;
-    if (!(*list = malloc((size_t)need)))
+    if (!(*out = malloc((size_t)len)))
         return E_NO_MEMORY;
-    reader_list(*list);
-    *len = need;
+    memcpy(*out, text, (size_t)len);
+    *out_len = len;
     return S_OK;
+}
+
+int SCardListReaders(int ctx, const char *group, char **list, int *len)
+{
+    char text[256];
+    (void)group;
+    return hand_out(ctx, text, reader_list(text), list, len);
 }
 
 int SCardListReaderGroups(int ctx, char **groups, int *len)
 {
-    static const char name[] = "SCard$DefaultReaders\0";
-    if (!groups || !len)
-        return E_INVALID_PARAMETER;
-    if (!check_list_context(ctx))
-        return E_INVALID_HANDLE;
-    if (!(*groups = malloc(sizeof name)))
-        return E_NO_MEMORY;
-    memcpy(*groups, name, sizeof name);
-    *len = (int)sizeof name;
-    return S_OK;
+    return hand_out(ctx, "SCard$DefaultReaders\0", 22, groups, len);
 }
 
 int SCardConnect(int ctx, const char *reader, int share, int pref, int *card, int *active)
@@ -498,7 +477,6 @@ int SCardConnect(int ctx, const char *reader, int share, int pref, int *card, in
         else {
             cards[i].handle = *card = ++next_handle;
             cards[i].reader = r;
-            cards[i].share = share;
             cards[i].protocol = *active = proto;
             reset_card(r);
         }
@@ -515,7 +493,6 @@ int SCardReconnect(int card, int share, int pref, int init, int *active)
     pthread_mutex_lock(&lock);
     if ((i = find_card(card)) >= 0 &&
         (rv = choose_protocol(cards[i].reader, share, pref, &proto)) == S_OK) {
-        cards[i].share = share;
         cards[i].protocol = *active = proto;
         if (init != DISP_LEAVE)
             reset_card(cards[i].reader);
@@ -524,41 +501,25 @@ int SCardReconnect(int card, int share, int pref, int init, int *active)
     return rv;
 }
 
-int SCardDisconnect(int card, int disposition)
+/* Disconnect, begin and end transaction: check the handle, apply the disposition. */
+static int card_op(int card, int disposition, int close)
 {
     int rv = E_INVALID_HANDLE, i;
     pthread_mutex_lock(&lock);
     if ((i = find_card(card)) >= 0) {
         if (disposition != DISP_LEAVE)
             reset_card(cards[i].reader);
-        cards[i].handle = 0;
+        if (close)
+            cards[i].handle = 0;
         rv = S_OK;
     }
     pthread_mutex_unlock(&lock);
     return rv;
 }
 
-int SCardBeginTransaction(int card)
-{
-    int rv;
-    pthread_mutex_lock(&lock);
-    rv = find_card(card) >= 0 ? S_OK : E_INVALID_HANDLE;
-    pthread_mutex_unlock(&lock);
-    return rv;
-}
-
-int SCardEndTransaction(int card, int disposition)
-{
-    int rv = E_INVALID_HANDLE, i;
-    pthread_mutex_lock(&lock);
-    if ((i = find_card(card)) >= 0) {
-        if (disposition != DISP_LEAVE)
-            reset_card(cards[i].reader);
-        rv = S_OK;
-    }
-    pthread_mutex_unlock(&lock);
-    return rv;
-}
+int SCardDisconnect(int card, int disposition) { return card_op(card, disposition, 1); }
+int SCardBeginTransaction(int card) { return card_op(card, DISP_LEAVE, 0); }
+int SCardEndTransaction(int card, int disposition) { return card_op(card, disposition, 0); }
 
 /* Shared by SCardStatus and SCardState: state, protocol and ATR of a connected card. */
 static int card_status(int card, int *state, int *protocol, unsigned char *atr, int *atr_len, int *reader)
@@ -660,7 +621,7 @@ int SCardTransmit(int card, ScardIoRequest *send_pci, const unsigned char *send,
         if (recv_pci)
             recv_pci->dwProtocol = cards[i].protocol;
         log_line(readers[r].name, ">", send, send_len);
-        log_line(readers[r].name, rv == S_OK ? "<" : "< (receive buffer too small for)", out, n);
+        log_line(readers[r].name, rv == S_OK ? "<" : "< (not delivered, receive buffer too small)", out, n);
     }
     pthread_mutex_unlock(&lock);
     return rv;
