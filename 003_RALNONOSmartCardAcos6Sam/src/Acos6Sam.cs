@@ -19,7 +19,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 		/// </summary>
 		ResourceManager locRM = new ResourceManager("RALNONO.SmartCard.Acos6Sam.UIMessages", Assembly.GetExecutingAssembly());			
 
-		public Acos6Sam() : base(CARD_TYPE.SAM_CARD)
+		public Acos6Sam() : base(CARD_TYPE.Contact)
 		{			
 		}
 
@@ -27,7 +27,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 		/// This variant binds the card to a reader at construction; the parameterless one leaves
 		/// that to the base class.
 		/// </summary>
-		public Acos6Sam(ISmartCardReader reader) : base(CARD_TYPE.SAM_CARD, reader)
+		public Acos6Sam(ISmartCardReader reader) : base(CARD_TYPE.Contact, reader)
 		{									
 		}
 		
@@ -1060,7 +1060,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 			else if (apdu.Response.SW.SW1 == 0x69 && apdu.Response.SW.SW2 == 0x82)
 				apdu.Response.SW.Description = locRM.GetString("Securityconditionnotsatisfied");
 			else if (apdu.Response.SW.SW1 == 0x69 && apdu.Response.SW.SW2 == 0x86)
-				apdu.Response.SW.Description = locRM.GetString("NoDFSelected");
+				apdu.Response.SW.Description = locRM.GetString("NoDFselected");
 			else if (apdu.Response.SW.SW1 == 0x6A && apdu.Response.SW.SW2 == 0x83)
 				apdu.Response.SW.Description = locRM.GetString("ReferencedKeyRecordnotfoundinEF2");
 			else if (apdu.Response.SW.SW1 == 0x6A && apdu.Response.SW.SW2 == 0x86)
@@ -1121,7 +1121,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 			else if (apdu.Response.SW.SW1 == 0x69 && apdu.Response.SW.SW2 == 0x83)
 				apdu.Response.SW.Description = locRM.GetString("ReferencedKeyislocked");
 			else if (apdu.Response.SW.SW1 == 0x69 && apdu.Response.SW.SW2 == 0x86)
-				apdu.Response.SW.Description = locRM.GetString("NoDFSelected");
+				apdu.Response.SW.Description = locRM.GetString("NoDFselected");
 			else if (apdu.Response.SW.SW1 == 0x6A && apdu.Response.SW.SW2 == 0x83)
 				apdu.Response.SW.Description = locRM.GetString("ReferencedKeyRecordnotfoundinEF2");
 			else if (apdu.Response.SW.SW1 == 0x6A && apdu.Response.SW.SW2 == 0x86)
@@ -1170,7 +1170,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 				apdu.Response.SW.Description = locRM.GetString("EncryptionisdoneIssueGetResponsetogettheresult");
 			}
 			else if (apdu.Response.SW.SW1 == 0x69 && apdu.Response.SW.SW2 == 0x86)
-				apdu.Response.SW.Description = locRM.GetString("NoDFSelected");
+				apdu.Response.SW.Description = locRM.GetString("NoDFselected");
 			else if (apdu.Response.SW.SW1 == 0x6A && apdu.Response.SW.SW2 == 0x86)
 				apdu.Response.SW.Description = locRM.GetString("InvalidP1orP2");
 			else if (apdu.Response.SW.SW1 == 0x67 && apdu.Response.SW.SW2 == 0x00)
@@ -1212,7 +1212,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 				apdu.Response.SW.Description = locRM.GetString("DecryptionisdoneIssueGetResponsetogettheresult");
 			}
 			else if (apdu.Response.SW.SW1 == 0x69 && apdu.Response.SW.SW2 == 0x86)
-				apdu.Response.SW.Description = locRM.GetString("NoDFSelected");
+				apdu.Response.SW.Description = locRM.GetString("NoDFselected");
 			else if (apdu.Response.SW.SW1 == 0x6A && apdu.Response.SW.SW2 == 0x86)
 				apdu.Response.SW.Description = locRM.GetString("InvalidP1orP2");
 			else if (apdu.Response.SW.SW1 == 0x67 && apdu.Response.SW.SW2 == 0x00)

@@ -4,7 +4,6 @@ using System.Resources;
 using System.Reflection;
 
 using RALNONO.SmartCard;
-using RALNONO.SmartCard.Reader;
 using RALNONO.SmartCard.Acos6Sam;
 using RALNONO.Utilities;
 

@@ -1,4 +1,5 @@
 using System;
+using RALNONO.SmartCard;
 using System.Text;
 using RALNONO.SmartCard.Acos6Sam;
 using RALNONO.Utilities;
@@ -257,7 +258,7 @@ namespace Acos6SamCardToolWidget
         {
             FormCreateFile form = new FormCreateFile();
             // The type is locked to DF, so this dialog can only define a directory file.
-            form.SelectedFileType = FILE_TYPE.Df;
+            form.SelectedFileType = FILE_TYPE.DF;
             form.FileTypeControl.Enabled = false;
             form.ShowDialog();
             response = form.UserResponse;
@@ -303,7 +304,7 @@ namespace Acos6SamCardToolWidget
             {
                 // The 8-byte card challenge is encrypted with the external key. The terminal
                 // challenge goes to the card in the same command.
-                byte[] cardChallenge = getChallenge( CHALLENGE_LENGTH.Mutual8 );
+                byte[] cardChallenge = getChallenge( CHALLENGE_LENGTH.Eight );
                 byte[] encryptedChallenge = encryptForMutualAuthentication( cardChallenge, form.SelectedExternalKey, form.SelectedAlgorithm );
                 Apdu apdu = _connection.mutualAuthenticate( form.ParameterInternalKeyIndex, form.ParameterExternalKeyIndex,
                                                             encryptedChallenge, form.ParameterTerminalChallenge );
@@ -323,7 +324,7 @@ namespace Acos6SamCardToolWidget
 
             if ( form.UserResponse == USER_RESPONSE.Accept )
             {
-                byte[] cardChallenge = getChallenge( CHALLENGE_LENGTH.External4 );
+                byte[] cardChallenge = getChallenge( CHALLENGE_LENGTH.Four );
                 byte[] finalChallenge = new byte[8];
                 // The 4-byte card challenge goes into bytes 4 to 7 of an 8-byte block, and bytes 0
                 // to 3 stay zero. This fills one DES block, so challenge A1 B2 C3 D4 becomes 00 00
@@ -341,7 +342,7 @@ namespace Acos6SamCardToolWidget
 
         public bool verifyPin( out USER_RESPONSE response )
         {
-            FormVerify form = new FormVerify( this );
+            CardExplorer.FormVerify form = new CardExplorer.FormVerify( this );
             form.ShowDialog();
             response = form.UserResponse;
 
@@ -497,7 +498,7 @@ namespace Acos6SamCardToolWidget
                                                       ENCRYPTION_ALGORITHM algorithm )
         {
             byte[] encryptedChallenge = null;
-            if ( algorithm == ENCRYPTION_ALGORITHM.ALGO_DES )
+            if ( algorithm == ENCRYPTION_ALGORITHM.DES )
                 encryptedChallenge = Utilities.encryptDes( cardChallenge, terminalKey, 8, CipherMode.ECB );
             else
                 encryptedChallenge = Utilities.encrypt3Des( cardChallenge, terminalKey, 16, CipherMode.ECB, 8 );

@@ -58,9 +58,9 @@ namespace Acos6SamCardToolWidget
             // since the last call are listed; releasing first keeps only one context open at a
             // time.
             driver.releaseContext();
-            driver.establishContext(SCARD_SCOPE.SCARD_SCOPE_USER);
+            driver.establishContext(SCARD_SCOPE.User);
 
-            StatusInfo info = driver.listReaders(ref strReaders, ref dwReaders);
+            StatusInfo info = driver.listReaders(out strReaders, out dwReaders);
 
             // On failure the error is shown but the list is still assigned below, so the form
             // receives whatever the driver left in strReaders, which starts as null.
@@ -92,8 +92,8 @@ namespace Acos6SamCardToolWidget
             formNewConnection.Text = locRM.GetString("ConnecttoaPCSCcompliantContactSmartCardReader");
             // Defaults for a new connection are shared access and the T=0 protocol; changing
             // settings instead starts from the reader's current values.
-            formNewConnection.SelectedShareMode = SCARD_SHARE_MODE.SCARD_SHARE_SHARED;
-            formNewConnection.SelectedProtocol = SCARD_PROTOCOL.SCARD_PROTOCOL_T0;
+            formNewConnection.SelectedShareMode = SCARD_SHARE_MODE.Shared;
+            formNewConnection.SelectedProtocol = SCARD_PROTOCOL.T0;
             formNewConnection.IsNewConnection = true;
 
             // The dialog reopens after each failed connect, keeping the user's previous choices,

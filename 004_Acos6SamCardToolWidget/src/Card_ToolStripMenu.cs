@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using System.Resources;
 
 using RALNONO.SmartCard;
-using RALNONO.SmartCard.Reader;
-using RALNONO.SmartCardIO.Reader;
 
 namespace Acos6SamCardToolWidget
 {

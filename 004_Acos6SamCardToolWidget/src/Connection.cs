@@ -7,9 +7,7 @@ using System.Reflection;
 using RALNONO.SmartCard.Acos6Sam;
 using RALNONO.SmartCard;
 using RALNONO.Utilities;
-using RALNONO.Messenger;
 using RALNONO.SmartCardReader;
-using RALNONO.ControlLibrary;
 using RALNONO;
 
 namespace Acos6SamCardToolWidget
@@ -753,22 +751,22 @@ namespace Acos6SamCardToolWidget
             // diversified. An unlisted target keeps the base label.
             switch (targetKey)
             {
-                case TARGET_KEY.BULK:
+                case TARGET_KEY.BulkEncryption:
                     ((TransmitCommand)apdu.Command).Description += " - " + locRM.GetString("BulkEncryption");
                     break;
-                case TARGET_KEY.ACCOUNT:
+                case TARGET_KEY.AccountKey:
                     ((TransmitCommand)apdu.Command).Description += " - " + locRM.GetString("AccountKey");
                     break;
-                case TARGET_KEY.CARD:
+                case TARGET_KEY.CardKey:
                     ((TransmitCommand)apdu.Command).Description += " - " + locRM.GetString("CardKey");
                     break;
-                case TARGET_KEY.INITIAL_VECTOR:
+                case TARGET_KEY.InitialVector:
                     ((TransmitCommand)apdu.Command).Description += " - " + locRM.GetString("InitialVector");
                     break;
-                case TARGET_KEY.SECRET_CODE:
+                case TARGET_KEY.SecretCode:
                     ((TransmitCommand)apdu.Command).Description += " - " + locRM.GetString("SecretCode");
                     break;
-                case TARGET_KEY.TERMINAL:
+                case TARGET_KEY.TerminalKey:
                     ((TransmitCommand)apdu.Command).Description += " - " + locRM.GetString("TerminalKey");
                     break;
             }
@@ -800,7 +798,7 @@ namespace Acos6SamCardToolWidget
                 case ENCRYPTION_ALGORITHM.DES:
                     ((TransmitCommand)apdu.Command).Description += " - DES";
                     break;
-                case ENCRYPTION_ALGORITHM.TRIPLE_DES:
+                case ENCRYPTION_ALGORITHM.TriDES:
                     ((TransmitCommand)apdu.Command).Description += " - 3DES";
                     break;
             }
@@ -815,34 +813,26 @@ namespace Acos6SamCardToolWidget
                 case CRYPTO_MODE.MAC:
                     ((TransmitCommand)apdu.Command).Description += ", MAC";
                     break;
-                case CRYPTO_MODE.RETAIL_MAC:
+                case CRYPTO_MODE.RetailMAC:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("RetailMAC");
                     break;
-                case CRYPTO_MODE.ACOS3:
+                case CRYPTO_MODE.SecureMessaging:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("ACOS3SM");
-                    break;
-                // These modes add nothing to the label, so the log shows only the algorithm and
-                // key for them.
-                case CRYPTO_MODE.ANSI919:
-                    break;
-                case CRYPTO_MODE.ISO9797_1:
-                    break;
-                case CRYPTO_MODE.LOAD_NEW_KEY:
                     break;
             }
             // Each key choice appends its own localized phrase. An unlisted key adds nothing.
             switch (keyToUse)
             {
-                case CRYPTO_KEY.SESSION_KEY:
+                case CRYPTO_KEY.SessionKey:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("EncryptwithSessionKey");
                     break;
-                case CRYPTO_KEY.SECRET_CODE_DIVERSIFIED:
+                case CRYPTO_KEY.DiversifiedSecretCode:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("EncryptwithDiversifiedSecretCode");
                     break;
-                case CRYPTO_KEY.BULK_KEY:
+                case CRYPTO_KEY.BulkEncryptionKey:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("EncryptwithBulkEncryptionKey");
                     break;
-                case CRYPTO_KEY.RETURN_ENCSc_KS:
+                case CRYPTO_KEY.ReturnSecretCodeSessionKey:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("ReturnENCScKs");
                     break;
             }
@@ -878,7 +868,7 @@ namespace Acos6SamCardToolWidget
                 case ENCRYPTION_ALGORITHM.DES:
                     ((TransmitCommand)apdu.Command).Description += " - DES";
                     break;
-                case ENCRYPTION_ALGORITHM.TRIPLE_DES:
+                case ENCRYPTION_ALGORITHM.TriDES:
                     ((TransmitCommand)apdu.Command).Description += " - 3DES";
                     break;
             }
@@ -893,32 +883,25 @@ namespace Acos6SamCardToolWidget
                 case CRYPTO_MODE.MAC:
                     ((TransmitCommand)apdu.Command).Description += ", MAC";
                     break;
-                case CRYPTO_MODE.RETAIL_MAC:
+                case CRYPTO_MODE.RetailMAC:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("RetailMAC");
                     break;
-                case CRYPTO_MODE.ACOS3:
+                case CRYPTO_MODE.SecureMessaging:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("ACOS3SM");
-                    break;
-                // As in encrypt, these modes leave the label unchanged.
-                case CRYPTO_MODE.ANSI919:
-                    break;
-                case CRYPTO_MODE.ISO9797_1:
-                    break;
-                case CRYPTO_MODE.LOAD_NEW_KEY:
                     break;
             }
             switch (keyToUse)
             {
-                case CRYPTO_KEY.SESSION_KEY:
+                case CRYPTO_KEY.SessionKey:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("DecryptwithSessionKey");
                     break;
-                case CRYPTO_KEY.SECRET_CODE_DIVERSIFIED:
+                case CRYPTO_KEY.DiversifiedSecretCode:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("DecryptwithDiversifiedSecretCode");
                     break;
-                case CRYPTO_KEY.BULK_KEY:
+                case CRYPTO_KEY.BulkEncryptionKey:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("DecryptwithBulkEncryptionKey");
                     break;
-                case CRYPTO_KEY.RETURN_ENCSc_KS:
+                case CRYPTO_KEY.ReturnSecretCodeSessionKey:
                     ((TransmitCommand)apdu.Command).Description += ", " + locRM.GetString("ReturnDECScKs");
                     break;
             }
@@ -976,9 +959,9 @@ namespace Acos6SamCardToolWidget
                 ((TransmitCommand)apdu.Command).Description = locRM.GetString("PrepareAuthenticationMifareUltralightC");
                 // Only the bulk and terminal targets extend the label. Any other target keeps the
                 // base text.
-                if (targetKey == TARGET_KEY.BULK)
+                if (targetKey == TARGET_KEY.BulkEncryption)
                     ((TransmitCommand)apdu.Command).Description += locRM.GetString("usingBulkEncryptionKey");
-                else if (targetKey == TARGET_KEY.TERMINAL)
+                else if (targetKey == TARGET_KEY.TerminalKey)
                     ((TransmitCommand)apdu.Command).Description += locRM.GetString("usingTerminalKey");
 
                 _logger.write(apdu);

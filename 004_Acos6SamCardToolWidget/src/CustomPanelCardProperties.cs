@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Commons;
 
 namespace Acos6SamCardToolWidget
 {

@@ -104,7 +104,7 @@ namespace Acos6SamCardToolWidget
 			this.DataGridViewHexFciFileId.ColumnHeadersVisible = false;
 			this.DataGridViewHexFciFileId.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexFciFileId.Font = null;
-			this.DataGridViewHexFciFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.TwoCharactersPerCell;
+			this.DataGridViewHexFciFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexFciFileId.Name = "DataGridViewHexFciFileId";
 			this.DataGridViewHexFciFileId.NumberOfColumns = 0;
 			this.DataGridViewHexFciFileId.NumberOfEnabledCells = 0;
@@ -136,7 +136,7 @@ namespace Acos6SamCardToolWidget
 			this.DataGridViewHexSeFileId.ColumnHeadersVisible = false;
 			this.DataGridViewHexSeFileId.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexSeFileId.Font = null;
-			this.DataGridViewHexSeFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.TwoCharactersPerCell;
+			this.DataGridViewHexSeFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexSeFileId.Name = "DataGridViewHexSeFileId";
 			this.DataGridViewHexSeFileId.NumberOfColumns = 0;
 			this.DataGridViewHexSeFileId.NumberOfEnabledCells = 0;
@@ -213,7 +213,7 @@ namespace Acos6SamCardToolWidget
 			this.DataGridViewHexShortId.ColumnHeadersVisible = false;
 			this.DataGridViewHexShortId.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexShortId.Font = null;
-			this.DataGridViewHexShortId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.TwoCharactersPerCell;
+			this.DataGridViewHexShortId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexShortId.Name = "DataGridViewHexShortId";
 			this.DataGridViewHexShortId.NumberOfColumns = 0;
 			this.DataGridViewHexShortId.NumberOfEnabledCells = 0;
@@ -261,7 +261,7 @@ namespace Acos6SamCardToolWidget
 			this.DataGridViewHexFileID.ColumnHeadersVisible = false;
 			this.DataGridViewHexFileID.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexFileID.Font = null;
-			this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.TwoCharactersPerCell;
+			this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexFileID.Name = "DataGridViewHexFileID";
 			this.DataGridViewHexFileID.NumberOfColumns = 0;
 			this.DataGridViewHexFileID.NumberOfEnabledCells = 0;

@@ -57,18 +57,16 @@ using RALNONO.Gui.CustomControls;
                 // callers must handle that.
                 switch (fileType) {
                 
-                    case FILE_TYPE.TYPE_MF_FILE: /// Master File
+                    case FILE_TYPE.MF: /// Master File
                         break;
-                    case FILE_TYPE.TYPE_DF: /// Dedicated File
-                        break;
-                    case FILE_TYPE.TYPE_MF:
+                    case FILE_TYPE.DF: /// Dedicated File
                         break;
                     // All record-structured working EF types share one builder; fileType is passed
                     // through, so the card sees the chosen structure.
-                    case FILE_TYPE.TYPE_WORKING_EF_LINEAR_FIXED: /// (0x02) Linear Fixed
-                    case FILE_TYPE.TYPE_WORKING_EF_CYCLIC: /// (0x04) Cyclic
-                    case FILE_TYPE.TYPE_WORKING_EF_LINEAR_VARIABLE: /// (0x06) Linear Variable
-                    case FILE_TYPE.TYPE_WORKING_EF_UICC:
+                    case FILE_TYPE.Linear_Fixed_EF: /// (0x02) Linear Fixed
+                    case FILE_TYPE.Cyclic_EF: /// (0x04) Cyclic
+                    case FILE_TYPE.Linear_Variable_EF: /// (0x06) Linear Variable
+                    case FILE_TYPE.Internal_Cyclic_EF:
                         fileId = new FileId(DataGridViewHexFileID.GetHexData());
                         RecordElementaryFile recordFile             =
                             new RecordElementaryFile(fileType, fileId)  {
@@ -79,7 +77,7 @@ using RALNONO.Gui.CustomControls;
                         };
                         file = recordFile;
                         break;
-                    case FILE_TYPE.TYPE_WORKING_EF_TRANSPARENT:
+                    case FILE_TYPE.Internal_Linear_Variable_EF:
                         fileId = new FileId(DataGridViewHexFileID.GetHexData());
                         InternalElementaryFile ibef = 
                             new InternalElementaryFile(fileId)  {
@@ -90,7 +88,7 @@ using RALNONO.Gui.CustomControls;
                         };
                         file = ibef;
                         break;
-                    case FILE_TYPE.TYPE_WORKING_EF_PIN: /// 0xF0
+                    case FILE_TYPE.PIN_File: /// 0xF0
                         fileId = new FileId(DataGridViewHexFileID.GetHexData());
                         PinFile pinFile = new PinFile(fileId) {
                             LifeCycleStatus     = (LIFE_CYCLE_STATUS)ComboBoxLifeCycleStates.SelectedValue,
@@ -99,7 +97,7 @@ using RALNONO.Gui.CustomControls;
                         };
                         file = pinFile;
                         break;
-                    case FILE_TYPE.TYPE_WORKING_EF_KEY: /// 0xF1
+                    case FILE_TYPE.Key_File: /// 0xF1
                         fileId = new FileId(DataGridViewHexFileID.GetHexData());
                         KeyFile keyFile = new KeyFile(fileId) {
                             LifeCycleStatus = (LIFE_CYCLE_STATUS)ComboBoxLifeCycleStates.SelectedValue,
@@ -118,11 +116,11 @@ using RALNONO.Gui.CustomControls;
             DataTable lifeCycleDT = new DataTable();
             lifeCycleDT.Columns.Add("Value", typeof (LIFE_CYCLE_STATUS));
             lifeCycleDT.Columns.Add("Display", typeof (string));
-            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.CREATION, locRM.GetString("Creation"));
-            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.INITIALIZATION, locRM.GetString("Initialization"));
-            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.ACTIVATED, locRM.GetString("Activated"));
-            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.DEACTIVATED, locRM.GetString("Deactivated"));
-            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.TERMINATION, locRM.GetString("Termination"));
+            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.Creation, locRM.GetString("Creation"));
+            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.Initialization, locRM.GetString("Initialization"));
+            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.Activated, locRM.GetString("Activated"));
+            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.Deactivated, locRM.GetString("Deactivated"));
+            lifeCycleDT.Rows.Add(LIFE_CYCLE_STATUS.Terminated, locRM.GetString("Termination"));
             lifeCycleDT.AcceptChanges();
             // DataSource is set before ValueMember and DisplayMember; both name columns of the
             // table above.
@@ -134,7 +132,7 @@ using RALNONO.Gui.CustomControls;
         }
         private void FormatDisplay(FILE_TYPE fileType) {
             switch (fileType) {
-                case FILE_TYPE.TYPE_WORKING_EF_PIN:
+                case FILE_TYPE.PIN_File:
                     PinFile pinFile = new PinFile(new FileId(0, 0));
                     DataGridViewHexShortFileId.SetHexData(new []{pinFile.ShortFileId});
                     // The short ID grid first receives the PinFile default, built from a throwaway
@@ -144,7 +142,7 @@ using RALNONO.Gui.CustomControls;
                     LabelNOR.Text = locRM.GetString("NoofPINRecords");
                     LabelMRL.Text = locRM.GetString("LengthofPIN");
                     break;
-                case FILE_TYPE.TYPE_WORKING_EF_KEY:
+                case FILE_TYPE.Key_File:
                     KeyFile keyFile = new KeyFile(new FileId(0, 0));
                     DataGridViewHexShortFileId.SetHexData(new[] { keyFile.ShortFileId });
                     // Same pattern as the PIN case: set the key file default short ID first, then
@@ -236,7 +234,7 @@ using RALNONO.Gui.CustomControls;
             this.DataGridViewHexMRL.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexMRL.ColumnHeadersVisible = false;
             this.DataGridViewHexMRL.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexMRL.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexMRL.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexMRL.Name = "DataGridViewHexMRL";
             this.DataGridViewHexMRL.NumberOfColumns = 0;
             this.DataGridViewHexMRL.NumberOfEnabledCells = 0;
@@ -269,7 +267,7 @@ using RALNONO.Gui.CustomControls;
             this.DataGridViewHexNOR.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexNOR.ColumnHeadersVisible = false;
             this.DataGridViewHexNOR.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexNOR.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexNOR.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexNOR.Name = "DataGridViewHexNOR";
             this.DataGridViewHexNOR.NumberOfColumns = 0;
             this.DataGridViewHexNOR.NumberOfEnabledCells = 0;
@@ -314,7 +312,7 @@ using RALNONO.Gui.CustomControls;
             this.DataGridViewHexShortFileId.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexShortFileId.ColumnHeadersVisible = false;
             this.DataGridViewHexShortFileId.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexShortFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexShortFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexShortFileId.Name = "DataGridViewHexShortFileId";
             this.DataGridViewHexShortFileId.NumberOfColumns = 0;
             this.DataGridViewHexShortFileId.NumberOfEnabledCells = 0;
@@ -347,7 +345,7 @@ using RALNONO.Gui.CustomControls;
             this.DataGridViewHexFileID.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexFileID.ColumnHeadersVisible = false;
             this.DataGridViewHexFileID.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexFileID.Name = "DataGridViewHexFileID";
             this.DataGridViewHexFileID.NumberOfColumns = 0;
             this.DataGridViewHexFileID.NumberOfEnabledCells = 0;

@@ -80,7 +80,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexFileSize.ColumnHeadersVisible = false;
             this.DataGridViewHexFileSize.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexFileSize.Font = null;
-            this.DataGridViewHexFileSize.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ImpliedCharacterAndHex_0x_Prefix;
+            this.DataGridViewHexFileSize.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexFileSize.Name = "DataGridViewHexFileSize";
             this.DataGridViewHexFileSize.NumberOfColumns = 0;
             this.DataGridViewHexFileSize.NumberOfEnabledCells = 0;
@@ -139,7 +139,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexShortFileId.ColumnHeadersVisible = false;
             this.DataGridViewHexShortFileId.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexShortFileId.Font = null;
-            this.DataGridViewHexShortFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ImpliedCharacterAndHex_0x_Prefix;
+            this.DataGridViewHexShortFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexShortFileId.Name = "DataGridViewHexShortFileId";
             this.DataGridViewHexShortFileId.NumberOfColumns = 0;
             this.DataGridViewHexShortFileId.NumberOfEnabledCells = 0;
@@ -179,7 +179,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexFileID.ColumnHeadersVisible = false;
             this.DataGridViewHexFileID.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexFileID.Font = null;
-            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ImpliedCharacterAndHex_0x_Prefix;
+            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexFileID.Name = "DataGridViewHexFileID";
             this.DataGridViewHexFileID.NumberOfColumns = 0;
             this.DataGridViewHexFileID.NumberOfEnabledCells = 0;

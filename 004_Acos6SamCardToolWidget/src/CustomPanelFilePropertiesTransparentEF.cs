@@ -32,11 +32,11 @@ namespace Acos6SamCardToolWidget
             //the value source table for the combo box
             dt.Columns.Add("Value", typeof(LIFE_CYCLE_STATUS));
             dt.Columns.Add("Display", typeof(string));
-            dt.Rows.Add(LIFE_CYCLE_STATUS.STATUS_PSTRUCT_AND_PERS, locRM.GetString("Creation"));
-            dt.Rows.Add(LIFE_CYCLE_STATUS.STATUS_STRUCT_ONLY, locRM.GetString("Initialization"));
-            dt.Rows.Add(LIFE_CYCLE_STATUS.STATUS_OP_ACTIVATED, locRM.GetString("Activated"));
-            dt.Rows.Add(LIFE_CYCLE_STATUS.STATUS_OP_DEACTIVATED, locRM.GetString("Deactivated"));
-            dt.Rows.Add(LIFE_CYCLE_STATUS.STATUS_OP_BLOCK, locRM.GetString("Termination"));
+            dt.Rows.Add(LIFE_CYCLE_STATUS.Creation, locRM.GetString("Creation"));
+            dt.Rows.Add(LIFE_CYCLE_STATUS.Initialization, locRM.GetString("Initialization"));
+            dt.Rows.Add(LIFE_CYCLE_STATUS.Activated, locRM.GetString("Activated"));
+            dt.Rows.Add(LIFE_CYCLE_STATUS.Deactivated, locRM.GetString("Deactivated"));
+            dt.Rows.Add(LIFE_CYCLE_STATUS.Terminated, locRM.GetString("Termination"));
             //must accept changes 
             //for value to take effect
             dt.AcceptChanges();

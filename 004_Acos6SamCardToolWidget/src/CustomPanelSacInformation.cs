@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Ralnono.Acos6Sam;
 
 namespace Acos6SamCardToolWidget
 {

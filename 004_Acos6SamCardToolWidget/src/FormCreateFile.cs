@@ -65,7 +65,7 @@ namespace Acos6SamCardToolWidget
             // The combo box is already on index 0 (MASTER_FILE) after filling, so this only builds
             // the property panel and SAC row state. The setter never changes the combo box
             // selection.
-            SelectedFileType = FILE_TYPE.MASTER_FILE;
+            SelectedFileType = FILE_TYPE.MF;
 
             // The SAC preview is filled once here, because the change handlers only refresh it
             // after a user edit.
@@ -106,7 +106,7 @@ namespace Acos6SamCardToolWidget
                 //Fill File Properties
                 switch (fileType)
                 {
-                    case FILE_TYPE.TRANSPARENT:
+                    case FILE_TYPE.Transparent_EF:
                         filePropertiesTransparentEF = new CustomPanelFilePropertiesTransparentEF();
                         // The panel is cleared before the new one is added, so Controls[0] is
                         // always the panel just created.
@@ -114,13 +114,13 @@ namespace Acos6SamCardToolWidget
                         PanelFileProperties.Controls.Add(filePropertiesTransparentEF);
                         PanelFileProperties.Controls[0].Dock = DockStyle.Fill;
                         break;
-                    case FILE_TYPE.CYCLIC:
-                    case FILE_TYPE.INTERNAL_CYCLIC:
-                    case FILE_TYPE.INTERNAL_LINEAR_VARIABLE:
-                    case FILE_TYPE.LINEAR_FIXED:
-                    case FILE_TYPE.LINEAR_VARIABLE:
-                    case FILE_TYPE.KEY:
-                    case FILE_TYPE.PIN:
+                    case FILE_TYPE.Cyclic_EF:
+                    case FILE_TYPE.Internal_Cyclic_EF:
+                    case FILE_TYPE.Internal_Linear_Variable_EF:
+                    case FILE_TYPE.Linear_Fixed_EF:
+                    case FILE_TYPE.Linear_Variable_EF:
+                    case FILE_TYPE.Key_File:
+                    case FILE_TYPE.PIN_File:
                         // This reads the type from the combo box rather than from value. The two
                         // match on every path shown: the constructor passes index 0, and the
                         // handler passes the combo box value.
@@ -129,13 +129,13 @@ namespace Acos6SamCardToolWidget
                         PanelFileProperties.Controls.Add(fileProperitesRecordEF);
                         PanelFileProperties.Controls[0].Dock = DockStyle.Fill;
                         break;
-                    case FILE_TYPE.DEDICATED_FILE:
+                    case FILE_TYPE.DF:
                         filePropertiesDF = new CustomPanelFilePropertiesDF();
                         PanelFileProperties.Controls.Clear();
                         PanelFileProperties.Controls.Add(filePropertiesDF);
                         PanelFileProperties.Controls[0].Dock = DockStyle.Fill;
                         break;
-                    case FILE_TYPE.MASTER_FILE:
+                    case FILE_TYPE.MF:
                         filePropertiesMF = new CustomPanelFilePropertiesMF();
                         PanelFileProperties.Controls.Clear();
                         PanelFileProperties.Controls.Add(filePropertiesMF);
@@ -148,8 +148,8 @@ namespace Acos6SamCardToolWidget
                 //Fill SAC Settings
                 switch (fileType)
                 {
-                    case FILE_TYPE.MASTER_FILE:
-                    case FILE_TYPE.DEDICATED_FILE:
+                    case FILE_TYPE.MF:
+                    case FILE_TYPE.DF:
                         // Create DF access applies only to master and dedicated files. Other file
                         // types disable this row below.
                         this.ComboBoxCreateDFAccessCondition.Enabled = true;
@@ -159,8 +159,8 @@ namespace Acos6SamCardToolWidget
                         // consistently.
                         switch ((ACCESS_MODE_CONDITION)this.ComboBoxCreateDFAccessCondition.SelectedValue)
                         {
-                            case ACCESS_MODE_CONDITION.ALWAYS:
-                            case ACCESS_MODE_CONDITION.NEVER:
+                            case ACCESS_MODE_CONDITION.Always:
+                            case ACCESS_MODE_CONDITION.Never:
                                 ComboBoxCreateDFConditionSetting.Enabled = false;
                                 ComboBoxCreateDFSecureMessaging.Enabled = false;
                                 DataGridViewHexCreateDFSEID.InitializeHexGrid(0, false);
@@ -176,10 +176,10 @@ namespace Acos6SamCardToolWidget
                         LabelCreateEF.Text = locRM.GetString("CreateEF");
                         LabelDeleteChild.Text = locRM.GetString("DeleteChild");
                         break;
-                    case FILE_TYPE.TRANSPARENT:
-                    case FILE_TYPE.LINEAR_FIXED:
-                    case FILE_TYPE.LINEAR_VARIABLE:
-                    case FILE_TYPE.CYCLIC:
+                    case FILE_TYPE.Transparent_EF:
+                    case FILE_TYPE.Linear_Fixed_EF:
+                    case FILE_TYPE.Linear_Variable_EF:
+                    case FILE_TYPE.Cyclic_EF:
                         DataGridViewHexCreateDFSEID.InitializeHexGrid(0, false);
                         ComboBoxCreateDFAccessCondition.Enabled = false;
                         ComboBoxCreateDFConditionSetting.Enabled = false;
@@ -190,9 +190,9 @@ namespace Acos6SamCardToolWidget
                         LabelCreateEF.Text = locRM.GetString("Update");
                         LabelDeleteChild.Text = locRM.GetString("Read");
                         break;
-                    case FILE_TYPE.INTERNAL_LINEAR_VARIABLE:
-                    case FILE_TYPE.INTERNAL_CYCLIC:
-                    case FILE_TYPE.KEY:
+                    case FILE_TYPE.Internal_Linear_Variable_EF:
+                    case FILE_TYPE.Internal_Cyclic_EF:
+                    case FILE_TYPE.Key_File:
                         DataGridViewHexCreateDFSEID.InitializeHexGrid(0, false);
                         ComboBoxCreateDFAccessCondition.Enabled = false;
                         ComboBoxCreateDFConditionSetting.Enabled = false;
@@ -202,7 +202,7 @@ namespace Acos6SamCardToolWidget
                         LabelCreateEF.Text = locRM.GetString("SetKey");
                         LabelDeleteChild.Text = locRM.GetString("GetKey");
                         break;
-                    case FILE_TYPE.PIN:
+                    case FILE_TYPE.PIN_File:
                         DataGridViewHexCreateDFSEID.InitializeHexGrid(0, false);
                         ComboBoxCreateDFAccessCondition.Enabled = false;
                         ComboBoxCreateDFConditionSetting.Enabled = false;
@@ -230,16 +230,16 @@ namespace Acos6SamCardToolWidget
 
                 switch (this.SelectedFileType)
                 {
-                    case FILE_TYPE.MASTER_FILE:
+                    case FILE_TYPE.MF:
                         file = this.filePropertiesMF.SelectedFileDefinition;
                         file.SAC = getSAC(this.SelectedFileType);
                         break;
-                    case FILE_TYPE.DEDICATED_FILE:
+                    case FILE_TYPE.DF:
                         file = this.filePropertiesDF.SelectedFileDefinition;
                         file.SAC = getSAC(this.SelectedFileType);
 
                         break;
-                    case FILE_TYPE.TRANSPARENT:
+                    case FILE_TYPE.Transparent_EF:
                         file = this.filePropertiesTransparentEF.SelectedFileDefinition;
                         file.SAC = getSAC(this.SelectedFileType);
                         break;
@@ -285,40 +285,40 @@ namespace Acos6SamCardToolWidget
             secureMessagingControls = new SortedList<ACCESS_MODE_TYPE, ComboBox>();
 
             //Access Condition ComboBoxes
-            accessConditionControls.Add(ACCESS_MODE_TYPE.DELETE_SELF, ComboBoxDeleteSelfAccessCondition);
-            accessConditionControls.Add(ACCESS_MODE_TYPE.TERMINATE, ComboBoxTerminateAccessCondition);
-            accessConditionControls.Add(ACCESS_MODE_TYPE.ACTIVATE, ComboBoxActivateAccessCondition);
-            accessConditionControls.Add(ACCESS_MODE_TYPE.DEACTIVATE, ComboBoxDeactivateAccessCondition);
-            accessConditionControls.Add(ACCESS_MODE_TYPE.CREATE_DF, ComboBoxCreateDFAccessCondition);
-            accessConditionControls.Add(ACCESS_MODE_TYPE.CREATE_EF, ComboBoxCreateEFAccessCondition);
-            accessConditionControls.Add(ACCESS_MODE_TYPE.DELETE_CHILD, ComboBoxDeleteChildAccessCondition);
+            accessConditionControls.Add(ACCESS_MODE_TYPE.DeleteSelf, ComboBoxDeleteSelfAccessCondition);
+            accessConditionControls.Add(ACCESS_MODE_TYPE.Terminate, ComboBoxTerminateAccessCondition);
+            accessConditionControls.Add(ACCESS_MODE_TYPE.Activate, ComboBoxActivateAccessCondition);
+            accessConditionControls.Add(ACCESS_MODE_TYPE.Deactivate, ComboBoxDeactivateAccessCondition);
+            accessConditionControls.Add(ACCESS_MODE_TYPE.CreateDF, ComboBoxCreateDFAccessCondition);
+            accessConditionControls.Add(ACCESS_MODE_TYPE.CreateEF, ComboBoxCreateEFAccessCondition);
+            accessConditionControls.Add(ACCESS_MODE_TYPE.DeleteChild, ComboBoxDeleteChildAccessCondition);
 
             //Security Environment ID Text Boxes
-            seIdControls.Add(ACCESS_MODE_TYPE.DELETE_SELF, DataGridViewHexDeleteSelfSEID);
-            seIdControls.Add(ACCESS_MODE_TYPE.TERMINATE, DataGridViewHexTerminateSEID);
-            seIdControls.Add(ACCESS_MODE_TYPE.ACTIVATE, DataGridViewHexActivateSEID);
-            seIdControls.Add(ACCESS_MODE_TYPE.DEACTIVATE, DataGridViewHexDeactivateSEID);
-            seIdControls.Add(ACCESS_MODE_TYPE.CREATE_DF, DataGridViewHexCreateDFSEID);
-            seIdControls.Add(ACCESS_MODE_TYPE.CREATE_EF, DataGridViewHexCreateEFSEID);
-            seIdControls.Add(ACCESS_MODE_TYPE.DELETE_CHILD, DataGridViewHexDeleteChildSEID);
+            seIdControls.Add(ACCESS_MODE_TYPE.DeleteSelf, DataGridViewHexDeleteSelfSEID);
+            seIdControls.Add(ACCESS_MODE_TYPE.Terminate, DataGridViewHexTerminateSEID);
+            seIdControls.Add(ACCESS_MODE_TYPE.Activate, DataGridViewHexActivateSEID);
+            seIdControls.Add(ACCESS_MODE_TYPE.Deactivate, DataGridViewHexDeactivateSEID);
+            seIdControls.Add(ACCESS_MODE_TYPE.CreateDF, DataGridViewHexCreateDFSEID);
+            seIdControls.Add(ACCESS_MODE_TYPE.CreateEF, DataGridViewHexCreateEFSEID);
+            seIdControls.Add(ACCESS_MODE_TYPE.DeleteChild, DataGridViewHexDeleteChildSEID);
 
             //Condition Setting Combo Box
-            conditionSettingControls.Add(ACCESS_MODE_TYPE.DELETE_SELF, ComboBoxDeleteSelfConditionSetting);
-            conditionSettingControls.Add(ACCESS_MODE_TYPE.TERMINATE, ComboBoxTerminateConditionSetting);
-            conditionSettingControls.Add(ACCESS_MODE_TYPE.ACTIVATE, ComboBoxActivateConditionSetting);
-            conditionSettingControls.Add(ACCESS_MODE_TYPE.DEACTIVATE, ComboBoxDeactivateConditionSetting);
-            conditionSettingControls.Add(ACCESS_MODE_TYPE.CREATE_DF, ComboBoxCreateDFConditionSetting);
-            conditionSettingControls.Add(ACCESS_MODE_TYPE.CREATE_EF, ComboBoxCreateEFConditionSetting);
-            conditionSettingControls.Add(ACCESS_MODE_TYPE.DELETE_CHILD, ComboBoxDeleteChildConditionSetting);
+            conditionSettingControls.Add(ACCESS_MODE_TYPE.DeleteSelf, ComboBoxDeleteSelfConditionSetting);
+            conditionSettingControls.Add(ACCESS_MODE_TYPE.Terminate, ComboBoxTerminateConditionSetting);
+            conditionSettingControls.Add(ACCESS_MODE_TYPE.Activate, ComboBoxActivateConditionSetting);
+            conditionSettingControls.Add(ACCESS_MODE_TYPE.Deactivate, ComboBoxDeactivateConditionSetting);
+            conditionSettingControls.Add(ACCESS_MODE_TYPE.CreateDF, ComboBoxCreateDFConditionSetting);
+            conditionSettingControls.Add(ACCESS_MODE_TYPE.CreateEF, ComboBoxCreateEFConditionSetting);
+            conditionSettingControls.Add(ACCESS_MODE_TYPE.DeleteChild, ComboBoxDeleteChildConditionSetting);
 
             //Secure Messaging Combo Box
-            secureMessagingControls.Add(ACCESS_MODE_TYPE.DELETE_SELF, ComboBoxDeleteSelfSecureMessaging);
-            secureMessagingControls.Add(ACCESS_MODE_TYPE.TERMINATE, ComboBoxTerminateSecureMessaging);
-            secureMessagingControls.Add(ACCESS_MODE_TYPE.ACTIVATE, ComboBoxActivateSecureMessaging);
-            secureMessagingControls.Add(ACCESS_MODE_TYPE.DEACTIVATE, ComboBoxDeactivateSecureMessaging);
-            secureMessagingControls.Add(ACCESS_MODE_TYPE.CREATE_DF, ComboBoxCreateDFSecureMessaging);
-            secureMessagingControls.Add(ACCESS_MODE_TYPE.CREATE_EF, ComboBoxCreateEFSecureMessaging);
-            secureMessagingControls.Add(ACCESS_MODE_TYPE.DELETE_CHILD, ComboBoxDeleteChildSecureMessaging);
+            secureMessagingControls.Add(ACCESS_MODE_TYPE.DeleteSelf, ComboBoxDeleteSelfSecureMessaging);
+            secureMessagingControls.Add(ACCESS_MODE_TYPE.Terminate, ComboBoxTerminateSecureMessaging);
+            secureMessagingControls.Add(ACCESS_MODE_TYPE.Activate, ComboBoxActivateSecureMessaging);
+            secureMessagingControls.Add(ACCESS_MODE_TYPE.Deactivate, ComboBoxDeactivateSecureMessaging);
+            secureMessagingControls.Add(ACCESS_MODE_TYPE.CreateDF, ComboBoxCreateDFSecureMessaging);
+            secureMessagingControls.Add(ACCESS_MODE_TYPE.CreateEF, ComboBoxCreateEFSecureMessaging);
+            secureMessagingControls.Add(ACCESS_MODE_TYPE.DeleteChild, ComboBoxDeleteChildSecureMessaging);
 
             // Each control's Tag stores its ACCESS_MODE_TYPE as an int. The shared event handlers
             // use it to find the other controls on the same row.
@@ -358,16 +358,16 @@ namespace Acos6SamCardToolWidget
             fileTypesData.Columns.Add("Value", typeof(FILE_TYPE));
             fileTypesData.Columns.Add("Display", typeof(string));
 
-            fileTypesData.Rows.Add(FILE_TYPE.MASTER_FILE, locRM.GetString("MasterFileMF"));
-            fileTypesData.Rows.Add(FILE_TYPE.DEDICATED_FILE, locRM.GetString("DedicatedFileDF"));
-            fileTypesData.Rows.Add(FILE_TYPE.CYCLIC, locRM.GetString("Cyclic"));
-            fileTypesData.Rows.Add(FILE_TYPE.INTERNAL_CYCLIC, locRM.GetString("InternalCyclic"));
-            fileTypesData.Rows.Add(FILE_TYPE.INTERNAL_LINEAR_VARIABLE, locRM.GetString("InternalLinearVariable"));
-            fileTypesData.Rows.Add(FILE_TYPE.LINEAR_FIXED, locRM.GetString("LinearFixed"));
-            fileTypesData.Rows.Add(FILE_TYPE.LINEAR_VARIABLE, locRM.GetString("LinearVariable"));
-            fileTypesData.Rows.Add(FILE_TYPE.TRANSPARENT, locRM.GetString("Transparent"));
-            fileTypesData.Rows.Add(FILE_TYPE.PIN, locRM.GetString("PIN"));
-            fileTypesData.Rows.Add(FILE_TYPE.KEY, locRM.GetString("KEY"));
+            fileTypesData.Rows.Add(FILE_TYPE.MF, locRM.GetString("MasterFileMF"));
+            fileTypesData.Rows.Add(FILE_TYPE.DF, locRM.GetString("DedicatedFileDF"));
+            fileTypesData.Rows.Add(FILE_TYPE.Cyclic_EF, locRM.GetString("Cyclic"));
+            fileTypesData.Rows.Add(FILE_TYPE.Internal_Cyclic_EF, locRM.GetString("InternalCyclic"));
+            fileTypesData.Rows.Add(FILE_TYPE.Internal_Linear_Variable_EF, locRM.GetString("InternalLinearVariable"));
+            fileTypesData.Rows.Add(FILE_TYPE.Linear_Fixed_EF, locRM.GetString("LinearFixed"));
+            fileTypesData.Rows.Add(FILE_TYPE.Linear_Variable_EF, locRM.GetString("LinearVariable"));
+            fileTypesData.Rows.Add(FILE_TYPE.Transparent_EF, locRM.GetString("Transparent"));
+            fileTypesData.Rows.Add(FILE_TYPE.PIN_File, locRM.GetString("PIN"));
+            fileTypesData.Rows.Add(FILE_TYPE.Key_File, locRM.GetString("KEY"));
 
             fileTypesData.AcceptChanges();
 
@@ -396,11 +396,11 @@ namespace Acos6SamCardToolWidget
             accessConditionsData.Columns.Add("Value", typeof(ACCESS_MODE_CONDITION));
             accessConditionsData.Columns.Add("Display", typeof(string));
 
-            accessConditionsData.Rows.Add(ACCESS_MODE_CONDITION.ALWAYS, locRM.GetString("Always"));
-            accessConditionsData.Rows.Add(ACCESS_MODE_CONDITION.NEVER, locRM.GetString("Never"));
+            accessConditionsData.Rows.Add(ACCESS_MODE_CONDITION.Always, locRM.GetString("Always"));
+            accessConditionsData.Rows.Add(ACCESS_MODE_CONDITION.Never, locRM.GetString("Never"));
             // Only COND_BY_SE enables the SE ID grid and its dependent boxes; see
             // ToggleSACControls.
-            accessConditionsData.Rows.Add(ACCESS_MODE_CONDITION.COND_BY_SE, locRM.GetString("SEFile"));
+            accessConditionsData.Rows.Add(ACCESS_MODE_CONDITION.SecurityEnvironmentId, locRM.GetString("SEFile"));
 
             accessConditionsData.AcceptChanges();
 
@@ -435,8 +435,8 @@ namespace Acos6SamCardToolWidget
             conditionSettingData.Columns.Add("Value", typeof(ACCESS_MODE_CONDITION_TYPE));
             conditionSettingData.Columns.Add("Display", typeof(string));
 
-            conditionSettingData.Rows.Add(ACCESS_MODE_CONDITION_TYPE.COND_BY_AT_LEAST_ONE, locRM.GetString("AtLeastOne"));
-            conditionSettingData.Rows.Add(ACCESS_MODE_CONDITION_TYPE.COND_ALL, locRM.GetString("All"));
+            conditionSettingData.Rows.Add(ACCESS_MODE_CONDITION_TYPE.AtLeastOneCondition, locRM.GetString("AtLeastOne"));
+            conditionSettingData.Rows.Add(ACCESS_MODE_CONDITION_TYPE.AllConditions, locRM.GetString("All"));
 
             conditionSettingData.AcceptChanges();
 
@@ -459,9 +459,9 @@ namespace Acos6SamCardToolWidget
             secureMessagingData.Columns.Add("Value", typeof(SECURE_MESSAGING_TYPE));
             secureMessagingData.Columns.Add("Display", typeof(string));
 
-            secureMessagingData.Rows.Add(SECURE_MESSAGING_TYPE.NONE, locRM.GetString("None"));
-            secureMessagingData.Rows.Add(SECURE_MESSAGING_TYPE.MACONLY, locRM.GetString("MACOnly"));
-            secureMessagingData.Rows.Add(SECURE_MESSAGING_TYPE.ISOENCMAC, locRM.GetString("ISOENCMAC"));
+            secureMessagingData.Rows.Add(SECURE_MESSAGING_TYPE.None, locRM.GetString("None"));
+            secureMessagingData.Rows.Add(SECURE_MESSAGING_TYPE.MACOnly, locRM.GetString("MACOnly"));
+            secureMessagingData.Rows.Add(SECURE_MESSAGING_TYPE.ISOEncryptionAndMAC, locRM.GetString("ISOENCMAC"));
 
             secureMessagingData.AcceptChanges();
 
@@ -485,8 +485,8 @@ namespace Acos6SamCardToolWidget
             {
                 // Always and Never need no security environment, so the SE cell and the row's
                 // condition and messaging choices are switched off.
-                case ACCESS_MODE_CONDITION.ALWAYS:
-                case ACCESS_MODE_CONDITION.NEVER:
+                case ACCESS_MODE_CONDITION.Always:
+                case ACCESS_MODE_CONDITION.Never:
                     seIdControls[type].InitializeHexGrid(0, false);
                     conditionSettingControls[type].Enabled = false;
                     secureMessagingControls[type].Enabled = false;
@@ -507,10 +507,10 @@ namespace Acos6SamCardToolWidget
         {
             ACCESS_MODE_TYPE recordModeType = modeType;
 
-            if (modeType == ACCESS_MODE_TYPE.CREATE_EF || modeType == ACCESS_MODE_TYPE.UPDATE)
-                recordModeType = ACCESS_MODE_TYPE.UPDATE;
-            if (modeType == ACCESS_MODE_TYPE.READ || modeType == ACCESS_MODE_TYPE.DELETE_CHILD)
-                recordModeType = ACCESS_MODE_TYPE.READ;
+            if (modeType == ACCESS_MODE_TYPE.CreateEF || modeType == ACCESS_MODE_TYPE.Update)
+                recordModeType = ACCESS_MODE_TYPE.Update;
+            if (modeType == ACCESS_MODE_TYPE.Read || modeType == ACCESS_MODE_TYPE.DeleteChild)
+                recordModeType = ACCESS_MODE_TYPE.Read;
 
             AccessMode mode = new AccessMode(modeType);
 
@@ -533,11 +533,11 @@ namespace Acos6SamCardToolWidget
             SecurityAttributeCompact sac = null;
             switch (fileType)
             {
-                case FILE_TYPE.MASTER_FILE:
-                case FILE_TYPE.DEDICATED_FILE:
+                case FILE_TYPE.MF:
+                case FILE_TYPE.DF:
                     sac = getSACForMFDF();
                     break;
-                case FILE_TYPE.INTERNAL_LINEAR_VARIABLE: 
+                case FILE_TYPE.Internal_Linear_Variable_EF: 
                     sac = getSACForKeyEF();
                     break;
                 default:
@@ -551,13 +551,13 @@ namespace Acos6SamCardToolWidget
         {
             SecurityAttributeCompactForMFDF sac = new SecurityAttributeCompactForMFDF();
 
-            sac.Activate = this.getAccessMode(ACCESS_MODE_TYPE.ACTIVATE);
-            sac.CreateDF = this.getAccessMode(ACCESS_MODE_TYPE.CREATE_DF);
-            sac.CreateEF = this.getAccessMode(ACCESS_MODE_TYPE.CREATE_EF);
-            sac.Deactivate = this.getAccessMode(ACCESS_MODE_TYPE.DEACTIVATE);
-            sac.DeleteChild = this.getAccessMode(ACCESS_MODE_TYPE.DELETE_CHILD);
-            sac.DeleteSelf = this.getAccessMode(ACCESS_MODE_TYPE.DELETE_SELF);
-            sac.Terminate = this.getAccessMode(ACCESS_MODE_TYPE.TERMINATE);
+            sac.Activate = this.getAccessMode(ACCESS_MODE_TYPE.Activate);
+            sac.CreateDF = this.getAccessMode(ACCESS_MODE_TYPE.CreateDF);
+            sac.CreateEF = this.getAccessMode(ACCESS_MODE_TYPE.CreateEF);
+            sac.Deactivate = this.getAccessMode(ACCESS_MODE_TYPE.Deactivate);
+            sac.DeleteChild = this.getAccessMode(ACCESS_MODE_TYPE.DeleteChild);
+            sac.DeleteSelf = this.getAccessMode(ACCESS_MODE_TYPE.DeleteSelf);
+            sac.Terminate = this.getAccessMode(ACCESS_MODE_TYPE.Terminate);
 
             return sac;
         }
@@ -566,12 +566,12 @@ namespace Acos6SamCardToolWidget
         {
             SecurityAttributeCompactForEF sac = new SecurityAttributeCompactForEF();
 
-            sac.Activate = this.getAccessMode(ACCESS_MODE_TYPE.ACTIVATE);
-            sac.Deactivate = this.getAccessMode(ACCESS_MODE_TYPE.DEACTIVATE);
-            sac.DeleteSelf = this.getAccessMode(ACCESS_MODE_TYPE.DELETE_SELF);
-            sac.Terminate = this.getAccessMode(ACCESS_MODE_TYPE.TERMINATE);
-            sac.Read = this.getAccessMode(ACCESS_MODE_TYPE.READ);
-            sac.Update = this.getAccessMode(ACCESS_MODE_TYPE.UPDATE);
+            sac.Activate = this.getAccessMode(ACCESS_MODE_TYPE.Activate);
+            sac.Deactivate = this.getAccessMode(ACCESS_MODE_TYPE.Deactivate);
+            sac.DeleteSelf = this.getAccessMode(ACCESS_MODE_TYPE.DeleteSelf);
+            sac.Terminate = this.getAccessMode(ACCESS_MODE_TYPE.Terminate);
+            sac.Read = this.getAccessMode(ACCESS_MODE_TYPE.Read);
+            sac.Update = this.getAccessMode(ACCESS_MODE_TYPE.Update);
 
             return sac;
         }
@@ -580,12 +580,12 @@ namespace Acos6SamCardToolWidget
         {
             SecurityAttributeCompactForInternalEF sac = new SecurityAttributeCompactForInternalEF();
 
-            sac.Activate = this.getAccessMode(ACCESS_MODE_TYPE.ACTIVATE);
-            sac.Deactivate = this.getAccessMode(ACCESS_MODE_TYPE.DEACTIVATE);
-            sac.DeleteSelf = this.getAccessMode(ACCESS_MODE_TYPE.DELETE_SELF);
-            sac.Terminate = this.getAccessMode(ACCESS_MODE_TYPE.TERMINATE);
-            sac.SetKey = this.getAccessMode(ACCESS_MODE_TYPE.UPDATE);
-            sac.GetKey = this.getAccessMode(ACCESS_MODE_TYPE.READ);
+            sac.Activate = this.getAccessMode(ACCESS_MODE_TYPE.Activate);
+            sac.Deactivate = this.getAccessMode(ACCESS_MODE_TYPE.Deactivate);
+            sac.DeleteSelf = this.getAccessMode(ACCESS_MODE_TYPE.DeleteSelf);
+            sac.Terminate = this.getAccessMode(ACCESS_MODE_TYPE.Terminate);
+            sac.SetKey = this.getAccessMode(ACCESS_MODE_TYPE.Update);
+            sac.GetKey = this.getAccessMode(ACCESS_MODE_TYPE.Read);
 
             return sac;
         }

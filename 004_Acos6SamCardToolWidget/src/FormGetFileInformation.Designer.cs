@@ -54,7 +54,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexFileIndex.ColumnHeadersVisible = false;
             this.DataGridViewHexFileIndex.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexFileIndex.Font = null;
-            this.DataGridViewHexFileIndex.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ReadWrite;
+            this.DataGridViewHexFileIndex.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexFileIndex.Name = "DataGridViewHexFileIndex";
             this.DataGridViewHexFileIndex.NumberOfColumns = 0;
             this.DataGridViewHexFileIndex.NumberOfEnabledCells = 0;

@@ -349,20 +349,20 @@ namespace Acos6SamCardToolWidget
             {
                 // Returns UNDEFINED only when neither radio button is checked.
                 if (RadioButtonT0.Checked)
-                    return SCARD_PROTOCOL.SCARD_PROTOCOL_T0;
+                    return SCARD_PROTOCOL.T0;
                 else if (RadioButtonT1.Checked)
-                    return SCARD_PROTOCOL.SCARD_PROTOCOL_T1;
+                    return SCARD_PROTOCOL.T1;
                 else
-                    return SCARD_PROTOCOL.SCARD_PROTOCOL_UNDEFINED;
+                    return SCARD_PROTOCOL.Undefined;
             }
             set
             {
                 switch (value)
                 {
-                    case SCARD_PROTOCOL.SCARD_PROTOCOL_T0:
+                    case SCARD_PROTOCOL.T0:
                         RadioButtonT0.Checked = true;
                         break;
-                    case SCARD_PROTOCOL.SCARD_PROTOCOL_T1:
+                    case SCARD_PROTOCOL.T1:
                         RadioButtonT1.Checked = true;
                         break;
                     // Any other protocol, including UNDEFINED, falls back to T0.
@@ -378,15 +378,15 @@ namespace Acos6SamCardToolWidget
             get
             {
                 if (RadioButtonShared.Checked)
-                    return SCARD_SHARE_MODE.SCARD_SHARE_SHARED;
+                    return SCARD_SHARE_MODE.Shared;
                 else
-                    return SCARD_SHARE_MODE.SCARD_SHARE_EXCLUSIVE;
+                    return SCARD_SHARE_MODE.Exclusive;
             }
             set
             {
                 switch (value)
                 {
-                    case SCARD_SHARE_MODE.SCARD_SHARE_SHARED:
+                    case SCARD_SHARE_MODE.Shared:
                         RadioButtonShared.Checked = true;
                         break;
                     // Every mode other than SHARED is shown as exclusive.

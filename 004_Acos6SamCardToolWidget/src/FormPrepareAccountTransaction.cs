@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using RALNONO.SmartCard.Acos6Sam;
-using Acos6SamCardToolWidget.Language;
 
 namespace Acos6SamCardToolWidget
 {
@@ -55,8 +54,8 @@ namespace Acos6SamCardToolWidget
         {
             get
             {
-                if (RadioButton3DES.Checked) return ENCRYPTION_ALGORITHM.DATA_ENCIPHERMENT_BY_3DES;
-                else return ENCRYPTION_ALGORITHM.DATA_ENCIPHERMENT_BY_DES;
+                if (RadioButton3DES.Checked) return ENCRYPTION_ALGORITHM.TriDES;
+                else return ENCRYPTION_ALGORITHM.DES;
             }
         }
 

@@ -80,11 +80,11 @@ namespace Acos6SamCardToolWidget
             {
                 if (RadioButtonACOS.Checked)
                 {
-                    return TARGET_CARD.TARGET_CARD_ACOS;
+                    return TARGET_CARD.ACOS;
                 }
                 // Any state other than ACOS checked, including Ultralight C, maps to
                 // TARGET_CARD_MIFARE_1K.
-                return TARGET_CARD.TARGET_CARD_MIFARE_1K;
+                return TARGET_CARD.UltralightC;
             }
         }
 
@@ -96,9 +96,9 @@ namespace Acos6SamCardToolWidget
                 // last checked button, which is the terminal key by default.
                 if (RadioButtonBulkEncryptionKey.Checked)
                 {
-                    return TARGET_KEY.TARGET_KEY_BULK_KEY; //bulk key
+                    return TARGET_KEY.BulkEncryption; //bulk key
                 }
-                return  TARGET_KEY.TARGET_KEY_1; //terminal key
+                return  TARGET_KEY.TerminalKey; //terminal key
             }
         }
 
@@ -108,8 +108,8 @@ namespace Acos6SamCardToolWidget
             {
                 if (RadioButton3DES.Checked)
                 {
-                    // Choosing 3DES maps to ALGO_RFU_3DES; anything else falls back to DES.
-                    return ENCRYPTION_ALGORITHM.ALGO_RFU_3DES; // 3des
+                    // Choosing 3DES maps to TriDES; anything else falls back to DES.
+                    return ENCRYPTION_ALGORITHM.TriDES; // 3des
                 }
                 return ENCRYPTION_ALGORITHM.DES; //des
             }

@@ -5,12 +5,8 @@ namespace Acos6SamCardToolWidget
     using System.Drawing;
     using System.Resources;
     using System.Windows.Forms;
-    using acos6sam;
-    using RALNONO.Acos6Sam;
     using RALNONO.Gui;
     using RALNONO.Gui.CustomControls;
-    using RALNONO.ISO7816;
-    using RALNONO.PCSC;
 
     public class FormReadBinary : FormNotifier
     {
@@ -68,7 +64,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexOffsetHigh.ColumnHeadersVisible = false;
             this.DataGridViewHexOffsetHigh.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexOffsetHigh.Font = null;
-            this.DataGridViewHexOffsetHigh.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ChineseNotation;
+            this.DataGridViewHexOffsetHigh.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexOffsetHigh.Name = "DataGridViewHexOffsetHigh";
             this.DataGridViewHexOffsetHigh.NumberOfColumns = 0;
             this.DataGridViewHexOffsetHigh.NumberOfEnabledCells = 0;
@@ -116,7 +112,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexOffsetLow.ColumnHeadersVisible = false;
             this.DataGridViewHexOffsetLow.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexOffsetLow.Font = null;
-            this.DataGridViewHexOffsetLow.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ChineseNotation;
+            this.DataGridViewHexOffsetLow.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexOffsetLow.Name = "DataGridViewHexOffsetLow";
             this.DataGridViewHexOffsetLow.NumberOfColumns = 0;
             this.DataGridViewHexOffsetLow.NumberOfEnabledCells = 0;
@@ -156,7 +152,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexLength.ColumnHeadersVisible = false;
             this.DataGridViewHexLength.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexLength.Font = null;
-            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ChineseNotation;
+            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexLength.Name = "DataGridViewHexLength";
             this.DataGridViewHexLength.NumberOfColumns = 0;
             this.DataGridViewHexLength.NumberOfEnabledCells = 0;

@@ -44,7 +44,7 @@ namespace Acos6SamCardToolWidget {
             this.DataGridViewHexRecordNo.ColumnHeadersVisible = false;
             this.DataGridViewHexRecordNo.EditMode = DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexRecordNo.Font = null;
-            this.DataGridViewHexRecordNo.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hexadecimal;
+            this.DataGridViewHexRecordNo.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexRecordNo.Name = "DataGridViewHexRecordNo";
             this.DataGridViewHexRecordNo.NumberOfColumns = 0;
             this.DataGridViewHexRecordNo.NumberOfEnabledCells = 0;
@@ -92,7 +92,7 @@ namespace Acos6SamCardToolWidget {
             this.DataGridViewHexSFI.ColumnHeadersVisible = false;
             this.DataGridViewHexSFI.EditMode = DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexSFI.Font = null;
-            this.DataGridViewHexSFI.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hexadecimal;
+            this.DataGridViewHexSFI.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexSFI.Name = "DataGridViewHexSFI";
             this.DataGridViewHexSFI.NumberOfColumns = 0;
             this.DataGridViewHexSFI.NumberOfEnabledCells = 0;
@@ -132,7 +132,7 @@ namespace Acos6SamCardToolWidget {
             this.DataGridViewHexLength.ColumnHeadersVisible = false;
             this.DataGridViewHexLength.EditMode = DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexLength.Font = null;
-            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hexadecimal;
+            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexLength.Name = "DataGridViewHexLength";
             this.DataGridViewHexLength.NumberOfColumns = 0;
             this.DataGridViewHexLength.NumberOfEnabledCells = 0;

@@ -60,11 +60,11 @@ namespace Acos6SamCardToolWidget {
             dtb.Columns.Add("Value", typeof(RECORD_REFERENCE));
             dtb.Columns.Add("Display", typeof(string));
 
-            dtb.Rows.Add(RECORD_REFERENCE.FIRST, locRM.GetString("First"));
-            dtb.Rows.Add(RECORD_REFERENCE.LAST, locRM.GetString("Last"));
-            dtb.Rows.Add(RECORD_REFERENCE.NEXT, locRM.GetString("Next"));
-            dtb.Rows.Add(RECORD_REFERENCE.PREVIOUS, locRM.GetString("Previous"));
-            dtb.Rows.Add(RECORD_REFERENCE.RECORD_NUMBER, locRM.GetString("RecordNumber"));
+            dtb.Rows.Add(RECORD_REFERENCE.First, locRM.GetString("First"));
+            dtb.Rows.Add(RECORD_REFERENCE.Last, locRM.GetString("Last"));
+            dtb.Rows.Add(RECORD_REFERENCE.Next, locRM.GetString("Next"));
+            dtb.Rows.Add(RECORD_REFERENCE.Previous, locRM.GetString("Previous"));
+            dtb.Rows.Add(RECORD_REFERENCE.Index, locRM.GetString("RecordNumber"));
 
             dtb.AcceptChanges();
 
@@ -86,7 +86,7 @@ namespace Acos6SamCardToolWidget {
             RECORD_REFERENCE selected = SelectedRecordReference;
 
             switch (selected) {
-                case RECORD_REFERENCE.RECORD_NUMBER:
+                case RECORD_REFERENCE.Index:
                     // Only an explicit record number needs the grid's single cell. Every other
                     // reference uses the 0 setting.
                     DataGridViewHexRecordNo.InitializeHexGrid(1, false);
@@ -121,7 +121,7 @@ namespace Acos6SamCardToolWidget {
                 byte recordNo = 0;
 
                 switch (SelectedRecordReference) {
-                    case RECORD_REFERENCE.RECORD_NUMBER:
+                    case RECORD_REFERENCE.Index:
                         // Only the first byte of the grid is used, matching the 1,1,1 grid set in
                         // the constructor.
                         recordNo = DataGridViewHexRecordNo.GetHexData()[0];

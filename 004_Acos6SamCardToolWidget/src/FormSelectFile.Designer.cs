@@ -77,7 +77,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexFileId.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexFileId.ColumnHeadersVisible = false;
             this.DataGridViewHexFileId.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ImpliedCharacterAndHex_0x_Prefix;
+            this.DataGridViewHexFileId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             resources.ApplyResources(this.DataGridViewHexFileId, "DataGridViewHexFileId");
             this.DataGridViewHexFileId.Name = "DataGridViewHexFileId";
             this.DataGridViewHexFileId.NumberOfColumns = 0;

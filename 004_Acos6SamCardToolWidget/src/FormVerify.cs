@@ -97,7 +97,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexPinId.ColumnHeadersVisible = false;
             this.DataGridViewHexPinId.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexPinId.Font = null;
-            this.DataGridViewHexPinId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hexadecimal;
+            this.DataGridViewHexPinId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexPinId.Name = "DataGridViewHexPinId";
             this.DataGridViewHexPinId.NumberOfColumns = 0;
             this.DataGridViewHexPinId.NumberOfEnabledCells = 0;
@@ -133,7 +133,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexLength.ColumnHeadersVisible = false;
             this.DataGridViewHexLength.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexLength.Font = null;
-            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hexadecimal;
+            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexLength.Name = "DataGridViewHexLength";
             this.DataGridViewHexLength.NumberOfColumns = 0;
             this.DataGridViewHexLength.NumberOfEnabledCells = 0;
@@ -173,7 +173,7 @@ namespace Acos6SamCardToolWidget
             this.DataGridViewHexPIN.ColumnHeadersVisible = false;
             this.DataGridViewHexPIN.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexPIN.Font = null;
-            this.DataGridViewHexPIN.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hexadecimal;
+            this.DataGridViewHexPIN.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexPIN.Name = "DataGridViewHexPIN";
             this.DataGridViewHexPIN.NumberOfColumns = 0;
             this.DataGridViewHexPIN.NumberOfEnabledCells = 0;

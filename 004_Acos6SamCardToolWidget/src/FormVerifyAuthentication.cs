@@ -70,9 +70,9 @@ namespace Acos6SamCardToolWidget
                 // Any state other than DES checked, including neither button checked, is read as
                 // triple DES.
                 if (this.RadioButtonDES.Checked)
-                    return ENCRYPTION_ALGORITHM.DES_PROTOCOL;
+                    return ENCRYPTION_ALGORITHM.DES;
                 else
-                    return ENCRYPTION_ALGORITHM.TRIPLE_DES_PROTOCOL;
+                    return ENCRYPTION_ALGORITHM.TriDES;
             }
         }
 
@@ -88,7 +88,7 @@ namespace Acos6SamCardToolWidget
                     return TARGET_CARD.ACOS;
 
                 else
-                    return TARGET_CARD.MIFARE_ULTRALIGHT;
+                    return TARGET_CARD.UltralightC;
             }
         }
 

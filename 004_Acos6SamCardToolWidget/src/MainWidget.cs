@@ -11,7 +11,6 @@ using RALNONO.SmartCard;
 using RALNONO.SmartCard.Acos6Sam;
 using RALNONO.SmartCardReader.Pcsc;
 using RALNONO.Utilities;
-using Commons;
 
 namespace Acos6SamCardToolWidget
 {
@@ -97,7 +96,7 @@ namespace Acos6SamCardToolWidget
 				WidgetForm widget = this.mainForm;
 				this.mainForm.WindowState = FormWindowState.Maximized;
 				this.mainForm.ControlBox = false;
-				this.mainForm.WidgetLayOutPosition = WidgetLayOuts.FILL;
+				this.mainForm.WidgetLayOutPosition = WidgetLayOuts.Fill;
 				this.mainForm.Text = this.info.Name;
 				this.mainForm.IsConnected = false;
 				

@@ -87,7 +87,7 @@ namespace Acos6SamCardToolWidget
             // A handle of zero means no context has been established yet; otherwise the existing
             // one is only checked, not replaced.
             if (_driver.HContext == 0)
-                info = _driver.establishContext(SCARD_SCOPE.SCARD_SCOPE_USER);
+                info = _driver.establishContext(SCARD_SCOPE.User);
             else
                 info = _driver.isContextValid();
 

@@ -26,7 +26,7 @@ namespace Acos6SamCardToolWidget
                 // adjust the display values based on the connection type.
                 switch (connection.SmartCardReader.Driver.DriverType)
                 {
-                    case DRIVER_TYPE.PCSC:
+                    case DRIVER_TYPE.Pcsc:
                         {
                             PcscReader reader = ((PcscReader)connection.SmartCardReader);
                             ToolStripLabelReaderDisplay.Text = locRM.GetString("Reader");
@@ -45,7 +45,7 @@ namespace Acos6SamCardToolWidget
                             ToolStripLabelProtocolValue.Text = protocol;
                             break;
                         }
-                    case DRIVER_TYPE.SERIAL:
+                    case DRIVER_TYPE.Proprietary:
                         {
                             ToolStripLabelReaderDisplay.Text = "Reader";
                             ToolStripLabelReaderValue.Text = connection.SmartCardReader.ReaderName;
@@ -65,7 +65,7 @@ namespace Acos6SamCardToolWidget
             this.statusStrip1.localize(res);
             switch (connection.SmartCardReader.Driver.DriverType)
             {
-                case DRIVER_TYPE.PCSC:
+                case DRIVER_TYPE.Pcsc:
                     {
                         PcscReader reader = ((PcscReader)connection.SmartCardReader);
                         ToolStripLabelReaderDisplay.Text = locRM.GetString("Reader");
@@ -84,7 +84,7 @@ namespace Acos6SamCardToolWidget
                         ToolStripLabelProtocolValue.Text = protocol;
                         break;
                     }
-                case DRIVER_TYPE.SERIAL:
+                case DRIVER_TYPE.Proprietary:
                     {
                         ToolStripLabelReaderDisplay.Text = "Reader";
                         ToolStripLabelReaderValue.Text = connection.SmartCardReader.ReaderName;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Acos6SamCardToolWidget.Crypto;
-using Acos6SamCardToolWidget.Tests;
 using Acos6SamCardToolWidget.CardExplorer;
 using RALNONO.Gui.CustomControls;
 
@@ -195,7 +193,7 @@ namespace Acos6SamCardToolWidget.CardExplorer
             this.DataGridViewHexPinId.ColumnHeadersVisible = false;
             this.DataGridViewHexPinId.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexPinId.Font = null;
-            this.DataGridViewHexPinId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Plain;
+            this.DataGridViewHexPinId.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexPinId.Name = "DataGridViewHexPinId";
             this.DataGridViewHexPinId.NumberOfColumns = 0;
             this.DataGridViewHexPinId.NumberOfEnabledCells = 0;
@@ -235,7 +233,7 @@ namespace Acos6SamCardToolWidget.CardExplorer
             this.DataGridViewHexLength.ColumnHeadersVisible = false;
             this.DataGridViewHexLength.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexLength.Font = null;
-            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Plain;
+            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexLength.Name = "DataGridViewHexLength";
             this.DataGridViewHexLength.NumberOfColumns = 0;
             this.DataGridViewHexLength.NumberOfEnabledCells = 0;
@@ -279,7 +277,7 @@ namespace Acos6SamCardToolWidget.CardExplorer
             this.DataGridViewHexPIN.ColumnHeadersVisible = false;
             this.DataGridViewHexPIN.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexPIN.Font = null;
-            this.DataGridViewHexPIN.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Plain;
+            this.DataGridViewHexPIN.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexPIN.Name = "DataGridViewHexPIN";
             this.DataGridViewHexPIN.NumberOfColumns = 0;
             this.DataGridViewHexPIN.NumberOfEnabledCells = 0;
