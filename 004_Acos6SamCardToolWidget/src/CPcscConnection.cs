@@ -158,7 +158,7 @@ namespace Acos6SamCardToolWidget
             bool bConnected = false;
             formNewConnection = new FormNewPcscConnection(this);
 
-            formNewConnection.Text = locRM.GetString("Changeconnectionsettings");
+            formNewConnection.Text = locRM.GetString("ChangeconnectionSettings");
             formNewConnection.SelectedShareMode = reader.ShareMode;
             formNewConnection.SelectedProtocol = reader.Protocol;
             formNewConnection.IsNewConnection = false;
