@@ -450,7 +450,7 @@ namespace DalveVan
             else if (key == null)
                 DisplayInfo(localResource.GetString("Pleaseenter3DESkey"));
             else if (key.Length < 16 || key.Length > 24)
-                DisplayInfo(localResource.GetString("Keyfor3DESecryptionmustbe16or24bytes"));
+                DisplayInfo(localResource.GetString("Keyfor3DESencryptionmustbe16or24bytes"));
             else if (option == CALCULATOR_OPTIONS.CBC && initialVector == null)
                 DisplayInfo(localResource.GetString("Pleaseentertheinitialvector"));
             else

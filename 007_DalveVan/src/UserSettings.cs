@@ -29,7 +29,7 @@ namespace DalveVan
         public String language
         {
             get { return (String)this["language"]; } 
-            set { this["Language"] = value; }
+            set { this["language"] = value; }
         }
     }
 }

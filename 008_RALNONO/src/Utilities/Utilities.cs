@@ -238,6 +238,23 @@ namespace RALNONO.Utilities
 
         #region Triple Des Encryption
 
+        /// <summary>
+        /// The public API rejects a key whose halves are equal; such a key is single DES with its
+        /// first eight bytes, which computes the same result.
+        /// </summary>
+        private static ICryptoTransform create3DesTransform(SymmetricAlgorithm Symm, byte[] Key, bool encrypt)
+        {
+            SymmetricAlgorithm des = Symm;
+            if (TripleDES.IsWeakKey(Key))
+            {
+                des = new DESCryptoServiceProvider();
+                des.Mode = Symm.Mode;
+                des.Padding = Symm.Padding;
+                Array.Resize(ref Key, 8);
+            }
+            return encrypt ? des.CreateEncryptor(Key, Symm.IV) : des.CreateDecryptor(Key, Symm.IV);
+        }
+
         public static byte[] encrypt3Des(byte[] Data, byte[] Key, int encryptLength, System.Security.Cryptography.CipherMode mode, int outputLength)
         {
             byte[] outBytes = Utilities.encrypt3Des(Data, Key, null, encryptLength, mode, outputLength);
@@ -267,9 +284,7 @@ namespace RALNONO.Utilities
             if (mode == System.Security.Cryptography.CipherMode.CBC)
                 Symm.IV = initialVector;
 
-            methEncryptor = Symm.GetType().GetMethod("_NewEncryptor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            parameters = new object[] { Key, Symm.Mode, Symm.IV, Symm.FeedbackSize, 0 };
-            ICryptoTransform transEncryptor = methEncryptor.Invoke(Symm, parameters) as ICryptoTransform;
+            ICryptoTransform transEncryptor = create3DesTransform(Symm, Key, true);
 
             byte[] encryptedData = new byte[encryptLength];
             transEncryptor.TransformBlock(Data, 0, Data.Length, encryptedData, 0);
@@ -311,13 +326,11 @@ namespace RALNONO.Utilities
 
             bKey = new byte[(int)Symm.KeySize / 8];
             Array.Copy(Key, 0, bKey, 0, bKey.Length);
-            methEncryptor = Symm.GetType().GetMethod("_NewEncryptor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            object[] parameters = new object[] { bKey, Symm.Mode, Symm.IV, Symm.FeedbackSize, 0 };
-            ICryptoTransform transEncryptor = methEncryptor.Invoke(Symm, parameters) as ICryptoTransform;
+            ICryptoTransform transEncryptor = Symm.CreateEncryptor(bKey, Symm.IV);
 
             byte[] encryptedData = transEncryptor.TransformFinalBlock(Data, 0, encryptLength);
-            byte[] returnData = new byte[8];
-            Array.Copy(encryptedData, 0, returnData, 0, 8);
+            byte[] returnData = new byte[encryptLength];
+            Array.Copy(encryptedData, 0, returnData, 0, encryptLength);
             return returnData;
         }
 
@@ -353,9 +366,7 @@ namespace RALNONO.Utilities
             if (mode == System.Security.Cryptography.CipherMode.CBC)
                 Symm.IV = initialVector;
 
-            methEncryptor = Symm.GetType().GetMethod("_NewEncryptor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            parameters = new object[] { Key, Symm.Mode, Symm.IV, Symm.FeedbackSize, 1 };
-            ICryptoTransform transEncryptor = methEncryptor.Invoke(Symm, parameters) as ICryptoTransform;
+            ICryptoTransform transEncryptor = create3DesTransform(Symm, Key, false);
 
             byte[] decryptedData = new byte[encryptLength];
             transEncryptor.TransformBlock(Data, 0, Data.Length, decryptedData, 0);
@@ -397,13 +408,11 @@ namespace RALNONO.Utilities
                 Symm.IV = initialVector;
 
             System.Reflection.MethodInfo methEncryptor;
-            methEncryptor = Symm.GetType().GetMethod("_NewEncryptor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            object[] parameters = new object[] { bKey, Symm.Mode, Symm.IV, Symm.FeedbackSize, 1 };
-            ICryptoTransform transEncryptor = methEncryptor.Invoke(Symm, parameters) as ICryptoTransform;
+            ICryptoTransform transEncryptor = Symm.CreateDecryptor(bKey, Symm.IV);
 
             byte[] encryptedData = transEncryptor.TransformFinalBlock(Data, 0, encryptLength);
-            byte[] returnData = new byte[8];
-            Array.Copy(encryptedData, 0, returnData, 0, 8);
+            byte[] returnData = new byte[encryptLength];
+            Array.Copy(encryptedData, 0, returnData, 0, encryptLength);
             return returnData;
         }
         #endregion
