@@ -4,7 +4,6 @@ using RALNONO;
 using RALNONO.Gui; 
 using RALNONO.SmartCardReader;
 using RALNONO.SmartCardReader.Pcsc;
-using RALNONO.SmartCard.Iso;
 using RALNONO.SmartCard;
 using RALNONO.Utilities;
 using RALNONO.SmartCard.MifareClassic;
@@ -108,7 +107,7 @@ namespace MifareClassicCardToolWidget
 
                 mainForm.WindowState = FormWindowState.Maximized;
                 mainForm.ControlBox = false;
-                mainForm.WidgetLayOutPosition = WidgetLayOuts.View;
+                mainForm.WidgetLayOutPosition = WidgetLayOuts.Fill;
                 mainForm.Text = this.info.Name;
                 
                 mainForm.IsConnected = false;
@@ -327,7 +326,7 @@ namespace MifareClassicCardToolWidget
             byte[] atr = null;
             int atrLength = 0;
 
-            StatusInfo getAtrStatus = connection.SmartCardReader.getAtr(ref atr, ref atrLength);
+            StatusInfo getAtrStatus = connection.SmartCardReader.getAtr(out atr, out atrLength);
 
             if (!getAtrStatus.IsSuccess)
             {

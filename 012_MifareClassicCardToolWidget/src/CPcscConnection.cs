@@ -38,9 +38,9 @@ namespace MifareClassicCardToolWidget
             //
 
             driver.releaseContext();
-            driver.establishContext(SCARD_SCOPE.SCARD_SCOPE_USER);
+            driver.establishContext(SCARD_SCOPE.User);
 
-            RALNONO.StatusInfo status = driver.listReaders(ref listOfReaders, ref listOfReadersCount);
+            RALNONO.StatusInfo status = driver.listReaders(out listOfReaders, out listOfReadersCount);
             if (!status.IsSuccess)
             {
                 string strError = string.Format(
@@ -72,7 +72,7 @@ namespace MifareClassicCardToolWidget
 
             // New connections start in shared mode, and the protocol passed to connect is always
             // T1.
-            formNewConnection.SelectedShareMode = SCARD_SHARE_MODE.SCARD_SHARE_SHARED;
+            formNewConnection.SelectedShareMode = SCARD_SHARE_MODE.Shared;
             formNewConnection.IsNewConnection = true;
 
             // After a failed connect the dialog is shown again so the user can pick another reader
@@ -92,7 +92,7 @@ namespace MifareClassicCardToolWidget
                     bExecuteResult = newConnection.connect(
                         formNewConnection.SelectedReader,
                         formNewConnection.SelectedShareMode,
-                        SCARD_PROTOCOL.SCARD_PROTOCOL_T1);
+                        SCARD_PROTOCOL.T1);
                     newConnection.EventConnect -= new delConnectionEvent(EventConnect);
 
                     if (bExecuteResult)
@@ -142,7 +142,7 @@ namespace MifareClassicCardToolWidget
 
                     bExecuteResult = pcscConnection.reconnect(
                         formNewConnection.SelectedShareMode,
-                        SCARD_PROTOCOL.SCARD_PROTOCOL_T1);
+                        SCARD_PROTOCOL.T1);
 
                     pcscConnection.EventReconnect -= new delConnectionEvent(EventReconnect);
 

@@ -85,7 +85,7 @@ namespace MifareClassicCardToolWidget
             bool operationResult = false;
 
             // The card is unpowered on disconnect.
-            RALNONO.StatusInfo returnStatus = pcscReader.disconnect(SCARD_DISPOSITION.SCARD_UNPOWER_CARD);
+            RALNONO.StatusInfo returnStatus = pcscReader.disconnect(SCARD_DISPOSITION.Unpower);
             if (!returnStatus.IsSuccess) operationResult = false;
             else operationResult = true;
 
@@ -110,7 +110,7 @@ namespace MifareClassicCardToolWidget
 
             // Unpowering resets the card, so any state held on it is lost. The connect below runs
             // whatever this disconnect returned.
-            RALNONO.StatusInfo disconnectStatus = pcscReader.disconnect(SCARD_DISPOSITION.SCARD_UNPOWER_CARD);
+            RALNONO.StatusInfo disconnectStatus = pcscReader.disconnect(SCARD_DISPOSITION.Unpower);
 
             reconnectStatus = pcscReader.connect(
                 pcscReader.ReaderName,

@@ -235,13 +235,13 @@ namespace MifareClassicCardToolWidget
             {
                 // Any state other than Shared checked, including neither button checked, maps to
                 // exclusive.
-                if (RadioButtonShared.Checked) return SCARD_SHARE_MODE.SCARD_SHARE_SHARED;
-                else return SCARD_SHARE_MODE.SCARD_SHARE_EXCLUSIVE;
+                if (RadioButtonShared.Checked) return SCARD_SHARE_MODE.Shared;
+                else return SCARD_SHARE_MODE.Exclusive;
             }
             set
             {
                 // Every mode other than shared selects the Exclusive button.
-                if (value == SCARD_SHARE_MODE.SCARD_SHARE_SHARED) RadioButtonShared.Checked = true;
+                if (value == SCARD_SHARE_MODE.Shared) RadioButtonShared.Checked = true;
                 else RadioButtonExclusive.Checked = true;
             }
         }

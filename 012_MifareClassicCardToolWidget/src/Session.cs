@@ -2,14 +2,6 @@ using System.Collections.Generic;
 
 using RALNONO.SmartCardReader.Pcsc;
 
-#region SESSION EVENT DELEGATE
-
-/// <summary>
-/// session event handler delegate
-/// </summary>
-/// <param name="connection"></param>
-public delegate void delSessionConnectionEvent(Connection connection);
-#endregion
 
 
 namespace MifareClassicCardToolWidget
@@ -127,7 +119,7 @@ namespace MifareClassicCardToolWidget
             //
             // if there is no context yet, then establish PC/SC context
             // otherwise just check if context is still valid
-            if (_driver.HContext == 0) statusInfo = _driver.establishContext(SCARD_SCOPE.SCARD_SCOPE_USER);
+            if (_driver.HContext == 0) statusInfo = _driver.establishContext(SCARD_SCOPE.User);
             else statusInfo = _driver.isContextValid();
 
             // A failure is only reported through the notifier, so Notifier must be set before this

@@ -107,7 +107,7 @@ namespace MifareClassicCardToolWidget
 
                 switch (connection.SmartCardReader.Driver.DriverType)
                 {
-                    case DRIVER_TYPE.PCSC:
+                    case DRIVER_TYPE.Pcsc:
 
                         // The cast requires that a PCSC driver type always comes with a
                         // PcscReader; any other reader class throws InvalidCastException here.
@@ -125,7 +125,7 @@ namespace MifareClassicCardToolWidget
 
                         break;
 
-                    case DRIVER_TYPE.RS232:
+                    case DRIVER_TYPE.Proprietary:
 
                          ToolStripLabelReaderDisplay.Text = "Reader";
                         ToolStripLabelReaderValue.Text = connection.SmartCardReader.ReaderName;

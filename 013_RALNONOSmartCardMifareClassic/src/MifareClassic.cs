@@ -17,12 +17,12 @@ namespace RALNONO.SmartCard.MifareClassic
 		protected bool _supportsLoadKey;
 
 		public MifareClassic()
-			: base(CARD_TYPE.MIFARE)
+			: base(CARD_TYPE.Contactless)
 		{
 		}
 
 		public MifareClassic(ISmartCardReader reader)
-			: base(CARD_TYPE.MIFARE, reader)
+			: base(CARD_TYPE.Contactless, reader)
 		{
 		}
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RALNONO.SmartCard.Reader;
 using RALNONO.SmartCard.MifareClassic;
 
 namespace MifareClassicCardToolWidget.CardCommands
@@ -43,7 +42,7 @@ namespace MifareClassicCardToolWidget.CardCommands
             get
             {
                 // Any state other than Key A checked reports key B.
-                return (RadioButtonKeyA.Checked) ? KEY_TYPES.KEYA : KEY_TYPES.KEYB;
+                return (RadioButtonKeyA.Checked) ? KEY_TYPES.KeyA : KEY_TYPES.KeyB;
             }
         }
 

@@ -74,7 +74,7 @@ namespace MifareClassicCardToolWidget.CardCommands {
             this.DataGridViewHexBlock.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexBlock.ColumnHeadersVisible = false;
             this.DataGridViewHexBlock.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexBlock.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Standard;
+            this.DataGridViewHexBlock.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexBlock.Location = new System.Drawing.Point(79, 13);
             this.DataGridViewHexBlock.Name = "DataGridViewHexBlock";
             this.DataGridViewHexBlock.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
@@ -114,7 +114,7 @@ namespace MifareClassicCardToolWidget.CardCommands {
             this.DataGridViewHexValue.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexValue.ColumnHeadersVisible = false;
             this.DataGridViewHexValue.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexValue.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Standard;
+            this.DataGridViewHexValue.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexValue.Location = new System.Drawing.Point(13, 23);
             this.DataGridViewHexValue.Name = "DataGridViewHexValue";
             this.DataGridViewHexValue.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;

@@ -223,7 +223,7 @@ namespace MifareClassicCardToolWidget.CardCommands
             this.DataGridViewHexKeyStructure.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexKeyStructure.ColumnHeadersVisible = false;
             this.DataGridViewHexKeyStructure.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexKeyStructure.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.DataBytes;
+            this.DataGridViewHexKeyStructure.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexKeyStructure.Location = new System.Drawing.Point(89, 12);
             this.DataGridViewHexKeyStructure.Name = "DataGridViewHexKeyStructure";
             this.DataGridViewHexKeyStructure.NumberOfColumns = 0;
@@ -265,7 +265,7 @@ namespace MifareClassicCardToolWidget.CardCommands
             this.DataGridViewHexKeyNumber.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexKeyNumber.ColumnHeadersVisible = false;
             this.DataGridViewHexKeyNumber.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexKeyNumber.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.DataBytes;
+            this.DataGridViewHexKeyNumber.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexKeyNumber.Location = new System.Drawing.Point(89, 43);
             this.DataGridViewHexKeyNumber.Name = "DataGridViewHexKeyNumber";
             this.DataGridViewHexKeyNumber.NumberOfColumns = 0;
@@ -320,7 +320,7 @@ namespace MifareClassicCardToolWidget.CardCommands
             this.DataGridViewHexKeyToLoad.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexKeyToLoad.ColumnHeadersVisible = false;
             this.DataGridViewHexKeyToLoad.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexKeyToLoad.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.DataBytes;
+            this.DataGridViewHexKeyToLoad.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexKeyToLoad.Location = new System.Drawing.Point(8, 20);
             this.DataGridViewHexKeyToLoad.Name = "DataGridViewHexKeyToLoad";
             this.DataGridViewHexKeyToLoad.NumberOfColumns = 0;

@@ -52,7 +52,7 @@ namespace MifareClassicCardToolWidget.CardCommands
             this.DataGridViewHexValue.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexValue.ColumnHeadersVisible = false;
             this.DataGridViewHexValue.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexValue.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.NormalMode;
+            this.DataGridViewHexValue.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexValue.Location = new System.Drawing.Point(10, 23);
             this.DataGridViewHexValue.Name = "DataGridViewHexValue";
             this.DataGridViewHexValue.NumberOfColumns = 0;
@@ -95,7 +95,7 @@ namespace MifareClassicCardToolWidget.CardCommands
             this.DataGridViewHexBlock.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexBlock.ColumnHeadersVisible = false;
             this.DataGridViewHexBlock.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexBlock.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.NormalMode;
+            this.DataGridViewHexBlock.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexBlock.Location = new System.Drawing.Point(82, 16);
             this.DataGridViewHexBlock.Name = "DataGridViewHexBlock";
             this.DataGridViewHexBlock.NumberOfColumns = 0;

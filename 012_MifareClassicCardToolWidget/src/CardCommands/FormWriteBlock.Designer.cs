@@ -74,7 +74,7 @@ namespace MifareClassicCardToolWidget.CardCommands
             this.DataGridViewHexDataToWrite.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexDataToWrite.ColumnHeadersVisible = false;
             this.DataGridViewHexDataToWrite.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexDataToWrite.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.NormalMode;
+            this.DataGridViewHexDataToWrite.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexDataToWrite.Location = new System.Drawing.Point(6, 21);
             this.DataGridViewHexDataToWrite.Name = "DataGridViewHexDataToWrite";
             this.DataGridViewHexDataToWrite.NumberOfColumns = 0;
@@ -129,7 +129,7 @@ namespace MifareClassicCardToolWidget.CardCommands
             this.DataGridViewHexBlock.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexBlock.ColumnHeadersVisible = false;
             this.DataGridViewHexBlock.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexBlock.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.NormalMode;
+            this.DataGridViewHexBlock.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexBlock.Location = new System.Drawing.Point(88, 7);
             this.DataGridViewHexBlock.Name = "DataGridViewHexBlock";
             this.DataGridViewHexBlock.NumberOfColumns = 0;
@@ -162,7 +162,7 @@ namespace MifareClassicCardToolWidget.CardCommands
             this.DataGridViewHexLength.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexLength.ColumnHeadersVisible = false;
             this.DataGridViewHexLength.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.NormalMode;
+            this.DataGridViewHexLength.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexLength.Location = new System.Drawing.Point(222, 7);
             this.DataGridViewHexLength.Name = "DataGridViewHexLength";
             this.DataGridViewHexLength.NumberOfColumns = 0;
