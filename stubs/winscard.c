@@ -100,6 +100,8 @@ static struct { int handle, reader, protocol; } cards[MAX_CARD];
 static long selected[NREADERS];                  /* file selected on each card */
 static struct { int used, reader; long file; int p1, p2, len; unsigned char d[CELL_SIZE]; } cells[MAX_CELLS];
 static struct { int len; unsigned char d[CELL_SIZE]; } escapes[NREADERS][256]; /* escape values */
+static int pin_fails[256];                       /* Acos6Sam: wrong VERIFYs per PIN id */
+static struct { int len; unsigned char d[CELL_SIZE]; } held[NREADERS]; /* data behind a 61xx */
 
 static int hex_to_bytes(const char *hex, unsigned char *out)
 {
@@ -275,6 +277,39 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
         out[len++] = (unsigned char)identity[i].sw1;
         out[len++] = (unsigned char)identity[i].sw2;
         return len;
+    }
+
+    if (reader == SAM) {
+        /* CHANGE PIN keeps the new PIN per PIN id (P2); a VERIFY that differs from a kept PIN
+         * answers 63Cx, x = tries left of 3. Commands that compute data (mutual authenticate,
+         * generate key, encrypt, decrypt, prepare authentication or transaction, get key) hold
+         * it back: 61 len, then GET RESPONSE returns it; the stand-in holds no keys, so the data
+         * is fresh random bytes (len = Lc for encrypt and decrypt). */
+        static const unsigned char held_ins[] = { 0x82, 0x88, 0x74, 0x76, 0x78, 0x7C, 0xCA };
+        static const int held_len[] = { 8, 16, -1, -1, 16, 11, 28 };
+        if (ins == 0x24 && (c = cell_find(reader, -2, 0, p2, 1)) >= 0) {
+            memcpy(cells[c].d, data, (size_t)lc);
+            cells[c].len = lc, pin_fails[p2] = 0;
+        } else if (ins == 0x20 && (c = cell_find(reader, -2, 0, p2, 0)) >= 0) {
+            if (cells[c].len != lc || memcmp(cells[c].d, data, (size_t)lc)) {
+                pin_fails[p2] += pin_fails[p2] < 3;
+                out[0] = 0x63, out[1] = (unsigned char)(0xC0 + 3 - pin_fails[p2]);
+                return 2;
+            }
+            pin_fails[p2] = 0;
+        } else if (ins == 0xC0 && held[reader].len) {
+            len = fit(out, held[reader].d, held[reader].len, le ? le : held[reader].len);
+            held[reader].len = 0;
+            out[len++] = 0x90, out[len++] = 0x00;
+            return len;
+        }
+        for (size_t i = 0; i < sizeof held_ins && !(ins == 0x82 && lc != 16); i++)
+            if (ins == held_ins[i]) {
+                held[reader].len = held_len[i] < 0 ? lc : held_len[i];
+                random_bytes(held[reader].d, held[reader].len);
+                out[0] = 0x61, out[1] = (unsigned char)held[reader].len;
+                return 2;
+            }
     }
 
     switch (ins) {

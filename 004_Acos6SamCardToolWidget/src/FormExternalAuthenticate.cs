@@ -47,7 +47,7 @@ namespace Acos6SamCardToolWidget
                 return false;
             byte[] block = new byte[8];
             Array.Copy(cardChallenge, 0, block, 4, 4);
-            _encryptedData = FormMutualAuthenticate.encryptChallenge(block, SelectedExternalKey, SelectedAlgorithm);
+            _encryptedData = _cardCommands.encryptForMutualAuthentication(block, SelectedExternalKey, SelectedAlgorithm);
             return true;
         }
 

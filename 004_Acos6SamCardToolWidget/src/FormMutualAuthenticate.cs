@@ -1,8 +1,6 @@
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using RALNONO.Gui.CustomControls;
 using RALNONO.SmartCard.Acos6Sam;
-using RALNONO.Utilities;
 
 namespace Acos6SamCardToolWidget
 {
@@ -46,16 +44,6 @@ namespace Acos6SamCardToolWidget
             addButtons("Authenticate");
         }
 
-        /// <summary>
-        /// DES uses the first 8 key bytes, 3DES all 16.
-        /// </summary>
-        internal static byte[] encryptChallenge(byte[] challenge, byte[] key, ENCRYPTION_ALGORITHM algorithm)
-        {
-            if (algorithm == ENCRYPTION_ALGORITHM.DES)
-                return Utilities.encryptDes(challenge, key, 8, CipherMode.ECB);
-            return Utilities.encrypt3Des(challenge, key, 16, CipherMode.ECB, 8);
-        }
-
         protected override bool acceptInput()
         {
             if (_cardCommands == null)
@@ -63,7 +51,7 @@ namespace Acos6SamCardToolWidget
             byte[] cardChallenge = _cardCommands.getChallenge(CHALLENGE_LENGTH.Eight);
             if (cardChallenge == null)
                 return false;
-            _encryptedData = encryptChallenge(cardChallenge, SelectedExternalKey, SelectedAlgorithm);
+            _encryptedData = _cardCommands.encryptForMutualAuthentication(cardChallenge, SelectedExternalKey, SelectedAlgorithm);
             return true;
         }
 

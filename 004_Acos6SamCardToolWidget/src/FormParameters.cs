@@ -106,6 +106,7 @@ namespace Acos6SamCardToolWidget
         {
             Button buttonAccept = new Button();
             buttonAccept.Text = acceptText;
+            buttonAccept.AutoSize = true;
             buttonAccept.Location = new Point(228, _nextTop + 6);
             buttonAccept.Click += delegate { if (acceptInput()) { _response = USER_RESPONSE.Accept; Close(); } };
             Button buttonCancel = new Button();
