@@ -15,7 +15,7 @@ namespace SmartCardTool.Tests
     /// </summary>
     public class Acos6SamTests
     {
-        private class Log : ILogger
+        internal class Log : ILogger
         {
             public List<string> Lines = new List<string>();
             public void write(string logEntry, LOG_MESSAGE_TYPE logMessageType) { Lines.Add(logEntry); }
@@ -28,7 +28,7 @@ namespace SmartCardTool.Tests
             public string logs { get { return string.Join("\n", Lines); } }
         }
 
-        private static ConnectionPcsc Connect(Log log)
+        internal static ConnectionPcsc Connect(Log log)
         {
             PcscDriver driver = new PcscDriver();
             Assert.True(driver.establishContext(SCARD_SCOPE.User).IsSuccess);
@@ -102,6 +102,17 @@ namespace SmartCardTool.Tests
             apdu = connection.readRecord(2, 0x01, RECORD_REFERENCE.Index, 2, out read);
             Assert.Equal(new byte[] { 0x12, 0x34 }, read);
             connection.disconnect();
+        }
+
+        [Fact]
+        public void CreateFileDialogFitsTheScreenWithItsButtons()
+        {
+            using (FormCreateFile form = new FormCreateFile())
+            {
+                System.Windows.Forms.Control create = form.Controls["ButtonCreate"], tlv = form.Controls["ButtonShowTLV"];
+                Assert.True(form.ClientSize.Height <= 700 && form.ClientSize.Width <= 1024);
+                Assert.True(create.Bottom <= form.ClientSize.Height && tlv.Right <= form.ClientSize.Width);
+            }
         }
     }
 }
