@@ -366,6 +366,13 @@ namespace Acr1251uReaderToolWidget
         /// </summary>
         public void AddTransmitLog(ControlTransmitLog log)
         {
+            // The NDEF tool's peer-to-peer worker sends escape commands from its own thread; the
+            // row is then added on the panel's thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke((MethodInvoker)delegate() { AddTransmitLog(log); });
+                return;
+            }
             ListViewItem item = this.ListViewLogs.Items.Add(log.LogId.ToString(), log.LogId.ToString(), 0);
             item.SubItems.Add(log.ControlCode);
             item.SubItems.Add(log.CommandBytes);
