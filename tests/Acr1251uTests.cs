@@ -15,10 +15,10 @@ namespace SmartCardTool.Tests
     /// </summary>
     public class Acr1251uTests
     {
-        private const string PICC = "RALNONO ACR1251U PICC Interface 0";
-        private const string SAM = "RALNONO ACR1251U 1SAM ICC Interface 0";
+        internal const string PICC = "RALNONO ACR1251U PICC Interface 0";
+        internal const string SAM = "RALNONO ACR1251U 1SAM ICC Interface 0";
 
-        private static Session Open(string reader, out FormMain form)
+        internal static Session Open(string reader, out FormMain form)
         {
             PcscDriver driver = new PcscDriver();
             driver.establishContext(SCARD_SCOPE.User);
@@ -42,7 +42,7 @@ namespace SmartCardTool.Tests
             g.SetHexData(data);
         }
 
-        private static string Export(Action<delEventOnExportLogs> subscribe, Action export)
+        internal static string Export(Action<delEventOnExportLogs> subscribe, Action export)
         {
             string text = null;
             subscribe(logs => text = logs);
