@@ -76,7 +76,7 @@ namespace RALNONO.SmartCard.Acos3Combi
 
             if (isSuccess)
             {
-                Acos.Apdu apdu = _acos3.writeRecord((byte)recordNo, 0x00, (byte)_recordLength, record);
+                Apdu apdu = _acos3.writeRecord((byte)recordNo, 0x00, (byte)_recordLength, record);
                 isSuccess = apdu.Response.SW.Success;
 
                 

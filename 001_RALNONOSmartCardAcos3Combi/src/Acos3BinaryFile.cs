@@ -1,5 +1,4 @@
 using System;
-using RALNONO.SmartCard.Acos;
 using RALNONO.SmartCard;
 
 namespace RALNONO.SmartCard.Acos3Combi

@@ -2,7 +2,6 @@ using System;
 using System.Resources;
 using System.Reflection;
 using RALNONO.SmartCard;
-using RALNONO.SmartCardIO;	// use for exceptions
 using RALNONO.SmartCardReader;
 
 namespace RALNONO.SmartCard.Acos3Combi
@@ -18,7 +17,7 @@ namespace RALNONO.SmartCard.Acos3Combi
         /// <summary>
 		/// Initialize the object with default card type
         /// </summary>
-		public Acos3Combi() : base (CARD_TYPE.ACOS3_COMBI)
+		public Acos3Combi() : base (CARD_TYPE.Combi)
 		{
 		}
 
@@ -26,7 +25,7 @@ namespace RALNONO.SmartCard.Acos3Combi
 		/// Initialize the object with reader object and card type.
 		/// </summary>
 		/// <param name="reader">The initialized SmartCardReaderObject object.</param>
-        public Acos3Combi(ISmartCardReader reader) : base(CARD_TYPE.ACOS3_COMBI, reader)
+        public Acos3Combi(ISmartCardReader reader) : base(CARD_TYPE.Combi, reader)
 		{
 		}
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Resources;
-using RALNONO.ACOSNetDIL;
 
 namespace RALNONO.SmartCard.Acos3Combi
 {

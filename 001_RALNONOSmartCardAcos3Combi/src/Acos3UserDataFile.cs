@@ -1,5 +1,4 @@
 using System;
-using RALNONO.ACOSNetDIL;
 
 namespace RALNONO.SmartCard.Acos3Combi
 {

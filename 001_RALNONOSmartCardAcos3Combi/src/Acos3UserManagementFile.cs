@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RALNONO.SmartCard.Acos;
 
 namespace RALNONO.SmartCard.Acos3Combi
 {

@@ -13,12 +13,20 @@ namespace RALNONO.SmartCard.Acos3Combi
             _3des.Mode = mode;
             _3des.Padding = PaddingMode.Zeros;
 
-            // The public API rejects weak keys, so the key is passed straight to the provider's
-            // internal encryptor, which holds no such check.
-            MethodInfo mi = _3des.GetType().GetMethod("_NewEncryptor", BindingFlags.NonPublic | BindingFlags.Instance);
-            object[] Parameters = new object[] { Key, _3des.Mode, _3des.IV, _3des.FeedbackSize, 0 };
-
-            ICryptoTransform ict = mi.Invoke(_3des, Parameters) as ICryptoTransform;
+            // The public API rejects a key whose two halves are equal; such a key is single DES
+            // with its first half, so that one computes the same result.
+            ICryptoTransform ict;
+            if (TripleDES.IsWeakKey(Key))
+            {
+                SymmetricAlgorithm des = new DESCryptoServiceProvider();
+                des.Mode = mode;
+                des.Padding = PaddingMode.Zeros;
+                byte[] desKey = new byte[8];
+                Array.Copy(Key, 0, desKey, 0, 8);
+                ict = des.CreateEncryptor(desKey, new byte[8]);
+            }
+            else
+                ict = _3des.CreateEncryptor(Key, new byte[8]);
             // The output length must be at least the input length rounded up to 8; getMAC passes 8
             // bytes with a buffer of 16.
             byte[] tempData = new byte[encryptLength];
@@ -40,10 +48,7 @@ namespace RALNONO.SmartCard.Acos3Combi
             byte[] desKey = new byte[des.KeySize / 8];
             Array.Copy(Key, 0, desKey, 0, desKey.Length);
 
-            MethodInfo mi = des.GetType().GetMethod("_NewEncryptor", BindingFlags.NonPublic | BindingFlags.Instance);
-            object[] Parameters = new object[] { desKey, des.Mode, des.IV, des.FeedbackSize, 0 };
-
-            ICryptoTransform ict = mi.Invoke(des, Parameters) as ICryptoTransform;
+            ICryptoTransform ict = des.CreateEncryptor(desKey, new byte[8]);
             byte[] tempData = ict.TransformFinalBlock(Data, 0, encryptLength);
             byte[] ret = new byte[8];
             Array.Copy(tempData, 0, ret, 0, 8);
