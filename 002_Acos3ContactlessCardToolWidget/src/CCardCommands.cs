@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using RALNONO.SmartCard.Acos3Combi;
 using RALNONO.SmartCard;
-using RALNONO.SmartCard.Reader;
-using RALNONO.SmartCard.Util;
 using System.Security.Cryptography;
 
 namespace Acos3ContactlessCardToolWidget

@@ -5,8 +5,6 @@ using System.Text;
 using System.Collections.Generic;
 using RALNONO;
 using RALNONO.SmartCard;
-using RALNONO.SmartCard.ReaderConfiguration;
-using RALNONO.Widget.ContactlessCardToolWidget;
 using Acos3ContactlessCardToolWidget.ExplorerTool;
 using RALNONO.SmartCard.Acos3Combi;
 
@@ -540,17 +538,17 @@ namespace Acos3ContactlessCardToolWidget
             {
                 // Gather New Security Keys to Update
                 SortedList<Acos3SecurityFile.SECURITY_FILE_RECORD, byte[]> updatedRecords = new SortedList<Acos3SecurityFile.SECURITY_FILE_RECORD, byte[]>();
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.APPLICATION_CODE_1, form.SelectedApplicationCode1);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.APPLICATION_CODE_2, form.SelectedApplicationCode2);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.APPLICATION_CODE_3, form.SelectedApplicationCode3);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.APPLICATION_CODE_4, form.SelectedApplicationCode4);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.APPLICATION_CODE_5, form.SelectedApplicationCode5);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.ISSUER_CODE, form.SelectedIssuerCode);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.PIN_CODE, form.SelectedPINCode);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.CARD_KEY, form.SelectedCardKey);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.TERMINAL_KEY, form.SelectedTerminalKey);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.TMR_CARD_KEY, form.SelectedRightHalfCardKey); 
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.TMR_TERMINAL_KEY, form.SelectedRightHalfTerminalKey);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.AppCode1, form.SelectedApplicationCode1);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.AppCode2, form.SelectedApplicationCode2);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.AppCode3, form.SelectedApplicationCode3);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.AppCode4, form.SelectedApplicationCode4);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.AppCode5, form.SelectedApplicationCode5);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.IssuerCode, form.SelectedIssuerCode);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.PIN, form.SelectedPINCode);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.CardKey, form.SelectedCardKey);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.TerminalKey, form.SelectedTerminalKey);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.RightHalfCardKey, form.SelectedRightHalfCardKey); 
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.RightHalfTerminalKey, form.SelectedRightHalfTerminalKey);
 
                 // Update the Security file
                 bool result = this._connection.FileSystem.Security.updateRecords(updatedRecords);
@@ -575,8 +573,8 @@ namespace Acos3ContactlessCardToolWidget
                 // Gather Security Counter Records to Update
                 SortedList<Acos3SecurityFile.SECURITY_FILE_RECORD, byte[]> updatedRecords = new SortedList<Acos3SecurityFile.SECURITY_FILE_RECORD, byte[]>();
                 // Each counter is overwritten with 8 zero bytes.
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.TRT_COUNTER, new byte[8]);
-                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.EPT_COUNTER, new byte[8]);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.CurrentCounters, new byte[8]);
+                updatedRecords.Add(Acos3SecurityFile.SECURITY_FILE_RECORD.StartingCounters, new byte[8]);
 
                 // Update the Security file
                 bool result             = this._connection.FileSystem.Security.updateRecords(updatedRecords);
@@ -769,22 +767,22 @@ namespace Acos3ContactlessCardToolWidget
                 // leaves file null, and null is still passed to UpdateFile.
                 switch (fileId.Lsb)
                 {
-                    case (byte) Acos3FileId.FIXED_ACOS3_FILE_IDS.FID_MANUFACTURER_FILE:
+                    case (byte) INTERNAL_FILE_TYPE.Manufacturer:
                         file                        = this._connection.FileSystem.Manufacturer;
                         break;
-                    case (byte) Acos3FileId.FIXED_ACOS3_FILE_IDS.FID_PERSONALIZATION_FILE:
+                    case (byte) INTERNAL_FILE_TYPE.Personalization:
                         file                        = this._connection.FileSystem.Personalization;
                         break;
-                    case (byte) Acos3FileId.FIXED_ACOS3_FILE_IDS.FID_SECURITY_FILE:
+                    case (byte) INTERNAL_FILE_TYPE.Security:
                         file                        = this._connection.FileSystem.Security;
                         break;
-                    case (byte) Acos3FileId.FIXED_ACOS3_FILE_IDS.FID_USER_MANAGEMENT_FILE:
+                    case (byte) INTERNAL_FILE_TYPE.UserManagement:
                         file                        = this._connection.FileSystem.UserManagement;
                         break;
-                    case (byte) Acos3FileId.FIXED_ACOS3_FILE_IDS.FID_ACCOUNT_FILE:
+                    case (byte) INTERNAL_FILE_TYPE.Account:
                         file                        = this._connection.FileSystem.Personalization.AccountFile;
                         break;
-                    case (byte) Acos3FileId.FIXED_ACOS3_FILE_IDS.FID_ACCOUNT_SECURITY_FILE:
+                    case (byte) INTERNAL_FILE_TYPE.AccountSecurity:
                         file                        = this._connection.FileSystem.Personalization.AccountFile.AccountSecurityFile;
                         break;
                 }

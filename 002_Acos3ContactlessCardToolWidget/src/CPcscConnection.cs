@@ -31,7 +31,7 @@ namespace Acos3ContactlessCardToolWidget
             int count = 0;
             // Release context before re-establishing
             driver.releaseContext();
-            driver.establishContext(RALNONO.SmartCardReader.Pcsc.SCARD_SCOPE.SCARD_SCOPE_USER);
+            driver.establishContext(RALNONO.SmartCardReader.Pcsc.SCARD_SCOPE.User);
             RALNONO.StatusInfo returnStatus = driver.listReaders(out readers, out count);
             if (!returnStatus.IsSuccess)
             {
@@ -58,8 +58,8 @@ namespace Acos3ContactlessCardToolWidget
             RefreshReaderList();
 
             formNewConnection.Text = localResource.GetString("ConnecttoaPCSCcompliantContactSmartCardReader");
-            formNewConnection.SelectedShareMode = RALNONO.SmartCardReader.Pcsc.SCARD_SHARE_MODE.SCARD_SHARE_SHARED;
-            formNewConnection.SelectedProtocol = RALNONO.SmartCardReader.Pcsc.SCARD_PROTOCOL.SCARD_PROTOCOL_T0;
+            formNewConnection.SelectedShareMode = RALNONO.SmartCardReader.Pcsc.SCARD_SHARE_MODE.Shared;
+            formNewConnection.SelectedProtocol = RALNONO.SmartCardReader.Pcsc.SCARD_PROTOCOL.T0;
             formNewConnection.IsNewConnection = true;
 
             while (true)

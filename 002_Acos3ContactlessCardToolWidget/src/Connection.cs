@@ -12,33 +12,6 @@ using RALNONO.Utilities;
 namespace Acos3ContactlessCardToolWidget
 {
     /// <summary>
-    /// Event handler for "Connected" event.
-    /// </summary>
-    /// <param name="connection">The connection performing the event</param>
-    /// <param name="statusInfo">The return status of the event</param>
-    public delegate void delConnectionOperation(Connection connection, StatusInfo statusInfo);
-
-    /// <summary>
-    /// Event handler for "FileSystemUpdated" event.
-    /// </summary>
-    /// <param name="connection">The Connection performing the event.</param>
-    public delegate void delConnectionFileSystemUpdated(Connection connection);
-
-    /// <summary>
-    /// Event handler for "FileSelected" event.
-    /// </summary>
-    /// <param name="selectedFile">The selected file.</param>
-    public delegate void delFileSelected(Acos3FileId selectedFile);
-
-    /// <summary>
-    /// Event handler for "FileRecordUpdated" event.
-    /// </summary>
-    /// <param name="selectedFile">The selected file.</param>
-    /// <param name="recordNo">The record No. updated.</param>
-    /// <param name="data">The data written to the record.</param>
-    public delegate void delFileRecordUpdated(Acos3FileId selectedFile, byte recordNo, byte[] data);
-        
-    /// <summary>
     /// An object that manages the connection to a contactless card. It inherits the Acos3Combi object.
     /// </summary>
     public abstract class Connection : Acos3Combi
@@ -409,7 +382,7 @@ namespace Acos3ContactlessCardToolWidget
             // The flag follows the result of the latest issuer code submission, so a failed
             // submission clears an earlier success. Submitting any other code type leaves it
             // unchanged.
-            if (codeType == SECURITY_CODE_TYPE.IC_CODE)
+            if (codeType == SECURITY_CODE_TYPE.IssuerCode)
                 _icCodeSubmitted = apdu.Response.SW.Success;
             return apdu;
         }

@@ -4,22 +4,14 @@ using System.Windows.Forms;
 
 using System.Diagnostics;
 
-using RALNONO.SmartCard.CardCommand;
-using RALNONO.SmartCard.Reader;
-using RALNONO.SmartCard.Apdu;
-using RALNONO.SmartCard.CardSystem;
-using RALNONO.SmartCard.Defs;
-using RALNONO.SmartCard.ResponseCodes;
 using RALNONO.Utilities;
 using RALNONO.Gui;
-using RALNONO.Gui.Events;
 using RALNONO.Gui.CustomControls;
-using RALNONO.SmartCard.Acos3RFIDCombi;
 
 
 namespace Acos3ContactlessCardToolWidget
 {
-	public class FormAuthenticate : RALNONO.Gui.Dialogs.FormNotifier
+	public class FormAuthenticate : FormNotifier
 	{
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.GroupBox groupBox2;
@@ -157,7 +149,7 @@ namespace Acos3ContactlessCardToolWidget
 			this.DataGridViewHexEncryptedData.ColumnHeadersVisible = false;
 			this.DataGridViewHexEncryptedData.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexEncryptedData.Font = null;
-			this.DataGridViewHexEncryptedData.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.SINGLE_COLUMN;
+			this.DataGridViewHexEncryptedData.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexEncryptedData.Name = "DataGridViewHexEncryptedData";
 			this.DataGridViewHexEncryptedData.NumberOfColumns = 0;
 			this.DataGridViewHexEncryptedData.NumberOfEnabledCells = 0;
@@ -214,7 +206,7 @@ namespace Acos3ContactlessCardToolWidget
 			this.DataGridViewHexTerminalKey.ColumnHeadersVisible = false;
 			this.DataGridViewHexTerminalKey.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexTerminalKey.Font = null;
-			this.DataGridViewHexTerminalKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.SINGLE_COLUMN;
+			this.DataGridViewHexTerminalKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexTerminalKey.Name = "DataGridViewHexTerminalKey";
 			this.DataGridViewHexTerminalKey.NumberOfColumns = 0;
 			this.DataGridViewHexTerminalKey.NumberOfEnabledCells = 0;
@@ -260,7 +252,7 @@ namespace Acos3ContactlessCardToolWidget
 			this.DataGridViewHexCardRandomNumber.ColumnHeadersVisible = false;
 			this.DataGridViewHexCardRandomNumber.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexCardRandomNumber.Font = null;
-			this.DataGridViewHexCardRandomNumber.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.SINGLE_COLUMN;
+			this.DataGridViewHexCardRandomNumber.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexCardRandomNumber.Name = "DataGridViewHexCardRandomNumber";
 			this.DataGridViewHexCardRandomNumber.NumberOfColumns = 0;
 			this.DataGridViewHexCardRandomNumber.NumberOfEnabledCells = 0;
@@ -306,7 +298,7 @@ namespace Acos3ContactlessCardToolWidget
 			this.DataGridViewHexCardKey.ColumnHeadersVisible = false;
 			this.DataGridViewHexCardKey.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexCardKey.Font = null;
-			this.DataGridViewHexCardKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.SINGLE_COLUMN;
+			this.DataGridViewHexCardKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexCardKey.Name = "DataGridViewHexCardKey";
 			this.DataGridViewHexCardKey.NumberOfColumns = 0;
 			this.DataGridViewHexCardKey.NumberOfEnabledCells = 0;
@@ -402,7 +394,7 @@ namespace Acos3ContactlessCardToolWidget
 			this.DataGridViewHexParameterTerminalChallenge.ColumnHeadersVisible = false;
 			this.DataGridViewHexParameterTerminalChallenge.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexParameterTerminalChallenge.Font = null;
-			this.DataGridViewHexParameterTerminalChallenge.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.SINGLE_COLUMN;
+			this.DataGridViewHexParameterTerminalChallenge.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexParameterTerminalChallenge.Name = "DataGridViewHexParameterTerminalChallenge";
 			this.DataGridViewHexParameterTerminalChallenge.NumberOfColumns = 0;
 			this.DataGridViewHexParameterTerminalChallenge.NumberOfEnabledCells = 0;
@@ -487,7 +479,7 @@ namespace Acos3ContactlessCardToolWidget
 			this.DataGridViewHexParameterEncryptedData.ColumnHeadersVisible = false;
 			this.DataGridViewHexParameterEncryptedData.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexParameterEncryptedData.Font = null;
-			this.DataGridViewHexParameterEncryptedData.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.SINGLE_COLUMN;
+			this.DataGridViewHexParameterEncryptedData.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexParameterEncryptedData.Name = "DataGridViewHexParameterEncryptedData";
 			this.DataGridViewHexParameterEncryptedData.NumberOfColumns = 0;
 			this.DataGridViewHexParameterEncryptedData.NumberOfEnabledCells = 0;
@@ -580,7 +572,7 @@ namespace Acos3ContactlessCardToolWidget
 				if (RadioButtonDES.Checked)
 					return RALNONO.SmartCard.Acos3Combi.ENCRYPTION_ALGORITHM.DES;
 				else
-					return RALNONO.SmartCard.Acos3Combi.ENCRYPTION_ALGORITHM.TRIPLE_DES;
+					return RALNONO.SmartCard.Acos3Combi.ENCRYPTION_ALGORITHM.TriDES;
 			}
 		}
 

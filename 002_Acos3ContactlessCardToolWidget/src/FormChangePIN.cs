@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RALNONO.SmartCard.Readers;
-using RALNONO.SmartCard.Applications;
 
 namespace Acos3ContactlessCardToolWidget
 {
@@ -31,12 +29,12 @@ namespace Acos3ContactlessCardToolWidget
 
         private void ButtonSubmit_Click(object sender, EventArgs e)
         {
-            _response = FormNotifier.USER_RESPONSE.Accept;
+            _response = USER_RESPONSE.Accept;
             this.Close();
         }
         private void ButtonCancel_Click(object sender, EventArgs e)
         {
-            _response = FormNotifier.USER_RESPONSE.Cancel;
+            _response = USER_RESPONSE.Cancel;
             this.Close();
         }
         /// <summary>

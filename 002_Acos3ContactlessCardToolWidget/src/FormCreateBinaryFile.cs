@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Reflection;
 
-using RALNONO.Controls;
 using RALNONO.Gui.CustomControls;
-using RALNONO.SmartCard.Readers;
-using RALNONO.SmartCard.Reader;
 using RALNONO.SmartCard.Acos3Combi;
 
 namespace Acos3ContactlessCardToolWidget
@@ -147,7 +144,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexRecord.ColumnHeadersVisible = false;
             this.DataGridViewHexRecord.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexRecord.Font = null;
-            this.DataGridViewHexRecord.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ScrollBars;
+            this.DataGridViewHexRecord.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexRecord.Name = "DataGridViewHexRecord";
             this.DataGridViewHexRecord.NumberOfColumns = 0;
             this.DataGridViewHexRecord.NumberOfEnabledCells = 0;
@@ -313,7 +310,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexFileID.ColumnHeadersVisible = false;
             this.DataGridViewHexFileID.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexFileID.Font = null;
-            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ScrollBars;
+            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexFileID.Name = "DataGridViewHexFileID";
             this.DataGridViewHexFileID.NumberOfColumns = 0;
             this.DataGridViewHexFileID.NumberOfEnabledCells = 0;

@@ -172,13 +172,13 @@ namespace Acos3ContactlessCardToolWidget
         /// </summary>
         private void ButtonCreate_Click(object sender, EventArgs e)
         {
-            _response = FormNotifier.USER_RESPONSE.Accept;
+            _response = USER_RESPONSE.Accept;
             this.Close();
         }
 
         private void ButtonCancel_Click(object sender, EventArgs e)
         {
-            _response = FormNotifier.USER_RESPONSE.Cancel;
+            _response = USER_RESPONSE.Cancel;
             this.Close();
         }
 
@@ -326,7 +326,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexRecord.ColumnHeadersVisible = false;
             this.DataGridViewHexRecord.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexRecord.Font = null;
-            this.DataGridViewHexRecord.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexRecord.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexRecord.Name = "DataGridViewHexRecord";
             this.DataGridViewHexRecord.NumberOfColumns = 0;
             this.DataGridViewHexRecord.NumberOfEnabledCells = 0;
@@ -471,7 +471,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexFileID.ColumnHeadersVisible = false;
             this.DataGridViewHexFileID.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexFileID.Font = null;
-            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexFileID.Name = "DataGridViewHexFileID";
             this.DataGridViewHexFileID.NumberOfColumns = 0;
             this.DataGridViewHexFileID.NumberOfEnabledCells = 0;

@@ -101,7 +101,7 @@ namespace Acos3ContactlessCardToolWidget
         /// </summary>
         private void ButtonAuthenticate_Click(object sender, EventArgs e)
         {
-            this._response = FormNotifier.USER_RESPONSE.Accept;
+            this._response = USER_RESPONSE.Accept;
             base.Close();
         }
 
@@ -111,7 +111,7 @@ namespace Acos3ContactlessCardToolWidget
         /// </summary>
         private void ButtonCancel_Click(object sender, EventArgs e)
         {
-            this._response = FormNotifier.USER_RESPONSE.Cancel;
+            this._response = USER_RESPONSE.Cancel;
             base.Close();
         }
 
@@ -142,7 +142,7 @@ namespace Acos3ContactlessCardToolWidget
             ENCRYPTION_ALGORITHM keySize = 0;
             if (this.RadioButton3DES.Checked)
             {
-                keySize = ENCRYPTION_ALGORITHM.TRIPLE_DES;
+                keySize = ENCRYPTION_ALGORITHM.TriDES;
             }
             byte[] ttrefdForVerification = null;
             // The controller returns the MAC and a second TTREFD through the out parameter. Both
@@ -299,7 +299,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexComputedMAC.ColumnHeadersVisible = false;
             this.DataGridViewHexComputedMAC.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexComputedMAC.Font = null;
-            this.DataGridViewHexComputedMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HexDisplayMode;
+            this.DataGridViewHexComputedMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexComputedMAC.Name = "DataGridViewHexComputedMAC";
             this.DataGridViewHexComputedMAC.NumberOfColumns = 0;
             this.DataGridViewHexComputedMAC.NumberOfEnabledCells = 0;
@@ -356,7 +356,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexDebitKey.ColumnHeadersVisible = false;
             this.DataGridViewHexDebitKey.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexDebitKey.Font = null;
-            this.DataGridViewHexDebitKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HexDisplayMode;
+            this.DataGridViewHexDebitKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexDebitKey.Name = "DataGridViewHexDebitKey";
             this.DataGridViewHexDebitKey.NumberOfColumns = 0;
             this.DataGridViewHexDebitKey.NumberOfEnabledCells = 0;
@@ -395,7 +395,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexATREF.ColumnHeadersVisible = false;
             this.DataGridViewHexATREF.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexATREF.Font = null;
-            this.DataGridViewHexATREF.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HexDisplayMode;
+            this.DataGridViewHexATREF.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexATREF.Name = "DataGridViewHexATREF";
             this.DataGridViewHexATREF.NumberOfColumns = 0;
             this.DataGridViewHexATREF.NumberOfEnabledCells = 0;
@@ -434,7 +434,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexTTREFD.ColumnHeadersVisible = false;
             this.DataGridViewHexTTREFD.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexTTREFD.Font = null;
-            this.DataGridViewHexTTREFD.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HexDisplayMode;
+            this.DataGridViewHexTTREFD.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexTTREFD.Name = "DataGridViewHexTTREFD";
             this.DataGridViewHexTTREFD.NumberOfColumns = 0;
             this.DataGridViewHexTTREFD.NumberOfEnabledCells = 0;
@@ -473,7 +473,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexAmount.ColumnHeadersVisible = false;
             this.DataGridViewHexAmount.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexAmount.Font = null;
-            this.DataGridViewHexAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HexDisplayMode;
+            this.DataGridViewHexAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexAmount.Name = "DataGridViewHexAmount";
             this.DataGridViewHexAmount.NumberOfColumns = 0;
             this.DataGridViewHexAmount.NumberOfEnabledCells = 0;
@@ -576,7 +576,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexParameterMAC.ColumnHeadersVisible = false;
             this.DataGridViewHexParameterMAC.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexParameterMAC.Font = null;
-            this.DataGridViewHexParameterMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HexDisplayMode;
+            this.DataGridViewHexParameterMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexParameterMAC.Name = "DataGridViewHexParameterMAC";
             this.DataGridViewHexParameterMAC.NumberOfColumns = 0;
             this.DataGridViewHexParameterMAC.NumberOfEnabledCells = 0;
@@ -615,7 +615,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexParameterTTREFD.ColumnHeadersVisible = false;
             this.DataGridViewHexParameterTTREFD.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexParameterTTREFD.Font = null;
-            this.DataGridViewHexParameterTTREFD.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HexDisplayMode;
+            this.DataGridViewHexParameterTTREFD.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexParameterTTREFD.Name = "DataGridViewHexParameterTTREFD";
             this.DataGridViewHexParameterTTREFD.NumberOfColumns = 0;
             this.DataGridViewHexParameterTTREFD.NumberOfEnabledCells = 0;
@@ -654,7 +654,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexParameterAmount.ColumnHeadersVisible = false;
             this.DataGridViewHexParameterAmount.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexParameterAmount.Font = null;
-            this.DataGridViewHexParameterAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HexDisplayMode;
+            this.DataGridViewHexParameterAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexParameterAmount.Name = "DataGridViewHexParameterAmount";
             this.DataGridViewHexParameterAmount.NumberOfColumns = 0;
             this.DataGridViewHexParameterAmount.NumberOfEnabledCells = 0;

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RALNONO.SmartCard.Readers;
-using RALNONO.SmartCard.Applications;
 
 namespace Acos3ContactlessCardToolWidget
 {
@@ -39,12 +37,12 @@ namespace Acos3ContactlessCardToolWidget
             get
             {
                 if (RadioButtonIndex0.Checked)
-                    return RALNONO.SmartCard.Acos3Combi.RECORD_NUMBERING.INDEX_0;
-                return RALNONO.SmartCard.Acos3Combi.RECORD_NUMBERING.INDEX_1;
+                    return RALNONO.SmartCard.Acos3Combi.RECORD_NUMBERING.Index0;
+                return RALNONO.SmartCard.Acos3Combi.RECORD_NUMBERING.Index1;
             }
             set
             {
-                if (value == RALNONO.SmartCard.Acos3Combi.RECORD_NUMBERING.INDEX_0)
+                if (value == RALNONO.SmartCard.Acos3Combi.RECORD_NUMBERING.Index0)
                     RadioButtonIndex0.Checked = true;
                 else
                     RadioButtonIndex1.Checked = true;
@@ -58,12 +56,12 @@ namespace Acos3ContactlessCardToolWidget
         /// </summary>
         private void ButtonUpdate_Click(object sender, EventArgs e)
         {
-            _response = FormNotifier.USER_RESPONSE.Accept;
+            _response = USER_RESPONSE.Accept;
             this.Close();
         }
         private void ButtonCancel_Click(object sender, EventArgs e)
         {
-            _response = FormNotifier.USER_RESPONSE.Cancel;
+            _response = USER_RESPONSE.Cancel;
             this.Close();
         }
 

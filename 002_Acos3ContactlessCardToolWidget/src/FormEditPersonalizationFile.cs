@@ -83,8 +83,8 @@ namespace Acos3ContactlessCardToolWidget
             {
                 // Any state other than Personalization, including neither button checked, reads
                 // back as USER.
-                if (RadioButtonPersonalization.Checked) return LIFE_CYCLE_STATE.PERSONALIZATION;
-                else return LIFE_CYCLE_STATE.USER;
+                if (RadioButtonPersonalization.Checked) return LIFE_CYCLE_STATE.Personalization;
+                else return LIFE_CYCLE_STATE.User;
             }
             set
             {
@@ -93,11 +93,11 @@ namespace Acos3ContactlessCardToolWidget
                     // INVALID is shown as Personalization, so reading the property back returns
                     // PERSONALIZATION, never INVALID. Values not listed leave the radio buttons
                     // unchanged.
-                    case LIFE_CYCLE_STATE.INVALID:
-                    case LIFE_CYCLE_STATE.PERSONALIZATION:
+                    case LIFE_CYCLE_STATE.Manufacturer:
+                    case LIFE_CYCLE_STATE.Personalization:
                         RadioButtonPersonalization.Checked = true;
                         break;
-                    case LIFE_CYCLE_STATE.USER:
+                    case LIFE_CYCLE_STATE.User:
                         RadioButtonUser.Checked = true;
                         break;
                 }

@@ -118,7 +118,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexIssuerCode.ColumnHeadersVisible = false;
             this.DataGridViewHexIssuerCode.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexIssuerCode.Font = null;
-            this.DataGridViewHexIssuerCode.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexIssuerCode.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexIssuerCode.Name = "DataGridViewHexIssuerCode";
             this.DataGridViewHexIssuerCode.NumberOfColumns = 0;
             this.DataGridViewHexIssuerCode.NumberOfEnabledCells = 0;
@@ -151,7 +151,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexPIN.ColumnHeadersVisible = false;
             this.DataGridViewHexPIN.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexPIN.Font = null;
-            this.DataGridViewHexPIN.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexPIN.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexPIN.Name = "DataGridViewHexPIN";
             this.DataGridViewHexPIN.NumberOfColumns = 0;
             this.DataGridViewHexPIN.NumberOfEnabledCells = 0;
@@ -199,7 +199,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexAC5.ColumnHeadersVisible = false;
             this.DataGridViewHexAC5.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexAC5.Font = null;
-            this.DataGridViewHexAC5.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexAC5.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexAC5.Name = "DataGridViewHexAC5";
             this.DataGridViewHexAC5.NumberOfColumns = 0;
             this.DataGridViewHexAC5.NumberOfEnabledCells = 0;
@@ -232,7 +232,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexAC4.ColumnHeadersVisible = false;
             this.DataGridViewHexAC4.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexAC4.Font = null;
-            this.DataGridViewHexAC4.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexAC4.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexAC4.Name = "DataGridViewHexAC4";
             this.DataGridViewHexAC4.NumberOfColumns = 0;
             this.DataGridViewHexAC4.NumberOfEnabledCells = 0;
@@ -265,7 +265,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexAC3.ColumnHeadersVisible = false;
             this.DataGridViewHexAC3.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexAC3.Font = null;
-            this.DataGridViewHexAC3.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexAC3.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexAC3.Name = "DataGridViewHexAC3";
             this.DataGridViewHexAC3.NumberOfColumns = 0;
             this.DataGridViewHexAC3.NumberOfEnabledCells = 0;
@@ -298,7 +298,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexAC2.ColumnHeadersVisible = false;
             this.DataGridViewHexAC2.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexAC2.Font = null;
-            this.DataGridViewHexAC2.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexAC2.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexAC2.Name = "DataGridViewHexAC2";
             this.DataGridViewHexAC2.NumberOfColumns = 0;
             this.DataGridViewHexAC2.NumberOfEnabledCells = 0;
@@ -331,7 +331,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexAC1.ColumnHeadersVisible = false;
             this.DataGridViewHexAC1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexAC1.Font = null;
-            this.DataGridViewHexAC1.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexAC1.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexAC1.Name = "DataGridViewHexAC1";
             this.DataGridViewHexAC1.NumberOfColumns = 0;
             this.DataGridViewHexAC1.NumberOfEnabledCells = 0;
@@ -392,7 +392,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexRightHalfTerminalKey.ColumnHeadersVisible = false;
             this.DataGridViewHexRightHalfTerminalKey.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexRightHalfTerminalKey.Font = null;
-            this.DataGridViewHexRightHalfTerminalKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexRightHalfTerminalKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexRightHalfTerminalKey.Name = "DataGridViewHexRightHalfTerminalKey";
             this.DataGridViewHexRightHalfTerminalKey.NumberOfColumns = 0;
             this.DataGridViewHexRightHalfTerminalKey.NumberOfEnabledCells = 0;
@@ -425,7 +425,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexRightHalfCardKey.ColumnHeadersVisible = false;
             this.DataGridViewHexRightHalfCardKey.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexRightHalfCardKey.Font = null;
-            this.DataGridViewHexRightHalfCardKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexRightHalfCardKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexRightHalfCardKey.Name = "DataGridViewHexRightHalfCardKey";
             this.DataGridViewHexRightHalfCardKey.NumberOfColumns = 0;
             this.DataGridViewHexRightHalfCardKey.NumberOfEnabledCells = 0;
@@ -470,7 +470,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexTerminalKey.ColumnHeadersVisible = false;
             this.DataGridViewHexTerminalKey.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexTerminalKey.Font = null;
-            this.DataGridViewHexTerminalKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexTerminalKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexTerminalKey.Name = "DataGridViewHexTerminalKey";
             this.DataGridViewHexTerminalKey.NumberOfColumns = 0;
             this.DataGridViewHexTerminalKey.NumberOfEnabledCells = 0;
@@ -503,7 +503,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexCardKey.ColumnHeadersVisible = false;
             this.DataGridViewHexCardKey.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexCardKey.Font = null;
-            this.DataGridViewHexCardKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.onlyHexADecimal;
+            this.DataGridViewHexCardKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexCardKey.Name = "DataGridViewHexCardKey";
             this.DataGridViewHexCardKey.NumberOfColumns = 0;
             this.DataGridViewHexCardKey.NumberOfEnabledCells = 0;

@@ -38,10 +38,10 @@ namespace Acos3ContactlessCardToolWidget
             // The Value column is typed as the key enum so SelectedValue can be cast back
             // directly.
             dt.Columns.Add("Value", typeof(RALNONO.SmartCard.Acos3Combi.ACCOUNT_KEY_NO));
-            dt.Rows.Add(new object[] { resManager.GetString("Certify"), RALNONO.SmartCard.Acos3Combi.ACCOUNT_KEY_NO.ACOS3_ACCTKEYNO_CERTIFICATE });
-            dt.Rows.Add(new object[] { resManager.GetString("Credit"), RALNONO.SmartCard.Acos3Combi.ACCOUNT_KEY_NO.ACOS3_ACCTKEYNO_CREDIT });
-            dt.Rows.Add(new object[] { resManager.GetString("Debit"), RALNONO.SmartCard.Acos3Combi.ACCOUNT_KEY_NO.ACOS3_ACCTKEYNO_DEBIT });
-            dt.Rows.Add(new object[] { resManager.GetString("RevokeDebit"), RALNONO.SmartCard.Acos3Combi.ACCOUNT_KEY_NO.ACOS3_ACCTKEYNO_REV });
+            dt.Rows.Add(new object[] { resManager.GetString("Certify"), RALNONO.SmartCard.Acos3Combi.ACCOUNT_KEY_NO.CertifyKey });
+            dt.Rows.Add(new object[] { resManager.GetString("Credit"), RALNONO.SmartCard.Acos3Combi.ACCOUNT_KEY_NO.CreditKey });
+            dt.Rows.Add(new object[] { resManager.GetString("Debit"), RALNONO.SmartCard.Acos3Combi.ACCOUNT_KEY_NO.DebitKey });
+            dt.Rows.Add(new object[] { resManager.GetString("RevokeDebit"), RALNONO.SmartCard.Acos3Combi.ACCOUNT_KEY_NO.RevokeDebitKey });
             dt.AcceptChanges();
             // DisplayMember and ValueMember are set after DataSource; SelectedIndex 0 then
             // preselects the first key so SelectedValue is never null after construction.
@@ -171,7 +171,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexData.ColumnHeadersVisible = false;
             this.DataGridViewHexData.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexData.Font = null;
-            this.DataGridViewHexData.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ASCII;
+            this.DataGridViewHexData.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Ascii;
             this.DataGridViewHexData.Name = "DataGridViewHexData";
             this.DataGridViewHexData.NumberOfColumns = 0;
             this.DataGridViewHexData.NumberOfEnabledCells = 0;

@@ -52,9 +52,9 @@ namespace Acos3ContactlessCardToolWidget
             this.PanelMifareCardCommands = new System.Windows.Forms.Panel();
             this.PanelCardCommands = new System.Windows.Forms.Panel();
             this.PanelAccountCommands = new Acos3ContactlessCardToolWidget.CustomControls.CustomPanelAccountCommands();
-            this.PanelCardSecurity = new Acos3ContactlessCardToolWidget.CustomControls.CustomPanelCardSecurity();
-            this.PanelFileCommands = new Acos3ContactlessCardToolWidget.CustomControls.CustomPanelFileCommands();
-            this.PanelCardProperties = new Acos3ContactlessCardToolWidget.CustomControls.CustomPanelCardProperties();
+            this.PanelCardSecurity = new Acos3ContactlessCardToolWidget.CustomPanelCardSecurity();
+            this.PanelFileCommands = new Acos3ContactlessCardToolWidget.CustomPanelFileCommands();
+            this.PanelCardProperties = new Acos3ContactlessCardToolWidget.CustomPanelCardProperties();
             this.PanelToolStripMifareCommands = new System.Windows.Forms.Panel();
             this.ToolStripAcos3Commands = new System.Windows.Forms.ToolStrip();
             this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using RALNONO.SmartCard;
 using RALNONO.SmartCard.Acos3Combi;
-using RALNONO.SmartCard.TransmitApdu;
-using RALNONO.SmartCard.TransmitApdu.Acos3Combi;
 
 
 namespace Acos3ContactlessCardToolWidget
@@ -37,7 +35,7 @@ namespace Acos3ContactlessCardToolWidget
             // DES is the default; triple DES is chosen only when its radio button is checked, so
             // the key grid must already hold 16 bytes in that case.
             if (this.RadioButton3DES.Checked)
-                algo = ENCRYPTION_ALGORITHM.TripleDES;
+                algo = ENCRYPTION_ALGORITHM.TriDES;
 
             // The challenge returned by the controller is not used by this dialog; only the MAC is
             // kept.
@@ -306,7 +304,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexComputedMAC.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexComputedMAC.ColumnHeadersVisible = false;
             this.DataGridViewHexComputedMAC.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexComputedMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexComputedMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             resources.ApplyResources(this.DataGridViewHexComputedMAC, "DataGridViewHexComputedMAC");
             this.DataGridViewHexComputedMAC.Name = "DataGridViewHexComputedMAC";
             this.DataGridViewHexComputedMAC.NumberOfColumns = 0;
@@ -359,7 +357,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexRevokeDebitKey.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexRevokeDebitKey.ColumnHeadersVisible = false;
             this.DataGridViewHexRevokeDebitKey.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexRevokeDebitKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexRevokeDebitKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             resources.ApplyResources(this.DataGridViewHexRevokeDebitKey, "DataGridViewHexRevokeDebitKey");
             this.DataGridViewHexRevokeDebitKey.Name = "DataGridViewHexRevokeDebitKey";
             this.DataGridViewHexRevokeDebitKey.NumberOfColumns = 0;
@@ -396,7 +394,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexATREF.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexATREF.ColumnHeadersVisible = false;
             this.DataGridViewHexATREF.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexATREF.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexATREF.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             resources.ApplyResources(this.DataGridViewHexATREF, "DataGridViewHexATREF");
             this.DataGridViewHexATREF.Name = "DataGridViewHexATREF";
             this.DataGridViewHexATREF.NumberOfColumns = 0;
@@ -433,7 +431,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexTTREFD.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexTTREFD.ColumnHeadersVisible = false;
             this.DataGridViewHexTTREFD.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexTTREFD.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexTTREFD.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             resources.ApplyResources(this.DataGridViewHexTTREFD, "DataGridViewHexTTREFD");
             this.DataGridViewHexTTREFD.Name = "DataGridViewHexTTREFD";
             this.DataGridViewHexTTREFD.NumberOfColumns = 0;
@@ -470,7 +468,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexAmount.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexAmount.ColumnHeadersVisible = false;
             this.DataGridViewHexAmount.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             resources.ApplyResources(this.DataGridViewHexAmount, "DataGridViewHexAmount");
             this.DataGridViewHexAmount.Name = "DataGridViewHexAmount";
             this.DataGridViewHexAmount.NumberOfColumns = 0;
@@ -555,7 +553,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexParameterMAC.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewHexParameterMAC.ColumnHeadersVisible = false;
             this.DataGridViewHexParameterMAC.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.DataGridViewHexParameterMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HEX;
+            this.DataGridViewHexParameterMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             resources.ApplyResources(this.DataGridViewHexParameterMAC, "DataGridViewHexParameterMAC");
             this.DataGridViewHexParameterMAC.Name = "DataGridViewHexParameterMAC";
             this.DataGridViewHexParameterMAC.NumberOfColumns = 0;

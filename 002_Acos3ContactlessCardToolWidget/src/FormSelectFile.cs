@@ -198,7 +198,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexFileID.ColumnHeadersVisible = false;
             this.DataGridViewHexFileID.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexFileID.Font = null;
-            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.ScrollingShowAll;
+            this.DataGridViewHexFileID.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexFileID.Name = "DataGridViewHexFileID";
             this.DataGridViewHexFileID.NumberOfColumns = 0;
             this.DataGridViewHexFileID.NumberOfEnabledCells = 0;

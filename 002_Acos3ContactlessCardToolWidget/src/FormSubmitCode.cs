@@ -66,16 +66,16 @@ namespace Acos3ContactlessCardToolWidget
 				// Index -1 or any index added beyond 6 falls through to IssuerCodeIC.
 				switch(ComboBoxCodeTypes.SelectedIndex)
 				{
-					case 0: return SECURITY_CODE_TYPE.IssuerCodeIC;
+					case 0: return SECURITY_CODE_TYPE.IssuerCode;
 					case 1: return SECURITY_CODE_TYPE.PIN;
-					case 2: return SECURITY_CODE_TYPE.ApplicationCode1;
-					case 3: return SECURITY_CODE_TYPE.ApplicationCode2;
-					case 4: return SECURITY_CODE_TYPE.ApplicationCode3;
-					case 5: return SECURITY_CODE_TYPE.ApplicationCode4;
-					case 6: return SECURITY_CODE_TYPE.ApplicationCode5;
+					case 2: return SECURITY_CODE_TYPE.AC1;
+					case 3: return SECURITY_CODE_TYPE.AC2;
+					case 4: return SECURITY_CODE_TYPE.AC3;
+					case 5: return SECURITY_CODE_TYPE.AC4;
+					case 6: return SECURITY_CODE_TYPE.AC5;
 				}
 
-				return SECURITY_CODE_TYPE.IssuerCodeIC;
+				return SECURITY_CODE_TYPE.IssuerCode;
 			}
 		}
 
@@ -206,7 +206,7 @@ namespace Acos3ContactlessCardToolWidget
 			this.DataGridViewHexCode.ColumnHeadersVisible = false;
 			this.DataGridViewHexCode.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexCode.Font = null;
-			this.DataGridViewHexCode.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hexadecimal;
+			this.DataGridViewHexCode.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexCode.Name = "DataGridViewHexCode";
 			this.DataGridViewHexCode.NumberOfColumns = 0;
 			this.DataGridViewHexCode.NumberOfEnabledCells = 0;

@@ -77,7 +77,7 @@ namespace Acos3ContactlessCardToolWidget
             // A zero handle means no context exists yet; otherwise the existing one is only
             // checked, so calling this again does not create a second context.
             if (_driver.HContext == 0)
-                statusInfo = _driver.establishContext();	//Establish context if never done before
+                statusInfo = _driver.establishContext(SCARD_SCOPE.User);	//Establish context if never done before
             else
                 statusInfo = _driver.isContextValid();      //simply check if the context is still valid
                 

@@ -64,7 +64,7 @@ namespace Acos3ContactlessCardToolWidget
                 // value throws here as well, after the field has already been stored.
                 switch (((SmartCard)connection).SmartCardReader.Driver.DriverType)
                 {
-                    case DRIVER_TYPE.PCSC:
+                    case DRIVER_TYPE.Pcsc:
 
                         PcscReader pcscReader = (PcscReader)(((SmartCard)connection).SmartCardReader);
                         this.ToolStripLabelReaderDisplay.Text = localResource.GetString("Reader");
@@ -80,22 +80,22 @@ namespace Acos3ContactlessCardToolWidget
 
                         switch (pcscReader.Protocol)
                         {
-                            case SCARD_PROTOCOL.SCARD_PROTOCOL_T0:
+                            case SCARD_PROTOCOL.T0:
 
                                 strProtocol = "T0";
                                 break;
 
-                            case SCARD_PROTOCOL.SCARD_PROTOCOL_T1:
+                            case SCARD_PROTOCOL.T1:
 
                                 strProtocol = "T1";
                                 break;
 
-                            case SCARD_PROTOCOL.SCARD_PROTOCOL_RAW:
+                            case SCARD_PROTOCOL.Raw:
 
                                 strProtocol = localResource.GetString("Raw");
                                 break;
 
-                            case SCARD_PROTOCOL.SCARD_PROTOCOL_UNDEFINED:
+                            case SCARD_PROTOCOL.Undefined:
 
                                 strProtocol = localResource.GetString("Undefined");
                                 break;
@@ -110,7 +110,7 @@ namespace Acos3ContactlessCardToolWidget
                         break;
                     // A driver type other than PCSC or ACR38 leaves every label as it was, still
                     // showing the previous connection.
-                    case DRIVER_TYPE.ACR38:
+                    case DRIVER_TYPE.Proprietary:
 
                         this.ToolStripLabelReaderDisplay.Text = localResource.GetString("Reader");
                         this.ToolStripLabelReaderValue.Text = ((SmartCard)connection).SmartCardReader.ReaderName;
@@ -142,7 +142,7 @@ namespace Acos3ContactlessCardToolWidget
 
             switch (((SmartCard)connection).SmartCardReader.Driver.DriverType)
             {
-                case DRIVER_TYPE.PCSC:
+                case DRIVER_TYPE.Pcsc:
                     PcscReader pcscReader = (PcscReader)(((SmartCard)connection).SmartCardReader);
                     this.ToolStripLabelReaderDisplay.Text = localResource.GetString("Reader");
                     this.ToolStripLabelReaderValue.Text = ((SmartCard)connection).SmartCardReader.ReaderName;
@@ -154,22 +154,22 @@ namespace Acos3ContactlessCardToolWidget
 
                     switch (pcscReader.Protocol)
                     {
-                        case SCARD_PROTOCOL.SCARD_PROTOCOL_T0:
+                        case SCARD_PROTOCOL.T0:
 
                             strProtocol = "T0";
                             break;
 
-                        case SCARD_PROTOCOL.SCARD_PROTOCOL_T1:
+                        case SCARD_PROTOCOL.T1:
 
                             strProtocol = "T1";
                             break;
 
-                        case SCARD_PROTOCOL.SCARD_PROTOCOL_RAW:
+                        case SCARD_PROTOCOL.Raw:
 
                             strProtocol = localResource.GetString("Raw");
                             break;
 
-                        case SCARD_PROTOCOL.SCARD_PROTOCOL_UNDEFINED:
+                        case SCARD_PROTOCOL.Undefined:
 
                             strProtocol = localResource.GetString("Undefined");
                             break;
@@ -180,7 +180,7 @@ namespace Acos3ContactlessCardToolWidget
                     }
                     this.ToolStripLabelProtocolValue.Text = strProtocol;
                     break;
-                case DRIVER_TYPE.ACR38:
+                case DRIVER_TYPE.Proprietary:
 
                     this.ToolStripLabelReaderDisplay.Text = localResource.GetString("Reader");
                     this.ToolStripLabelReaderValue.Text = ((SmartCard)connection).SmartCardReader.ReaderName;
@@ -338,7 +338,7 @@ namespace Acos3ContactlessCardToolWidget
 
             // This compares the raw return code to SCARD_S_SUCCESS rather than using IsSuccess, as
             // the other overload does.
-            if (apdu.Response.StatusInfo.ReturnCode != (int)SCARD_ERROR.SCARD_S_SUCCESS)
+            if (apdu.Response.StatusInfo.ReturnCode != PcscErrorCodes.getInstance().SUCCESS_CODE)
             {
                 this.write(String.Format("< [{0}] - {1}", apdu.Response.StatusInfo.ReturnCode, apdu.Response.StatusInfo.Description), LOG_MESSAGE_TYPE.Error);
                 this.writeLine();

@@ -8,12 +8,7 @@ using RALNONO.Gui;
 using RALNONO.SmartCardReader;
 using RALNONO.SmartCardReader.Pcsc;
 using RALNONO.Utilities;
-using RALNONO.StatusWords;
 using RALNONO.SmartCard;
-using RALNONO.SmartCard.Card;
-using RALNONO.SmartCard.Card.ISO7816_4;
-using RALNONO.SmartCard.Card.Acos3;
-using RALNONO.Ndef;
 
 namespace Acos3ContactlessCardToolWidget
 {
@@ -87,7 +82,7 @@ namespace Acos3ContactlessCardToolWidget
                 formWidgetContainer = mainForm;
                 mainForm.WindowState = FormWindowState.Maximized;
                 mainForm.ControlBox = false; // Remove the close, minimize, and maximize buttons
-                mainForm.WidgetLayOutPosition = WidgetLayOuts.ralnonoWidgetLayOutFloat;
+                mainForm.WidgetLayOutPosition = WidgetLayOuts.Float;
                 mainForm.Text = info.Name;
                 mainForm.IsConnected = false;
                 // The command controller reports through the form, so it can only be created after
@@ -327,12 +322,12 @@ namespace Acos3ContactlessCardToolWidget
                 int atrLength = 0;
                 // A failed ATR read does not stop the method. Whatever ATR bytes came back are
                 // still logged, and the ATS query still runs.
-                StatusInfo retStatus = connection.SmartCard.SmartCardReader.getAtr(out atr, out atrLength);
+                StatusInfo retStatus = connection.SmartCardReader.getAtr(out atr, out atrLength);
                 if (retStatus.IsSuccess != true)
                 {
                     logger.write(localResource.GetString("FailedtogettheATR"), LOG_MESSAGE_TYPE.Error);
                     // Error in get ATR command
-                    logger.write(retStatus.ReturnCode, connection.SmartCard.SmartCardReader.ErrorCodes);
+                    logger.write(retStatus.ReturnCode, connection.SmartCardReader.ErrorCodes);
                 }
                 if (atr != null)
                     logger.write("ATR: " + Utilities.hexToString(atr), LOG_MESSAGE_TYPE.Data);
@@ -343,7 +338,7 @@ namespace Acos3ContactlessCardToolWidget
                 try
                 {
                     byte[] ats;
-                    ISmartCardReader reader = connection.SmartCard.SmartCardReader;
+                    ISmartCardReader reader = connection.SmartCardReader;
                     // The command is 0xFF 0xCA 0x01 0x00 0x00, the reader-level GET DATA form that
                     // asks the reader itself for the card's ATS. The 5 is the command length and
                     // 10 the expected response length.

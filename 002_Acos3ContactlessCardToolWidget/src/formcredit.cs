@@ -75,7 +75,7 @@ namespace Acos3ContactlessCardToolWidget
 
             // DES is the default, so any state other than 3DES being checked computes with single
             // DES.
-            if (this.RadioButton3DES.Checked) credit_algo = RALNONO.SmartCard.Acos3Combi.ENCRYPTION_ALGORITHM.TRIPLE_DES;
+            if (this.RadioButton3DES.Checked) credit_algo = RALNONO.SmartCard.Acos3Combi.ENCRYPTION_ALGORITHM.TriDES;
 
             // ttrefh comes back through the out parameter alongside the MAC.
             byte[] mac = this.controller.computeCreditMAC(amount, ttrefc, atref, credit_key, credit_algo, out ttrefh);
@@ -359,7 +359,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexComputedMAC.ColumnHeadersVisible = false;
             this.DataGridViewHexComputedMAC.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexComputedMAC.Font = null;
-            this.DataGridViewHexComputedMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Text;
+            this.DataGridViewHexComputedMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexComputedMAC.Name = "DataGridViewHexComputedMAC";
             this.DataGridViewHexComputedMAC.NumberOfColumns = 0;
             this.DataGridViewHexComputedMAC.NumberOfEnabledCells = 0;
@@ -428,7 +428,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexCreditKey.ColumnHeadersVisible = false;
             this.DataGridViewHexCreditKey.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexCreditKey.Font = null;
-            this.DataGridViewHexCreditKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Text;
+            this.DataGridViewHexCreditKey.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexCreditKey.Name = "DataGridViewHexCreditKey";
             this.DataGridViewHexCreditKey.NumberOfColumns = 0;
             this.DataGridViewHexCreditKey.NumberOfEnabledCells = 0;
@@ -473,7 +473,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexATREF.ColumnHeadersVisible = false;
             this.DataGridViewHexATREF.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexATREF.Font = null;
-            this.DataGridViewHexATREF.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Text;
+            this.DataGridViewHexATREF.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexATREF.Name = "DataGridViewHexATREF";
             this.DataGridViewHexATREF.NumberOfColumns = 0;
             this.DataGridViewHexATREF.NumberOfEnabledCells = 0;
@@ -518,7 +518,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexTTREFC.ColumnHeadersVisible = false;
             this.DataGridViewHexTTREFC.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexTTREFC.Font = null;
-            this.DataGridViewHexTTREFC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Text;
+            this.DataGridViewHexTTREFC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexTTREFC.Name = "DataGridViewHexTTREFC";
             this.DataGridViewHexTTREFC.NumberOfColumns = 0;
             this.DataGridViewHexTTREFC.NumberOfEnabledCells = 0;
@@ -563,7 +563,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexAmount.ColumnHeadersVisible = false;
             this.DataGridViewHexAmount.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexAmount.Font = null;
-            this.DataGridViewHexAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Text;
+            this.DataGridViewHexAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexAmount.Name = "DataGridViewHexAmount";
             this.DataGridViewHexAmount.NumberOfColumns = 0;
             this.DataGridViewHexAmount.NumberOfEnabledCells = 0;
@@ -682,7 +682,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexParameterMAC.ColumnHeadersVisible = false;
             this.DataGridViewHexParameterMAC.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexParameterMAC.Font = null;
-            this.DataGridViewHexParameterMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Text;
+            this.DataGridViewHexParameterMAC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexParameterMAC.Name = "DataGridViewHexParameterMAC";
             this.DataGridViewHexParameterMAC.NumberOfColumns = 0;
             this.DataGridViewHexParameterMAC.NumberOfEnabledCells = 0;
@@ -727,7 +727,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexParameterTTREFC.ColumnHeadersVisible = false;
             this.DataGridViewHexParameterTTREFC.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexParameterTTREFC.Font = null;
-            this.DataGridViewHexParameterTTREFC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Text;
+            this.DataGridViewHexParameterTTREFC.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexParameterTTREFC.Name = "DataGridViewHexParameterTTREFC";
             this.DataGridViewHexParameterTTREFC.NumberOfColumns = 0;
             this.DataGridViewHexParameterTTREFC.NumberOfEnabledCells = 0;
@@ -772,7 +772,7 @@ namespace Acos3ContactlessCardToolWidget
             this.DataGridViewHexParameterAmount.ColumnHeadersVisible = false;
             this.DataGridViewHexParameterAmount.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexParameterAmount.Font = null;
-            this.DataGridViewHexParameterAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Text;
+            this.DataGridViewHexParameterAmount.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexParameterAmount.Name = "DataGridViewHexParameterAmount";
             this.DataGridViewHexParameterAmount.NumberOfColumns = 0;
             this.DataGridViewHexParameterAmount.NumberOfEnabledCells = 0;

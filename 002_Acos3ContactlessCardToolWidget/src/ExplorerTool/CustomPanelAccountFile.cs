@@ -47,20 +47,20 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
             {   // Do not allow updating maximum balance if the data file is not updateable
                 // Visibility is set on every assignment, both ways, so a panel reused for a
                 // writable file after a protected one shows the link again.
-                if (value.WriteAccess == FILE_ACCESS.NOT_UPDATABLE) this.LinkLabelUpdateMaxBalance.Visible = false;
+                if (value.WriteAccess == FILE_ACCESS.Never) this.LinkLabelUpdateMaxBalance.Visible = false;
                 else this.LinkLabelUpdateMaxBalance.Visible = true;
 
                 // Any transaction type other than the three listed, including unset, shows the
                 // "NA" resource text.
                 switch (value.TransactionType)
                 {
-                    case TRANSACTION_TYPE.CREDIT_ACCOUNT:
+                    case TRANSACTION_TYPE.Credit:
                         this.TextBoxTransactionType.Text = localResource.GetString("Credit");
                         break;
-                    case TRANSACTION_TYPE.DEBIT:
+                    case TRANSACTION_TYPE.Debit:
                         this.TextBoxTransactionType.Text = localResource.GetString("Debit");
                         break;
-                    case TRANSACTION_TYPE.REVOKE_DEBIT:
+                    case TRANSACTION_TYPE.RevokeDebit:
                         this.TextBoxTransactionType.Text = localResource.GetString("RevokeDebit");
                         break;
                     default:
@@ -71,13 +71,13 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
                 // switches must change together.
                 switch (value.BackupTransactionType)
                 {
-                    case TRANSACTION_TYPE.CREDIT_ACCOUNT:
+                    case TRANSACTION_TYPE.Credit:
                         this.TextBoxBackupTransactionType.Text = localResource.GetString("Credit");
                         break;
-                    case TRANSACTION_TYPE.DEBIT:
+                    case TRANSACTION_TYPE.Debit:
                         this.TextBoxBackupTransactionType.Text = localResource.GetString("Debit");
                         break;
-                    case TRANSACTION_TYPE.REVOKE_DEBIT:
+                    case TRANSACTION_TYPE.RevokeDebit:
                         this.TextBoxBackupTransactionType.Text = localResource.GetString("RevokeDebit");
                         break;
                     default:

@@ -6,7 +6,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using RALNONO.SmartCard.Reader;
 using RALNONO.SmartCard.Acos3Combi;
 using RALNONO.Gui.CustomControls;
 

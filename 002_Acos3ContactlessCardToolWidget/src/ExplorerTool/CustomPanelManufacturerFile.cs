@@ -66,7 +66,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
 			{
 				// The update link is hidden only when write access is NEVER. Every other access
 				// level leaves it visible, even if writing may still fail later.
-				if(value.WriteAccess == FILE_ACCESS.NEVER)
+				if(value.WriteAccess == FILE_ACCESS.Never)
 					LinkLabelUpdate.Visible = false;
 				else
 					LinkLabelUpdate.Visible = true;
@@ -87,7 +87,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
 
 				// Any numbering other than RecordNumbering0N1 falls into the else branch and gets
 				// the "Index11N" caption.
-				if(value.RecordNumbering == RECORD_NUMBERING.RecordNumbering0N1)
+				if(value.RecordNumbering == RECORD_NUMBERING.Index0)
 					LabelRecordNumbering.Text = localResource.GetString("Index00N1");
 				else
 					LabelRecordNumbering.Text = localResource.GetString("Index11N");
@@ -243,7 +243,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
 			this.DataGridViewHexRecord2.ColumnHeadersVisible = false;
 			this.DataGridViewHexRecord2.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexRecord2.Font = null;
-			this.DataGridViewHexRecord2.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hexadecimal;
+			this.DataGridViewHexRecord2.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexRecord2.Name = "DataGridViewHexRecord2";
 			this.DataGridViewHexRecord2.NumberOfColumns = 0;
 			this.DataGridViewHexRecord2.NumberOfEnabledCells = 0;
@@ -283,7 +283,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
 			this.DataGridViewHexRecord1.ColumnHeadersVisible = false;
 			this.DataGridViewHexRecord1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
 			this.DataGridViewHexRecord1.Font = null;
-			this.DataGridViewHexRecord1.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hexadecimal;
+			this.DataGridViewHexRecord1.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
 			this.DataGridViewHexRecord1.Name = "DataGridViewHexRecord1";
 			this.DataGridViewHexRecord1.NumberOfColumns = 0;
 			this.DataGridViewHexRecord1.NumberOfEnabledCells = 0;

@@ -299,7 +299,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool{
             this.DataGridViewHexRecord0.ColumnHeadersVisible = false;
             this.DataGridViewHexRecord0.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexRecord0.Font = null;
-            this.DataGridViewHexRecord0.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.HexOnly;
+            this.DataGridViewHexRecord0.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexRecord0.Name = "DataGridViewHexRecord0";
             this.DataGridViewHexRecord0.NumberOfColumns = 0;
             this.DataGridViewHexRecord0.NumberOfEnabledCells = 0;

@@ -36,8 +36,8 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
             this.initializeCountersGrid(this.DataGridViewHexStartingCountersDetails, new Acos3SecurityCounters());
 
             // The raw grids hold one row of 8 bytes.
-            DataGridViewHexCurrentCounters.InitializeHexGrid(1, 8);
-            DataGridViewHexStartingCounters.InitializeHexGrid(1, 8);
+            DataGridViewHexCurrentCounters.InitializeHexGrid(1, 8, 8);
+            DataGridViewHexStartingCounters.InitializeHexGrid(1, 8, 8);
         }
 
         public Acos3SecurityFile SelectedSecurityFile
@@ -46,7 +46,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
             {
                 // Only ALWAYS_FORBIDDEN hides the link; every other write condition leaves it
                 // visible.
-                if (value.WriteAccess == FILE_ACCESS.ALWAYS_FORBIDDEN)
+                if (value.WriteAccess == FILE_ACCESS.Never)
                     this.LinkLabelUpdate.Visible = false;
                 else
                     this.LinkLabelUpdate.Visible = true;
@@ -76,10 +76,10 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
             grid.AutoResize = false;
             grid.ColumnHeadersVisible = true;
             grid.RowHeadersVisible = false;
-            grid.HexGridDisplayMode = DataGridViewHex.HexGridMode.DECIMAL;
+            grid.HexGridDisplayMode = DataGridViewHex.HexGridMode.Decimal;
             // The headers below index columns 0 to 10, so this call must create at least 11
             // columns.
-            grid.InitializeHexGrid(1, 11);
+            grid.InitializeHexGrid(1, 11, 11);
 
             grid.Columns[0].HeaderText = "AC1";
             grid.Columns[1].HeaderText = "AC3";
@@ -146,7 +146,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
             grid.ColumnHeadersVisible = false;
             grid.EditMode = DataGridViewEditMode.EditProgrammatically;
             grid.Font = null;
-            grid.HexGridDisplayMode = DataGridViewHex.HexGridMode.HEX;
+            grid.HexGridDisplayMode = DataGridViewHex.HexGridMode.Hex;
             grid.Name = name;
             grid.NumberOfColumns = 0;
             grid.NumberOfEnabledCells = 0;

@@ -36,7 +36,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
             {
                 // Only NEVER hides the link; every other access level shows it, so the outcome
                 // depends on the file passed in.
-                if (value.WriteAccess == FILE_ACCESS.NEVER)
+                if (value.WriteAccess == FILE_ACCESS.Never)
                     LinkLabelUpdate.Visible = false;
                 else
                     LinkLabelUpdate.Visible = true;

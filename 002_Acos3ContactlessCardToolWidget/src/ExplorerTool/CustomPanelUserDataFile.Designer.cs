@@ -292,7 +292,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
             this.DataGridViewHexRecord.ColumnHeadersVisible = false;
             this.DataGridViewHexRecord.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.DataGridViewHexRecord.Font = null;
-            this.DataGridViewHexRecord.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Full;
+            this.DataGridViewHexRecord.HexGridDisplayMode = RALNONO.Gui.CustomControls.DataGridViewHex.HexGridMode.Hex;
             this.DataGridViewHexRecord.Name = "DataGridViewHexRecord";
             this.DataGridViewHexRecord.NumberOfColumns = 0;
             this.DataGridViewHexRecord.NumberOfEnabledCells = 0;

@@ -11,7 +11,7 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
         /// Defaults to binary, so clicking update before any file is assigned opens the binary
         /// editor for record number 0.
         /// </summary>
-        private FILE_TYPE selectedFileType = FILE_TYPE.BINARY;
+        private FILE_TYPE selectedFileType = FILE_TYPE.Binary;
         private int dataFileRecordNo = 0;
 
         public CustomPanelUserDataFile(CExplorerTool controller)
@@ -64,8 +64,8 @@ namespace Acos3ContactlessCardToolWidget.ExplorerTool
             // them.
             switch (selectedFileType)
             {
-                case FILE_TYPE.BINARY : controller.editBinaryFile(dataFileRecordNo);break;
-                case FILE_TYPE.RECORD: controller.editRecordFile(dataFileRecordNo);break;
+                case FILE_TYPE.Binary : controller.editBinaryFile(dataFileRecordNo);break;
+                case FILE_TYPE.Record: controller.editRecordFile(dataFileRecordNo);break;
             }
         }
 	}
