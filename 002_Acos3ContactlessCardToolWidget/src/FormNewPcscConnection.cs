@@ -284,7 +284,7 @@ namespace Acos3ContactlessCardToolWidget
                 {
                     LinkLabelRefresh.Visible = false;
                     ComboBoxReaders.Enabled = false;
-                    Text = locRM.GetString("ChangeconnectionSettings");
+                    Text = locRM.GetString("Changeconnectionsettings");
                 }
             }
         }

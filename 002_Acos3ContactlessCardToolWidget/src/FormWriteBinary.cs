@@ -27,7 +27,7 @@ namespace Acos3ContactlessCardToolWidget
             ShowInTaskbar = false;
             BackColor = Color.LightGray;
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            ClientSize = new Size(540, 510);
+            ClientSize = new Size(640, 510);
 
             DataGridViewHexOffsetHigh = FormWriteRecord.AddHexGrid(this, components, "Offset (high)", 12, 1, 1);
             DataGridViewHexOffsetLow = FormWriteRecord.AddHexGrid(this, components, "Offset (low)", 42, 1, 1);

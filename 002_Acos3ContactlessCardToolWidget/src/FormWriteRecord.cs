@@ -27,7 +27,7 @@ namespace Acos3ContactlessCardToolWidget
             ShowInTaskbar = false;
             BackColor = Color.LightGray;
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            ClientSize = new Size(540, 510);
+            ClientSize = new Size(640, 510);
 
             DataGridViewHexRecordNo = AddHexGrid(this, components, "Record No.", 12, 1, 1);
             DataGridViewHexOffset = AddHexGrid(this, components, "Offset", 42, 1, 1);
@@ -55,7 +55,7 @@ namespace Acos3ContactlessCardToolWidget
             form.Controls.Add(new Label() { Text = label, Location = new Point(12, top + 4), AutoSize = true });
             DataGridViewHex grid = new DataGridViewHex(components);
             grid.Location = new Point(100, top);
-            grid.Size = new Size(columns * 26 + 3, rows * 22 + 3);
+            grid.AutoResize = true;
             grid.ColumnHeadersVisible = false;
             grid.RowHeadersVisible = false;
             grid.AllowUserToAddRows = false;
