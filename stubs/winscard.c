@@ -279,8 +279,16 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
 
     switch (ins) {
     case 0xA4: /* SELECT: remember the file (a 2-byte id as is, a name folded to a number) */
-        if (lc == 2)
+        if (lc == 2) {
             selected[reader] = (data[0] << 8) | data[1];
+            /* Acos3: a user file defined in a record of FF04 (file id at bytes 4-5) answers 91 <record> */
+            for (c = 0; reader == ACOS3 && data[0] != 0xFF && c < MAX_CELLS; c++)
+                if (cells[c].used && cells[c].reader == ACOS3 && cells[c].file == 0xFF04 && cells[c].len >= 6 &&
+                    cells[c].d[4] == data[0] && cells[c].d[5] == data[1]) {
+                    out[0] = 0x91, out[1] = (unsigned char)cells[c].p1;
+                    return 2;
+                }
+        }
         else if (lc > 0) {
             unsigned long h = (unsigned long)lc;
             for (int i = 0; i < lc; i++)

@@ -57,6 +57,13 @@ namespace SmartCardTool.Tests
             Assert.True(connection.writeBinary(0x00, 0x10, 3, new byte[] { 1, 2, 3 }).Response.SW.Success);
             Assert.True(connection.readBinary(0x00, 0x10, 3, out data).Response.SW.Success);
             Assert.Equal(new byte[] { 1, 2, 3 }, data);
+            // A user file defined in record 3 of FF04 is found in that record (91 03).
+            connection.selectFile(new Acos3FileId(0xFF, 0x04));
+            connection.writeRecord(3, 0, 7, new byte[] { 0, 0, 0, 0, 0x10, 0x01, 0 });
+            Apdu apdu = connection.selectFile(new Acos3FileId(0x10, 0x01));
+            Assert.True(apdu.Response.SW.Success);
+            Assert.Equal(0x91, apdu.Response.SW.SW1);
+            Assert.Equal(3, apdu.Response.SW.SW2);
             // Data shorter than the length is refused before anything is sent.
             Assert.Throws<RalnonoIncorrectParameterLengthException>(() => connection.writeRecord(2, 0, 8, new byte[4]));
             connection.disconnect();
