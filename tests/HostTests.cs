@@ -280,5 +280,47 @@ namespace SmartCardTool.Tests
             FormMdiCardTool main = (FormMdiCardTool)F(controller, "mainForm");
             Assert.Equal("Reads a block", ((ToolStripStatusLabel)F(main, "ToolStripStatusLabelCommandDescription")).Text);
         }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control nested in All(child))
+                    yield return nested;
+            }
+        }
+
+        [Fact]
+        public void ExportLogWritesTheWidgetsLogToTheChosenFile()
+        {
+            FakeNotifier notifier = new FakeNotifier();
+            FakeWidget fake = new FakeWidget();
+            ControllerCardTool controller = Session(notifier, fake);
+            string file = Path.Combine(Path.GetTempPath(), "host-export-test.txt");
+            File.Delete(file);
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                    foreach (Control c in All(open))
+                        if (c is ComboBox && c.Visible && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                        {
+                            timer.Stop();
+                            c.Text = file;
+                            foreach (Control b in All(open))
+                                if (b is Button && b.Text == "Save")
+                                    ((Button)b).PerformClick();
+                            return;
+                        }
+            };
+            timer.Start();
+            fake.Update("ExportLogFile", "> FF B0 00 04 04");
+            string written = File.ReadAllText(file, System.Text.Encoding.Unicode);
+            Assert.StartsWith(fake.Info.Name + " - ", written);
+            Assert.Contains("> FF B0 00 04 04", written);
+            Assert.Equal("Log file saved to " + file, notifier.Last);
+            File.Delete(file);
+        }
     }
 }
