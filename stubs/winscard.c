@@ -100,6 +100,7 @@ static struct { int handle, reader, protocol; } cards[MAX_CARD];
 static long selected[NREADERS];                  /* file selected on each card */
 static struct { int used, reader; long file; int p1, p2, len; unsigned char d[CELL_SIZE]; } cells[MAX_CELLS];
 static struct { int len; unsigned char d[CELL_SIZE]; } escapes[NREADERS][256]; /* escape values */
+static struct { int len; unsigned char d[CELL_SIZE]; } pending[NREADERS]; /* data announced by 61 xx */
 
 static int hex_to_bytes(const char *hex, unsigned char *out)
 {
@@ -295,6 +296,25 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
                 h = h * 257 + data[i];
             selected[reader] = 0x10000 + (long)(h & 0x3FFFFFFFUL);
         }
+        break;
+    case 0xE4: /* Acos3 INQUIRE ACCOUNT: 61 19, then GET RESPONSE gives MAC (not computed: zeros), the
+                * transaction type and balance (FF05 record 0), ATREF (record 5 and the counter in record 1),
+                * the maximum balance (record 4), TTREF-C and TTREF-D (records 6, 7) */
+        if (reader == ACOS3 && cla == 0x80) {
+            static const int from[][3] = { { 0, 0, 4 }, { 5, 0, 4 }, { 1, 0, 2 }, { 4, 0, 3 }, { 6, 0, 4 }, { 7, 0, 4 } };
+            memset(pending[reader].d, 0, 25);
+            for (int i = 0, at = 4; i < 6; at += from[i++][2])
+                if ((c = cell_find(reader, 0xFF05, from[i][0], 0, 0)) >= 0)
+                    fit(pending[reader].d + at, cells[c].d, cells[c].len, from[i][2]);
+            pending[reader].len = 25;
+            out[0] = 0x61, out[1] = 25;
+            return 2;
+        }
+        len = fit(out, buf, 0, le);
+        break;
+    case 0xC0: /* GET RESPONSE: the data a 61 xx announced, else Le zero bytes */
+        len = fit(out, pending[reader].d, pending[reader].len, le);
+        pending[reader].len = 0;
         break;
     case 0x84: /* GET CHALLENGE / start session: fresh random bytes */
         len = le ? le : 8;
