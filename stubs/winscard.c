@@ -312,6 +312,15 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
         }
         len = fit(out, buf, 0, le);
         break;
+    case 0xE6: /* Acos3 DEBIT asking for a certificate (P1 01): 61 06, then GET RESPONSE gives it (not computed: zeros) */
+        if (reader == ACOS3 && cla == 0x80 && p1 == 0x01) {
+            memset(pending[reader].d, 0, 6);
+            pending[reader].len = 6;
+            out[0] = 0x61, out[1] = 6;
+            return 2;
+        }
+        len = fit(out, buf, 0, le);
+        break;
     case 0xC0: /* GET RESPONSE: the data a 61 xx announced, else Le zero bytes */
         len = fit(out, pending[reader].d, pending[reader].len, le);
         pending[reader].len = 0;
