@@ -300,9 +300,8 @@ namespace MifareClassicCardToolWidget
             else
                 initializedSession = new Session(driver);
 
-            // mainForm is still null when this runs from Load, so a SessionException here reaches
-            // NotifyError through a null Notifier.
-            initializedSession.Notifier = mainForm;
+            // mainForm is still null when this runs from Load, so a plain notifier reports errors.
+            initializedSession.Notifier = mainForm ?? new FormNotifier();
 
             try
             {
