@@ -97,6 +97,7 @@ namespace SmartCardTool.Tests
         public void NewSessionListsTheWidgetsThatReferenceTheChosenReader()
         {
             Widget widget = new Widget(new FakeWidget());
+            LibraryManager.Instance.Widgets.Clear();
             LibraryManager.Instance.Widgets[widget.WidgetToLoad.Info.Guid] = widget;
             ControllerSession session = new ControllerSession(LibraryManager.Instance);
             FormNewSession form = (FormNewSession)F(session, "form");
