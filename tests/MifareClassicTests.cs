@@ -118,6 +118,20 @@ namespace SmartCardTool.Tests
             Assert.Equal(new byte[] { 0, 0, 0, 0x6A }, value);
         }
 
+        [Fact]
+        public void RawTransmitFromTheApduConsoleLogsOnlyTheBytesReceived()
+        {
+            TabPageReaderConnection tab;
+            ConnectionPcsc connection = Connect(out tab);
+            byte[] send = { 0xFF, 0xCA, 0x00, 0x00, 0x00 };
+            byte[] received = new byte[258];
+            int receivedLength = received.Length;
+
+            Assert.True(connection.transmit(send, send.Length, ref received, ref receivedLength).IsSuccess);
+            Assert.Equal(6, receivedLength);
+            Assert.Contains("< 04 A1 B2 C3" + Environment.NewLine + "< 90 00", tab.logs);
+        }
+
         private class StatusWords : MifareClassic
         {
             public Apdu Interpret(byte sw1, byte sw2)

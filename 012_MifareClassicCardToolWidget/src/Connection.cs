@@ -185,7 +185,7 @@ namespace MifareClassicCardToolWidget
         {
             StatusInfo info = base.protectedTransmit(dataSend, dataSendLength, ref dataReceived, ref dataReceivedLength);
 
-            Apdu sentApdu = new Apdu(dataSend, dataReceived, info);
+            Apdu sentApdu = new Apdu(new ApduCommand(dataSend, dataSendLength, dataReceivedLength), new ApduResponse(info, dataReceived, dataReceivedLength));
             sentApdu.Command.Description = "APDU";
 
             _logger.write(sentApdu);
