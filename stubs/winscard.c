@@ -247,6 +247,143 @@ static int value_op(int reader, int blk, const unsigned char *data, int lc)
     return 1;
 }
 
+/* ---- the SAM's created files ----
+ * CREATE FILE (00 E0, an FCP 62 len TLVs) records the file under the current DF (the MF, FDB 3F,
+ * under none) and selects it; a second file of the same id in one DF answers 6A 89. A SELECT of a
+ * created file answers 61 len, and GET RESPONSE then gives its FCP as 6F len TLVs. GET DATA file
+ * count and file information (80 14 01 / 80 14 02 index) count and describe the files created
+ * under the current DF: FDB, DCB, id, size (or record length and count), SFI, LCSI, from the FCP.
+ * Activate, deactivate, terminate (00 44 / 00 04 / 00 E6 / 00 E8 with an id) set the LCSI;
+ * delete (00 E4 with an id) forgets the file and its children, clear card (80 30) all files. */
+#define MAX_FILES 128
+static struct { int used, reader; long id, parent; int lcsi, len; unsigned char fcp[CELL_SIZE]; } files[MAX_FILES];
+static long current_df[NREADERS]; /* the DF files are created in and counted under */
+static int fcp_of[NREADERS];      /* the created file last selected, -1 if none */
+
+/* The value of tag in a 62/6F template p of len bytes, and its length in *n; NULL if absent. */
+static const unsigned char *fcp_tag(const unsigned char *p, int len, int tag, int *n)
+{
+    for (int i = 2; i + 1 < len && i + 2 + p[i + 1] <= len; i += 2 + p[i + 1])
+        if (p[i] == tag) {
+            *n = p[i + 1];
+            return p + i + 2;
+        }
+    *n = 0;
+    return NULL;
+}
+
+/* A created file of this id: under parent (-2: the current DF, then any). */
+static int file_find(int reader, long id, long parent)
+{
+    for (int pass = parent == -2 ? 0 : 1; pass < 2; pass++)
+        for (int i = 0; i < MAX_FILES; i++)
+            if (files[i].used && files[i].reader == reader && files[i].id == id &&
+                (pass ? parent < -1 || files[i].parent == parent : files[i].parent == current_df[reader]))
+                return i;
+    return -1;
+}
+
+static void file_select(int reader, int f)
+{
+    int n;
+    const unsigned char *fdb = fcp_tag(files[f].fcp, files[f].len, 0x82, &n);
+    selected[reader] = files[f].id, fcp_of[reader] = f;
+    current_df[reader] = n && (fdb[0] == 0x3F || fdb[0] == 0x38) ? files[f].id : files[f].parent;
+}
+
+/* Forgets file f and the files under it (f < 0: all files). */
+static void file_forget(int reader, int f)
+{
+    if (f >= 0)
+        files[f].used = 0;
+    for (int i = 0; i < MAX_FILES; i++)
+        if (files[i].used && files[i].reader == reader && (f < 0 || files[i].parent == files[f].id))
+            f < 0 ? (void)(files[i].used = 0) : file_forget(reader, i);
+    fcp_of[reader] = -1;
+}
+
+/* The answer to a file command on the SAM's created files, or -1 to answer by the plain rules. */
+static int sam_files(int reader, int cla, int ins, int p1, int p2, const unsigned char *data, int lc, int le, unsigned char *out)
+{
+    int f, n, k = 0;
+    const unsigned char *v;
+    long id = lc == 2 ? (data[0] << 8) | data[1] : -1;
+    if (cla == 0x00 && ins == 0xE0 && lc > 2 && data[0] == 0x62 && (v = fcp_tag(data, lc, 0x83, &n)) && n == 2) {
+        long parent = (v = fcp_tag(data, lc, 0x82, &n)) && v[0] == 0x3F ? -1 : current_df[reader];
+        v = fcp_tag(data, lc, 0x83, &n);
+        id = (v[0] << 8) | v[1];
+        if (file_find(reader, id, parent) >= 0)
+            k = 0x6A89; /* file id already exists */
+        for (f = 0; !k && f < MAX_FILES && files[f].used; f++)
+            ;
+        if (!k && f == MAX_FILES)
+            k = 0x6A84; /* not enough memory space */
+        if (!k) {
+            files[f].used = 1, files[f].reader = reader, files[f].id = id, files[f].parent = parent;
+            memcpy(files[f].fcp, data, (size_t)lc);
+            files[f].len = lc;
+            v = fcp_tag(data, lc, 0x8A, &n);
+            files[f].lcsi = n ? v[0] : 0;
+            file_select(reader, f);
+            k = 0x9000;
+        }
+        out[0] = (unsigned char)(k >> 8), out[1] = (unsigned char)k;
+        return 2;
+    }
+    if (cla == 0x00 && ins == 0xA4 && p1 == 0x00 && id >= 0) { /* SELECT by id */
+        fcp_of[reader] = -1;
+        if ((f = file_find(reader, id, -2)) < 0)
+            return -1;
+        file_select(reader, f);
+        out[0] = 0x61, out[1] = (unsigned char)files[f].len;
+        return 2;
+    }
+    if (cla == 0x00 && ins == 0xC0 && (f = fcp_of[reader]) >= 0) { /* GET RESPONSE: the FCP as 6F */
+        unsigned char fci[CELL_SIZE];
+        memcpy(fci, files[f].fcp, (size_t)files[f].len);
+        fci[0] = 0x6F;
+        n = fit(out, fci, files[f].len, le ? le : files[f].len);
+    } else if (cla == 0x80 && ins == 0x14 && p1 == 0x01) { /* file count under the current DF */
+        for (f = 0; f < MAX_FILES; f++)
+            k += files[f].used && files[f].reader == reader && files[f].parent == current_df[reader];
+        out[0] = 0x90, out[1] = (unsigned char)k;
+        return 2;
+    } else if (cla == 0x80 && ins == 0x14 && p1 == 0x02) { /* information of file p2 there */
+        unsigned char info[8] = { 0 };
+        for (f = 0; f < MAX_FILES; f++)
+            if (files[f].used && files[f].reader == reader && files[f].parent == current_df[reader] && k++ == p2)
+                break;
+        if (f == MAX_FILES) {
+            out[0] = 0x6A, out[1] = 0x82; /* file not found */
+            return 2;
+        }
+        v = fcp_tag(files[f].fcp, files[f].len, 0x82, &n);
+        info[0] = n > 0 ? v[0] : 0, info[1] = n > 1 ? v[1] : 0;
+        if (n == 5)
+            info[4] = v[3], info[5] = v[4]; /* record length, number of records */
+        info[2] = (unsigned char)(files[f].id >> 8), info[3] = (unsigned char)files[f].id;
+        if ((v = fcp_tag(files[f].fcp, files[f].len, 0x80, &n)) && n == 2)
+            info[4] = v[0], info[5] = v[1]; /* size */
+        v = fcp_tag(files[f].fcp, files[f].len, 0x88, &n);
+        info[6] = n ? v[0] : 0, info[7] = (unsigned char)files[f].lcsi;
+        n = fit(out, info, 8, le ? le : 8);
+    } else {
+        if (cla == 0x00 && p1 == 0x00 && id >= 0 && (f = file_find(reader, id, -2)) >= 0) {
+            if (ins == 0x44 || ins == 0x04 || ins == 0xE6 || ins == 0xE8) /* (de)activate, terminate */
+                files[f].lcsi = ins == 0x44 ? 0x05 : ins == 0x04 ? 0x04 : 0x0C;
+            else if (ins == 0xE4) /* delete */
+                file_forget(reader, f);
+        } else if (cla == 0x80 && ins == 0x30) { /* clear card */
+            file_forget(reader, -1);
+            current_df[reader] = 0x3F00;
+        }
+        return -1;
+    }
+    out[n++] = 0x90;
+    out[n++] = 0x00;
+    return n;
+}
+
 /* Computes the card's answer to one APDU; returns its length (out holds at least 260 bytes). */
 static int card_answer(int reader, const unsigned char *a, int n, unsigned char *out)
 {
@@ -276,6 +413,9 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
         out[len++] = (unsigned char)identity[i].sw2;
         return len;
     }
+
+    if (reader == SAM && (c = sam_files(reader, cla, ins, p1, p2, data, lc, le, out)) >= 0)
+        return c;
 
     switch (ins) {
     case 0xA4: /* SELECT: remember the file (a 2-byte id as is, a name folded to a number) */
@@ -365,6 +505,7 @@ static int escape_answer(int reader, const unsigned char *in, int n, unsigned ch
 static void reset_card(int reader)
 {
     selected[reader] = 0x3F00; /* the master file, as after a reset */
+    current_df[reader] = 0x3F00, fcp_of[reader] = -1;
 }
 
 /* ---- exported functions ---- */

@@ -257,8 +257,9 @@ namespace Acos6SamCardToolWidget
         public bool createMasterFile( out FileId fileIdToCreate, out USER_RESPONSE response )
         {
             FormCreateFile form = new FormCreateFile();
-            // The type is locked to DF, so this dialog can only define a directory file.
-            form.SelectedFileType = FILE_TYPE.DF;
+            // The type is locked to MF (the disabled combo box already reads MF, and the file
+            // definition follows it), so this dialog can only define the master file.
+            form.SelectedFileType = FILE_TYPE.MF;
             form.FileTypeControl.Enabled = false;
             form.ShowDialog();
             response = form.UserResponse;
