@@ -298,46 +298,81 @@ namespace Acos6SamCardToolWidget
 
         private void MenuCreateMasterFile_Click(object sender, EventArgs e)
         {
-            FileId fileId;
-            USER_RESPONSE response;
-            Done(_explorerTool.createMasterFile(out fileId, out response), response, "Cannot create file", true);
+            try
+            {
+                FileId fileId;
+                USER_RESPONSE response;
+                Done(_explorerTool.createMasterFile(out fileId, out response), response, "Cannot create file", true);
+            }
+            catch (Exception exception)
+            {
+                NotifyError(exception.Message);
+            }
         }
 
         private void MenuCreateFile_Click(object sender, EventArgs e)
         {
-            FileId fileId;
-            USER_RESPONSE response;
-            if (SelectedFile == null)
-                NotifyError("Select the directory to create the file in.");
-            if (SelectedFile == null || !GoToSelectedDirectory(false)) return;
-            Done(_explorerTool.createFile(out fileId, out response), response, "Cannot create file", true);
+            try
+            {
+                FileId fileId;
+                USER_RESPONSE response;
+                if (SelectedFile == null)
+                    NotifyError("Select the directory to create the file in.");
+                if (SelectedFile == null || !GoToSelectedDirectory(false)) return;
+                Done(_explorerTool.createFile(out fileId, out response), response, "Cannot create file", true);
+            }
+            catch (Exception exception)
+            {
+                NotifyError(exception.Message);
+            }
         }
 
         private void MenuVerifyPin_Click(object sender, EventArgs e)
         {
-            USER_RESPONSE response;
-            if (SelectedFile != null && !GoToSelectedDirectory(false)) return;
-            bool success = _explorerTool.verifyPin(out response);
-            Done(success, response, "Verify PIN failed", false);
-            if (success && response == USER_RESPONSE.Accept) NotifyInformation("Verify PIN success");
+            try
+            {
+                USER_RESPONSE response;
+                if (SelectedFile != null && !GoToSelectedDirectory(false)) return;
+                bool success = _explorerTool.verifyPin(out response);
+                Done(success, response, "Verify PIN failed", false);
+                if (success && response == USER_RESPONSE.Accept) NotifyInformation("Verify PIN success");
+            }
+            catch (Exception exception)
+            {
+                NotifyError(exception.Message);
+            }
         }
 
         private void MenuMutualAuthenticate_Click(object sender, EventArgs e)
         {
-            USER_RESPONSE response;
-            if (SelectedFile != null && !GoToSelectedDirectory(false)) return;
-            bool success = _explorerTool.mutualAuthenticateKey(out response);
-            Done(success, response, "Mutual authentication failed", false);
-            if (success && response == USER_RESPONSE.Accept) NotifyInformation("Mutual authentication success");
+            try
+            {
+                USER_RESPONSE response;
+                if (SelectedFile != null && !GoToSelectedDirectory(false)) return;
+                bool success = _explorerTool.mutualAuthenticateKey(out response);
+                Done(success, response, "Mutual authentication failed", false);
+                if (success && response == USER_RESPONSE.Accept) NotifyInformation("Mutual authentication success");
+            }
+            catch (Exception exception)
+            {
+                NotifyError(exception.Message);
+            }
         }
 
         private void MenuExternalAuthenticate_Click(object sender, EventArgs e)
         {
-            USER_RESPONSE response;
-            if (SelectedFile != null && !GoToSelectedDirectory(false)) return;
-            bool success = _explorerTool.externalAuthenticateKey(out response);
-            Done(success, response, "External authentication failed", false);
-            if (success && response == USER_RESPONSE.Accept) NotifyInformation("External authentication success");
+            try
+            {
+                USER_RESPONSE response;
+                if (SelectedFile != null && !GoToSelectedDirectory(false)) return;
+                bool success = _explorerTool.externalAuthenticateKey(out response);
+                Done(success, response, "External authentication failed", false);
+                if (success && response == USER_RESPONSE.Accept) NotifyInformation("External authentication success");
+            }
+            catch (Exception exception)
+            {
+                NotifyError(exception.Message);
+            }
         }
 
         private void MenuFileInformation_Click(object sender, EventArgs e)
