@@ -96,7 +96,7 @@ static const struct {
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static int next_handle = 0x1000;
 static int contexts[MAX_CTX];
-static struct { int handle, reader, protocol; } cards[MAX_CARD];
+static struct { int handle, reader, protocol, share; } cards[MAX_CARD];
 static long selected[NREADERS];                  /* file selected on each card */
 static struct { int used, reader; long file; int p1, p2, len; unsigned char d[CELL_SIZE]; } cells[MAX_CELLS];
 static struct { int len; unsigned char d[CELL_SIZE]; } escapes[NREADERS][256]; /* escape values */
@@ -656,6 +656,7 @@ int SCardConnect(int ctx, const char *reader, int share, int pref, int *card, in
             cards[i].handle = *card = ++next_handle;
             cards[i].reader = r;
             cards[i].protocol = *active = proto;
+            cards[i].share = share;
             reset_card(r);
         }
     }
@@ -672,6 +673,7 @@ int SCardReconnect(int card, int share, int pref, int init, int *active)
     if ((i = find_card(card)) >= 0 &&
         (rv = choose_protocol(cards[i].reader, share, pref, &proto)) == S_OK) {
         cards[i].protocol = *active = proto;
+        cards[i].share = share;
         if (init != DISP_LEAVE)
             reset_card(cards[i].reader);
     }
@@ -699,14 +701,15 @@ int SCardDisconnect(int card, int disposition) { return card_op(card, dispositio
 int SCardBeginTransaction(int card) { return card_op(card, DISP_LEAVE, 0); }
 int SCardEndTransaction(int card, int disposition) { return card_op(card, disposition, 0); }
 
-/* Shared by SCardStatus and SCardState: state, protocol and ATR of a connected card. */
+/* Shared by SCardStatus and SCardState: state, protocol and ATR of a connected card. A direct
+   connection reaches the reader only: it reports no card (no ATR). */
 static int card_status(int card, int *state, int *protocol, unsigned char *atr, int *atr_len, int *reader)
 {
     unsigned char buf[40];
     int rv = E_INVALID_HANDLE, i, n;
     pthread_mutex_lock(&lock);
     if ((i = find_card(card)) >= 0) {
-        n = hex_to_bytes(readers[cards[i].reader].atr, buf);
+        n = cards[i].share == SHARE_DIRECT ? 0 : hex_to_bytes(readers[cards[i].reader].atr, buf);
         *reader = cards[i].reader;
         if (state)
             *state = cards[i].protocol ? STATE_SPECIFIC : STATE_POWERED;

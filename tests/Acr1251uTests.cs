@@ -70,6 +70,20 @@ namespace SmartCardTool.Tests
         }
 
         [Fact]
+        public void DirectConnectionReachesTheReaderWithoutACard()
+        {
+            FormMain form;
+            Session session = Open(PICC, out form);
+            session.ActiveConnection.disconnect();
+            PcscDriver driver = new PcscDriver();
+            driver.establishContext(SCARD_SCOPE.User);
+            Assert.True(session.ActiveConnection.connect(driver, PICC, SCARD_SHARE_MODE.Direct, SCARD_PROTOCOL.Undefined).IsSuccess);
+            Assert.False(session.ActiveConnection.CardDetected);
+            Assert.NotNull(session.ActiveConnection.Reader.FirmwareVersion);
+            session.ActiveConnection.disconnect();
+        }
+
+        [Fact]
         public void SamSlotReadsContactCardSerialAndVersion()
         {
             FormMain form;
