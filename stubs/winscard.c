@@ -96,12 +96,12 @@ static const struct {
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static int next_handle = 0x1000;
 static int contexts[MAX_CTX];
-static struct { int handle, reader, protocol; } cards[MAX_CARD];
+static struct { int handle, reader, protocol, share; } cards[MAX_CARD];
 static long selected[NREADERS];                  /* file selected on each card */
 static struct { int used, reader; long file; int p1, p2, len; unsigned char d[CELL_SIZE]; } cells[MAX_CELLS];
 static struct { int len; unsigned char d[CELL_SIZE]; } escapes[NREADERS][256]; /* escape values */
+static struct { int len; unsigned char d[CELL_SIZE]; } pending[NREADERS]; /* data announced by 61 xx */
 static int pin_fails[256];                       /* Acos6Sam: wrong VERIFYs per PIN id */
-static struct { int len; unsigned char d[CELL_SIZE]; } held[NREADERS]; /* data behind a 61xx */
 
 static int hex_to_bytes(const char *hex, unsigned char *out)
 {
@@ -249,6 +249,143 @@ static int value_op(int reader, int blk, const unsigned char *data, int lc)
     return 1;
 }
 
+/* ---- the SAM's created files ----
+ * CREATE FILE (00 E0, an FCP 62 len TLVs) records the file under the current DF (the MF, FDB 3F,
+ * under none) and selects it; a second file of the same id in one DF answers 6A 89. A SELECT of a
+ * created file answers 61 len, and GET RESPONSE then gives its FCP as 6F len TLVs. GET DATA file
+ * count and file information (80 14 01 / 80 14 02 index) count and describe the files created
+ * under the current DF: FDB, DCB, id, size (or record length and count), SFI, LCSI, from the FCP.
+ * Activate, deactivate, terminate (00 44 / 00 04 / 00 E6 / 00 E8 with an id) set the LCSI;
+ * delete (00 E4 with an id) forgets the file and its children, clear card (80 30) all files. */
+#define MAX_FILES 128
+static struct { int used, reader; long id, parent; int lcsi, len; unsigned char fcp[CELL_SIZE]; } files[MAX_FILES];
+static long current_df[NREADERS]; /* the DF files are created in and counted under */
+static int fcp_of[NREADERS];      /* the created file last selected, -1 if none */
+
+/* The value of tag in a 62/6F template p of len bytes, and its length in *n; NULL if absent. */
+static const unsigned char *fcp_tag(const unsigned char *p, int len, int tag, int *n)
+{
+    for (int i = 2; i + 1 < len && i + 2 + p[i + 1] <= len; i += 2 + p[i + 1])
+        if (p[i] == tag) {
+            *n = p[i + 1];
+            return p + i + 2;
+        }
+    *n = 0;
+    return NULL;
+}
+
+/* A created file of this id: under parent (-2: the current DF, then any). */
+static int file_find(int reader, long id, long parent)
+{
+    for (int pass = parent == -2 ? 0 : 1; pass < 2; pass++)
+        for (int i = 0; i < MAX_FILES; i++)
+            if (files[i].used && files[i].reader == reader && files[i].id == id &&
+                (pass ? parent < -1 || files[i].parent == parent : files[i].parent == current_df[reader]))
+                return i;
+    return -1;
+}
+
+static void file_select(int reader, int f)
+{
+    int n;
+    const unsigned char *fdb = fcp_tag(files[f].fcp, files[f].len, 0x82, &n);
+    selected[reader] = files[f].id, fcp_of[reader] = f;
+    current_df[reader] = n && (fdb[0] == 0x3F || fdb[0] == 0x38) ? files[f].id : files[f].parent;
+}
+
+/* Forgets file f and the files under it (f < 0: all files). */
+static void file_forget(int reader, int f)
+{
+    if (f >= 0)
+        files[f].used = 0;
+    for (int i = 0; i < MAX_FILES; i++)
+        if (files[i].used && files[i].reader == reader && (f < 0 || files[i].parent == files[f].id))
+            f < 0 ? (void)(files[i].used = 0) : file_forget(reader, i);
+    fcp_of[reader] = -1;
+}
+
+/* The answer to a file command on the SAM's created files, or -1 to answer by the plain rules. */
+static int sam_files(int reader, int cla, int ins, int p1, int p2, const unsigned char *data, int lc, int le, unsigned char *out)
+{
+    int f, n, k = 0;
+    const unsigned char *v;
+    long id = lc == 2 ? (data[0] << 8) | data[1] : -1;
+    if (cla == 0x00 && ins == 0xE0 && lc > 2 && data[0] == 0x62 && (v = fcp_tag(data, lc, 0x83, &n)) && n == 2) {
+        long parent = (v = fcp_tag(data, lc, 0x82, &n)) && v[0] == 0x3F ? -1 : current_df[reader];
+        v = fcp_tag(data, lc, 0x83, &n);
+        id = (v[0] << 8) | v[1];
+        if (file_find(reader, id, parent) >= 0)
+            k = 0x6A89; /* file id already exists */
+        for (f = 0; !k && f < MAX_FILES && files[f].used; f++)
+            ;
+        if (!k && f == MAX_FILES)
+            k = 0x6A84; /* not enough memory space */
+        if (!k) {
+            files[f].used = 1, files[f].reader = reader, files[f].id = id, files[f].parent = parent;
+            memcpy(files[f].fcp, data, (size_t)lc);
+            files[f].len = lc;
+            v = fcp_tag(data, lc, 0x8A, &n);
+            files[f].lcsi = n ? v[0] : 0;
+            file_select(reader, f);
+            k = 0x9000;
+        }
+        out[0] = (unsigned char)(k >> 8), out[1] = (unsigned char)k;
+        return 2;
+    }
+    if (cla == 0x00 && ins == 0xA4 && p1 == 0x00 && id >= 0) { /* SELECT by id */
+        fcp_of[reader] = -1;
+        if ((f = file_find(reader, id, -2)) < 0)
+            return -1;
+        file_select(reader, f);
+        out[0] = 0x61, out[1] = (unsigned char)files[f].len;
+        return 2;
+    }
+    if (cla == 0x00 && ins == 0xC0 && (f = fcp_of[reader]) >= 0) { /* GET RESPONSE: the FCP as 6F */
+        unsigned char fci[CELL_SIZE];
+        memcpy(fci, files[f].fcp, (size_t)files[f].len);
+        fci[0] = 0x6F;
+        n = fit(out, fci, files[f].len, le ? le : files[f].len);
+    } else if (cla == 0x80 && ins == 0x14 && p1 == 0x01) { /* file count under the current DF */
+        for (f = 0; f < MAX_FILES; f++)
+            k += files[f].used && files[f].reader == reader && files[f].parent == current_df[reader];
+        out[0] = 0x90, out[1] = (unsigned char)k;
+        return 2;
+    } else if (cla == 0x80 && ins == 0x14 && p1 == 0x02) { /* information of file p2 there */
+        unsigned char info[8] = { 0 };
+        for (f = 0; f < MAX_FILES; f++)
+            if (files[f].used && files[f].reader == reader && files[f].parent == current_df[reader] && k++ == p2)
+                break;
+        if (f == MAX_FILES) {
+            out[0] = 0x6A, out[1] = 0x82; /* file not found */
+            return 2;
+        }
+        v = fcp_tag(files[f].fcp, files[f].len, 0x82, &n);
+        info[0] = n > 0 ? v[0] : 0, info[1] = n > 1 ? v[1] : 0;
+        if (n == 5)
+            info[4] = v[3], info[5] = v[4]; /* record length, number of records */
+        info[2] = (unsigned char)(files[f].id >> 8), info[3] = (unsigned char)files[f].id;
+        if ((v = fcp_tag(files[f].fcp, files[f].len, 0x80, &n)) && n == 2)
+            info[4] = v[0], info[5] = v[1]; /* size */
+        v = fcp_tag(files[f].fcp, files[f].len, 0x88, &n);
+        info[6] = n ? v[0] : 0, info[7] = (unsigned char)files[f].lcsi;
+        n = fit(out, info, 8, le ? le : 8);
+    } else {
+        if (cla == 0x00 && p1 == 0x00 && id >= 0 && (f = file_find(reader, id, -2)) >= 0) {
+            if (ins == 0x44 || ins == 0x04 || ins == 0xE6 || ins == 0xE8) /* (de)activate, terminate */
+                files[f].lcsi = ins == 0x44 ? 0x05 : ins == 0x04 ? 0x04 : 0x0C;
+            else if (ins == 0xE4) /* delete */
+                file_forget(reader, f);
+        } else if (cla == 0x80 && ins == 0x30) { /* clear card */
+            file_forget(reader, -1);
+            current_df[reader] = 0x3F00;
+        }
+        return -1;
+    }
+    out[n++] = 0x90;
+    out[n++] = 0x00;
+    return n;
+}
+
 /* Computes the card's answer to one APDU; returns its length (out holds at least 260 bytes). */
 static int card_answer(int reader, const unsigned char *a, int n, unsigned char *out)
 {
@@ -279,12 +416,15 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
         return len;
     }
 
+    if (reader == SAM && (c = sam_files(reader, cla, ins, p1, p2, data, lc, le, out)) >= 0)
+        return c;
+
     if (reader == SAM) {
         /* CHANGE PIN keeps the new PIN per PIN id (P2); a VERIFY that differs from a kept PIN
          * answers 63Cx, x = tries left of 3. Commands that compute data (mutual authenticate,
          * generate key, encrypt, decrypt, prepare authentication or transaction, get key) hold
-         * it back: 61 len, then GET RESPONSE returns it; the stand-in holds no keys, so the data
-         * is fresh random bytes (len = Lc for encrypt and decrypt). */
+         * it back: 61 len, then GET RESPONSE returns it (pending); the stand-in holds no keys,
+         * so the data is fresh random bytes (len = Lc for encrypt and decrypt). */
         static const unsigned char held_ins[] = { 0x82, 0x88, 0x74, 0x76, 0x78, 0x7C, 0xCA };
         static const int held_len[] = { 8, 16, -1, -1, 16, 11, 28 };
         if (ins == 0x24 && (c = cell_find(reader, -2, 0, p2, 1)) >= 0) {
@@ -297,31 +437,63 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
                 return 2;
             }
             pin_fails[p2] = 0;
-        } else if (ins == 0xC0 && held[reader].len) {
-            len = fit(out, held[reader].d, held[reader].len, le ? le : held[reader].len);
-            held[reader].len = 0;
-            out[len++] = 0x90, out[len++] = 0x00;
-            return len;
         }
         for (size_t i = 0; i < sizeof held_ins && !(ins == 0x82 && lc != 16); i++)
             if (ins == held_ins[i]) {
-                held[reader].len = held_len[i] < 0 ? lc : held_len[i];
-                random_bytes(held[reader].d, held[reader].len);
-                out[0] = 0x61, out[1] = (unsigned char)held[reader].len;
+                pending[reader].len = held_len[i] < 0 ? lc : held_len[i];
+                random_bytes(pending[reader].d, pending[reader].len);
+                fcp_of[reader] = -1; /* GET RESPONSE now gives this data, not a selected file's FCP */
+                out[0] = 0x61, out[1] = (unsigned char)pending[reader].len;
                 return 2;
             }
     }
 
     switch (ins) {
     case 0xA4: /* SELECT: remember the file (a 2-byte id as is, a name folded to a number) */
-        if (lc == 2)
+        if (lc == 2) {
             selected[reader] = (data[0] << 8) | data[1];
+            /* Acos3: a user file defined in a record of FF04 (file id at bytes 4-5) answers 91 <record> */
+            for (c = 0; reader == ACOS3 && data[0] != 0xFF && c < MAX_CELLS; c++)
+                if (cells[c].used && cells[c].reader == ACOS3 && cells[c].file == 0xFF04 && cells[c].len >= 6 &&
+                    cells[c].d[4] == data[0] && cells[c].d[5] == data[1]) {
+                    out[0] = 0x91, out[1] = (unsigned char)cells[c].p1;
+                    return 2;
+                }
+        }
         else if (lc > 0) {
             unsigned long h = (unsigned long)lc;
             for (int i = 0; i < lc; i++)
                 h = h * 257 + data[i];
             selected[reader] = 0x10000 + (long)(h & 0x3FFFFFFFUL);
         }
+        break;
+    case 0xE4: /* Acos3 INQUIRE ACCOUNT: 61 19, then GET RESPONSE gives MAC (not computed: zeros), the
+                * transaction type and balance (FF05 record 0), ATREF (record 5 and the counter in record 1),
+                * the maximum balance (record 4), TTREF-C and TTREF-D (records 6, 7) */
+        if (reader == ACOS3 && cla == 0x80) {
+            static const int from[][3] = { { 0, 0, 4 }, { 5, 0, 4 }, { 1, 0, 2 }, { 4, 0, 3 }, { 6, 0, 4 }, { 7, 0, 4 } };
+            memset(pending[reader].d, 0, 25);
+            for (int i = 0, at = 4; i < 6; at += from[i++][2])
+                if ((c = cell_find(reader, 0xFF05, from[i][0], 0, 0)) >= 0)
+                    fit(pending[reader].d + at, cells[c].d, cells[c].len, from[i][2]);
+            pending[reader].len = 25;
+            out[0] = 0x61, out[1] = 25;
+            return 2;
+        }
+        len = fit(out, buf, 0, le);
+        break;
+    case 0xE6: /* Acos3 DEBIT asking for a certificate (P1 01): 61 06, then GET RESPONSE gives it (not computed: zeros) */
+        if (reader == ACOS3 && cla == 0x80 && p1 == 0x01) {
+            memset(pending[reader].d, 0, 6);
+            pending[reader].len = 6;
+            out[0] = 0x61, out[1] = 6;
+            return 2;
+        }
+        len = fit(out, buf, 0, le);
+        break;
+    case 0xC0: /* GET RESPONSE: the data a 61 xx announced, else Le zero bytes */
+        len = fit(out, pending[reader].d, pending[reader].len, le);
+        pending[reader].len = 0;
         break;
     case 0x84: /* GET CHALLENGE / start session: fresh random bytes */
         len = le ? le : 8;
@@ -400,6 +572,7 @@ static int escape_answer(int reader, const unsigned char *in, int n, unsigned ch
 static void reset_card(int reader)
 {
     selected[reader] = 0x3F00; /* the master file, as after a reset */
+    current_df[reader] = 0x3F00, fcp_of[reader] = -1;
 }
 
 /* ---- exported functions ---- */
@@ -513,6 +686,7 @@ int SCardConnect(int ctx, const char *reader, int share, int pref, int *card, in
             cards[i].handle = *card = ++next_handle;
             cards[i].reader = r;
             cards[i].protocol = *active = proto;
+            cards[i].share = share;
             reset_card(r);
         }
     }
@@ -529,6 +703,7 @@ int SCardReconnect(int card, int share, int pref, int init, int *active)
     if ((i = find_card(card)) >= 0 &&
         (rv = choose_protocol(cards[i].reader, share, pref, &proto)) == S_OK) {
         cards[i].protocol = *active = proto;
+        cards[i].share = share;
         if (init != DISP_LEAVE)
             reset_card(cards[i].reader);
     }
@@ -556,14 +731,15 @@ int SCardDisconnect(int card, int disposition) { return card_op(card, dispositio
 int SCardBeginTransaction(int card) { return card_op(card, DISP_LEAVE, 0); }
 int SCardEndTransaction(int card, int disposition) { return card_op(card, disposition, 0); }
 
-/* Shared by SCardStatus and SCardState: state, protocol and ATR of a connected card. */
+/* Shared by SCardStatus and SCardState: state, protocol and ATR of a connected card. A direct
+   connection reaches the reader only: it reports no card (no ATR). */
 static int card_status(int card, int *state, int *protocol, unsigned char *atr, int *atr_len, int *reader)
 {
     unsigned char buf[40];
     int rv = E_INVALID_HANDLE, i, n;
     pthread_mutex_lock(&lock);
     if ((i = find_card(card)) >= 0) {
-        n = hex_to_bytes(readers[cards[i].reader].atr, buf);
+        n = cards[i].share == SHARE_DIRECT ? 0 : hex_to_bytes(readers[cards[i].reader].atr, buf);
         *reader = cards[i].reader;
         if (state)
             *state = cards[i].protocol ? STATE_SPECIFIC : STATE_POWERED;

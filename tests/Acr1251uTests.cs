@@ -15,10 +15,10 @@ namespace SmartCardTool.Tests
     /// </summary>
     public class Acr1251uTests
     {
-        private const string PICC = "RALNONO ACR1251U PICC Interface 0";
-        private const string SAM = "RALNONO ACR1251U 1SAM ICC Interface 0";
+        internal const string PICC = "RALNONO ACR1251U PICC Interface 0";
+        internal const string SAM = "RALNONO ACR1251U 1SAM ICC Interface 0";
 
-        private static Session Open(string reader, out FormMain form)
+        internal static Session Open(string reader, out FormMain form)
         {
             PcscDriver driver = new PcscDriver();
             driver.establishContext(SCARD_SCOPE.User);
@@ -42,7 +42,7 @@ namespace SmartCardTool.Tests
             g.SetHexData(data);
         }
 
-        private static string Export(Action<delEventOnExportLogs> subscribe, Action export)
+        internal static string Export(Action<delEventOnExportLogs> subscribe, Action export)
         {
             string text = null;
             subscribe(logs => text = logs);
@@ -66,6 +66,20 @@ namespace SmartCardTool.Tests
             Assert.Equal(CONNECTION_STATE.Connected, session.ActiveConnection.State);
             Assert.Equal(CARD_TYPE.Mifare1K, session.ActiveConnection.ContactlessCardInformation.CardType);
             Assert.StartsWith("STANDIN", System.Text.Encoding.ASCII.GetString(session.ActiveConnection.Reader.FirmwareVersion));
+            session.ActiveConnection.disconnect();
+        }
+
+        [Fact]
+        public void DirectConnectionReachesTheReaderWithoutACard()
+        {
+            FormMain form;
+            Session session = Open(PICC, out form);
+            session.ActiveConnection.disconnect();
+            PcscDriver driver = new PcscDriver();
+            driver.establishContext(SCARD_SCOPE.User);
+            Assert.True(session.ActiveConnection.connect(driver, PICC, SCARD_SHARE_MODE.Direct, SCARD_PROTOCOL.Undefined).IsSuccess);
+            Assert.False(session.ActiveConnection.CardDetected);
+            Assert.NotNull(session.ActiveConnection.Reader.FirmwareVersion);
             session.ActiveConnection.disconnect();
         }
 
