@@ -148,6 +148,27 @@ namespace SmartCardTool.Tests
         }
 
         [Fact]
+        public void CloseBoxAsksReleasesTheContextAndClosesWithoutError()
+        {
+            FakeNotifier notifier = new FakeNotifier { Answer = true };
+            ControllerCardTool controller = Session(notifier, new FakeWidget());
+            FormMdiCardTool main = (FormMdiCardTool)F(controller, "mainForm");
+            PcscDriver driver = (PcscDriver)F(controller, "mainPcscDriver");
+            WidgetForm child = new WidgetForm();
+            IntPtr handle = main.Handle; // a window without Show, whose Shown opens New Session
+            main.WidgetAdd(ref child);
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler handler = (s, e) => thrown = e.Exception;
+            Application.ThreadException += handler;
+            try { main.Close(); } // what the close box's WM_CLOSE does
+            finally { Application.ThreadException -= handler; }
+            Assert.Equal("Are you sure you want to exit ?", notifier.Last);
+            Assert.Equal(0, driver.HContext);
+            Assert.True(main.IsDisposed);
+            Assert.Null(thrown);
+        }
+
+        [Fact]
         public void ApduConsoleTransmitsThroughTheWidgetsCard()
         {
             FakeNotifier notifier = new FakeNotifier();

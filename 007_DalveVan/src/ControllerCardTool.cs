@@ -127,10 +127,15 @@ namespace DalveVan
                 if (mainPcscDriver != null)
                     mainPcscDriver.releaseContext();
 
-                // ToBeClosed is set before Close, presumably so the form's closing handler lets
-                // this close go through rather than asking again.
-                mainForm.ToBeClosed = true;
-                mainForm.Close();
+                // ToBeClosed is set before Close so the form's closing handler lets this close go
+                // through rather than asking again. When that handler asked (close box), it has set
+                // ToBeClosed already and its close is under way: a second Close inside it would
+                // close the MDI children twice.
+                if (!mainForm.ToBeClosed)
+                {
+                    mainForm.ToBeClosed = true;
+                    mainForm.Close();
+                }
             }
 
             return isExit;

@@ -266,9 +266,9 @@ namespace DalveVan
             // elsewhere take this branch.
             if (!this.ToBeClosed)
             {
-                // ToBeClosed is raised before asking the controller so that a Close() triggered
-                // from inside TerminateCardTool passes straight through here instead of asking
-                // again; it is lowered and the close cancelled only when the controller refuses.
+                // ToBeClosed is raised before asking the controller so that TerminateCardTool
+                // leaves this close to finish instead of closing again; it is lowered and the close
+                // cancelled only when the controller refuses.
                 this.ToBeClosed = true;
                 if (!this.controller.TerminateCardTool())
                 {
