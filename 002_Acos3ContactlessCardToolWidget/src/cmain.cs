@@ -294,9 +294,9 @@ namespace Acos3ContactlessCardToolWidget
             else
                 initializedSession = new Session(driver);
 
-            // On the first Load, mainForm has not been created yet, so the notifier is null. If
-            // initializeSession then throws, NotifyError in the catch block is called on null.
-            initializedSession.Notifier = mainForm;
+            // On the first Load, mainForm has not been created yet: a plain notifier reports a
+            // failed session until then.
+            initializedSession.Notifier = mainForm ?? new FormNotifier();
 
             try
             {

@@ -308,13 +308,13 @@ namespace Acos6SamCardToolWidget
 		
 		/// <summary>
 		/// Without a driver the session uses its parameterless constructor. The notifier is
-		/// mainForm, which is still null when called from Load before the form is built.
+		/// mainForm, or a plain notifier when called from Load before the form is built.
 		/// </summary>
 		private bool initializeSession(PcscDriver driver, out Session initializedSession)
 		{
 			bool returnValue = false;
 			if (driver == null) initializedSession = new Session(); else initializedSession = new Session(driver);
-			initializedSession.Notifier = this.mainForm;
+			initializedSession.Notifier = (INotifier)this.mainForm ?? new FormNotifier();
 
 			try
 		
