@@ -386,6 +386,15 @@ static int sam_files(int reader, int cla, int ins, int p1, int p2, const unsigne
     return n;
 }
 
+/* Holds the len bytes in pending[reader] back: answers 61 len; GET RESPONSE then returns them. */
+static int hold_back(int reader, int len, unsigned char *out)
+{
+    pending[reader].len = len;
+    fcp_of[reader] = -1; /* GET RESPONSE now gives this data, not a selected file's FCP */
+    out[0] = 0x61, out[1] = (unsigned char)len;
+    return 2;
+}
+
 /* Computes the card's answer to one APDU; returns its length (out holds at least 260 bytes). */
 static int card_answer(int reader, const unsigned char *a, int n, unsigned char *out)
 {
@@ -440,11 +449,8 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
         }
         for (size_t i = 0; i < sizeof held_ins && !(ins == 0x82 && lc != 16); i++)
             if (ins == held_ins[i]) {
-                pending[reader].len = held_len[i] < 0 ? lc : held_len[i];
-                random_bytes(pending[reader].d, pending[reader].len);
-                fcp_of[reader] = -1; /* GET RESPONSE now gives this data, not a selected file's FCP */
-                out[0] = 0x61, out[1] = (unsigned char)pending[reader].len;
-                return 2;
+                random_bytes(pending[reader].d, held_len[i] < 0 ? lc : held_len[i]);
+                return hold_back(reader, held_len[i] < 0 ? lc : held_len[i], out);
             }
     }
 
@@ -476,18 +482,14 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
             for (int i = 0, at = 4; i < 6; at += from[i++][2])
                 if ((c = cell_find(reader, 0xFF05, from[i][0], 0, 0)) >= 0)
                     fit(pending[reader].d + at, cells[c].d, cells[c].len, from[i][2]);
-            pending[reader].len = 25;
-            out[0] = 0x61, out[1] = 25;
-            return 2;
+            return hold_back(reader, 25, out);
         }
         len = fit(out, buf, 0, le);
         break;
     case 0xE6: /* Acos3 DEBIT asking for a certificate (P1 01): 61 06, then GET RESPONSE gives it (not computed: zeros) */
         if (reader == ACOS3 && cla == 0x80 && p1 == 0x01) {
             memset(pending[reader].d, 0, 6);
-            pending[reader].len = 6;
-            out[0] = 0x61, out[1] = 6;
-            return 2;
+            return hold_back(reader, 6, out);
         }
         len = fit(out, buf, 0, le);
         break;

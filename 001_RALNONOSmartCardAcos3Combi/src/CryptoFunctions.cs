@@ -13,20 +13,9 @@ namespace RALNONO.SmartCard.Acos3Combi
             _3des.Mode = mode;
             _3des.Padding = PaddingMode.Zeros;
 
-            // The public API rejects a key whose two halves are equal; such a key is single DES
-            // with its first half, so that one computes the same result.
-            ICryptoTransform ict;
-            if (TripleDES.IsWeakKey(Key))
-            {
-                SymmetricAlgorithm des = new DESCryptoServiceProvider();
-                des.Mode = mode;
-                des.Padding = PaddingMode.Zeros;
-                byte[] desKey = new byte[8];
-                Array.Copy(Key, 0, desKey, 0, 8);
-                ict = des.CreateEncryptor(desKey, new byte[8]);
-            }
-            else
-                ict = _3des.CreateEncryptor(Key, new byte[8]);
+            // The same transform as 008's 3DES, with a zero IV.
+            _3des.IV = new byte[8];
+            ICryptoTransform ict = RALNONO.Utilities.Utilities.create3DesTransform(_3des, Key, true);
             // The output length must be at least the input length rounded up to 8; getMAC passes 8
             // bytes with a buffer of 16.
             byte[] tempData = new byte[encryptLength];

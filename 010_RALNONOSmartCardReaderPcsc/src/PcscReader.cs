@@ -194,9 +194,8 @@ namespace RALNONO.SmartCardReader.Pcsc
 
         public TransmitData transmit(TransmitCommand command)
         {
-            int length = command.ExpectedResponseLength > 0 ? command.ExpectedResponseLength + 2 : MAX_RECEIVE_LENGTH;
-            byte[] received = new byte[Math.Max(length, MAX_RECEIVE_LENGTH)];
-            length = received.Length;
+            byte[] received = new byte[Math.Max(command.ExpectedResponseLength + 2, MAX_RECEIVE_LENGTH)];
+            int length = received.Length;
             StatusInfo status = transmit(command.CommandBytes, command.Length, ref received, ref length);
             Array.Resize(ref received, length);
             _lastTransmitData = new TransmitData(command, new TransmitResponse(status, received, length));

@@ -242,7 +242,7 @@ namespace RALNONO.Utilities
         /// The public API rejects a key whose halves are equal; such a key is single DES with its
         /// first eight bytes, which computes the same result.
         /// </summary>
-        private static ICryptoTransform create3DesTransform(SymmetricAlgorithm Symm, byte[] Key, bool encrypt)
+        public static ICryptoTransform create3DesTransform(SymmetricAlgorithm Symm, byte[] Key, bool encrypt)
         {
             SymmetricAlgorithm des = Symm;
             if (TripleDES.IsWeakKey(Key))
