@@ -202,7 +202,7 @@ namespace SmartCardTool.Tests
             FormAPDUConsole.Instance = null;
         }
 
-        static string Des(string mode, string option, string data, string key, string iv = "")
+        static string Des(string mode, string option, string data, string key, string iv = "", string button = "ButtonEncrypt_Click")
         {
             FormDESCalculator form = FormDESCalculator.Instance;
             try
@@ -212,7 +212,7 @@ namespace SmartCardTool.Tests
                 ((TextBox)F(form, "HexBoxInitialVector")).Text = iv;
                 ((TextBox)F(form, "HexBoxDataIn")).Text = data;
                 ((TextBox)F(form, "HexBoxKey")).Text = key;
-                Call(form, "ButtonEncrypt_Click", null, EventArgs.Empty);
+                Call(form, button, null, EventArgs.Empty);
                 string output = ((TextBox)F(form, "HexBoxDataOut")).Text;
                 return output != "" ? output.Replace(" ", "") : ((Label)F(form, "LabelInformation")).Text;
             }
@@ -233,6 +233,18 @@ namespace SmartCardTool.Tests
             // A 3DES key whose halves are equal is single DES with its first half.
             Assert.Equal("85E813540F0AB405", Des("3DES", "ECB", "0123456789ABCDEF", "133457799BBCDFF1133457799BBCDFF1"));
             Assert.Equal("Key for 3DES encryption must be 16 or 24 bytes.", Des("3DES", "ECB", "0123456789ABCDEF", "1334577"));
+        }
+
+        /// <summary>Weak keys, which the public API refuses; expected values computed with openssl
+        /// (des-ecb, des-ede3).</summary>
+        [Fact]
+        public void DesCalculatorTakesWeakKeys()
+        {
+            Assert.Equal("CEAD373DB80EABF8", Des("DES", "ECB", "0102030405060708", "0000000000000000"));
+            Assert.Equal("CEAD373DB80EABF8", Des("DES", "ECB", "0102030405060708", "0000000000000000", "", "ButtonDecrypt_Click"));
+            // The first two keys equal: single DES with the last one.
+            Assert.Equal("9AB9B188B16A6240", Des("3DES", "ECB", "0001020304050607", "0123456789ABCDEF0123456789ABCDEF1122334455667788"));
+            Assert.Equal("CEB90B2B4A3BD03A", Des("3DES", "ECB", "0001020304050607", "0123456789ABCDEF0123456789ABCDEF1122334455667788", "", "ButtonDecrypt_Click"));
         }
 
         [Fact]

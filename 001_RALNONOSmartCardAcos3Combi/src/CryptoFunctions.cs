@@ -37,7 +37,7 @@ namespace RALNONO.SmartCard.Acos3Combi
             byte[] desKey = new byte[des.KeySize / 8];
             Array.Copy(Key, 0, desKey, 0, desKey.Length);
 
-            ICryptoTransform ict = des.CreateEncryptor(desKey, new byte[8]);
+            ICryptoTransform ict = RALNONO.Utilities.Utilities.createDesTransform(des, desKey, new byte[8], true);
             byte[] tempData = ict.TransformFinalBlock(Data, 0, encryptLength);
             byte[] ret = new byte[8];
             Array.Copy(tempData, 0, ret, 0, 8);

@@ -239,20 +239,35 @@ namespace RALNONO.Utilities
         #region Triple Des Encryption
 
         /// <summary>
-        /// The public API rejects a key whose halves are equal; such a key is single DES with its
-        /// first eight bytes, which computes the same result.
+        /// The public API refuses DES's weak and semi-weak keys: the transform is made with the
+        /// provider's own strong key, then given the wanted key through Mono's DESTransform.SetKey,
+        /// which takes any key.
+        /// </summary>
+        public static ICryptoTransform createDesTransform(SymmetricAlgorithm Des, byte[] Key, byte[] IV, bool encrypt)
+        {
+            ICryptoTransform transform = encrypt ? Des.CreateEncryptor(Des.Key, IV) : Des.CreateDecryptor(Des.Key, IV);
+            transform.GetType().GetMethod("SetKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(transform, new object[] { Key });
+            return transform;
+        }
+
+        /// <summary>
+        /// The public API rejects a weak 3DES key. One whose first two keys are equal is single DES
+        /// with its last eight bytes; one whose last two are equal, or a 16-byte key with equal
+        /// halves, is single DES with its first eight. Each computes the same result.
         /// </summary>
         public static ICryptoTransform create3DesTransform(SymmetricAlgorithm Symm, byte[] Key, bool encrypt)
         {
-            SymmetricAlgorithm des = Symm;
             if (TripleDES.IsWeakKey(Key))
             {
-                des = new DESCryptoServiceProvider();
+                SymmetricAlgorithm des = new DESCryptoServiceProvider();
                 des.Mode = Symm.Mode;
                 des.Padding = Symm.Padding;
-                Array.Resize(ref Key, 8);
+                byte[] firstTwoKeys = new byte[16], desKey = new byte[8];
+                Array.Copy(Key, firstTwoKeys, 16);
+                Array.Copy(Key, TripleDES.IsWeakKey(firstTwoKeys) ? Key.Length - 8 : 0, desKey, 0, 8);
+                return createDesTransform(des, desKey, Symm.IV, encrypt);
             }
-            return encrypt ? des.CreateEncryptor(Key, Symm.IV) : des.CreateDecryptor(Key, Symm.IV);
+            return encrypt ? Symm.CreateEncryptor(Key, Symm.IV) : Symm.CreateDecryptor(Key, Symm.IV);
         }
 
         public static byte[] encrypt3Des(byte[] Data, byte[] Key, int encryptLength, System.Security.Cryptography.CipherMode mode, int outputLength)
@@ -326,7 +341,7 @@ namespace RALNONO.Utilities
 
             bKey = new byte[(int)Symm.KeySize / 8];
             Array.Copy(Key, 0, bKey, 0, bKey.Length);
-            ICryptoTransform transEncryptor = Symm.CreateEncryptor(bKey, Symm.IV);
+            ICryptoTransform transEncryptor = createDesTransform(Symm, bKey, Symm.IV, true);
 
             byte[] encryptedData = transEncryptor.TransformFinalBlock(Data, 0, encryptLength);
             byte[] returnData = new byte[encryptLength];
@@ -408,7 +423,7 @@ namespace RALNONO.Utilities
                 Symm.IV = initialVector;
 
             System.Reflection.MethodInfo methEncryptor;
-            ICryptoTransform transEncryptor = Symm.CreateDecryptor(bKey, Symm.IV);
+            ICryptoTransform transEncryptor = createDesTransform(Symm, bKey, Symm.IV, false);
 
             byte[] encryptedData = transEncryptor.TransformFinalBlock(Data, 0, encryptLength);
             byte[] returnData = new byte[encryptLength];
