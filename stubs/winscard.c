@@ -101,7 +101,7 @@ static long selected[NREADERS];                  /* file selected on each card *
 static struct { int used, reader; long file; int p1, p2, len; unsigned char d[CELL_SIZE]; } cells[MAX_CELLS];
 static struct { int len; unsigned char d[CELL_SIZE]; } escapes[NREADERS][256]; /* escape values */
 static struct { int len; unsigned char d[CELL_SIZE]; } pending[NREADERS]; /* data announced by 61 xx */
-static int pin_fails[256];                       /* Acos6Sam: wrong VERIFYs per PIN id */
+static int pin_fails[NREADERS][256];             /* wrong VERIFYs / SUBMIT CODEs per PIN id */
 
 static int hex_to_bytes(const char *hex, unsigned char *out)
 {
@@ -399,7 +399,7 @@ static int hold_back(int reader, int len, unsigned char *out)
 static int card_answer(int reader, const unsigned char *a, int n, unsigned char *out)
 {
     unsigned char buf[CELL_SIZE];
-    int cla, ins, p1, p2, lc = 0, le = 0, len = 0, c;
+    int cla, ins, p1, p2, lc = 0, le = 0, len = 0, c, pin;
     const unsigned char *data = a + 5;
     if (n < 4)
         goto wrong_length;
@@ -428,25 +428,29 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
     if (reader == SAM && (c = sam_files(reader, cla, ins, p1, p2, data, lc, le, out)) >= 0)
         return c;
 
+    /* CHANGE PIN keeps the new PIN per PIN id (Acos6Sam: P2; Acos3: code type 06, the PIN); a
+     * VERIFY or SUBMIT CODE (Acos3: code type in P1) that differs from a kept PIN answers 63Cx,
+     * x = tries left of 3. */
+    pin = reader == ACOS3 ? (ins == 0x24 ? 0x06 : p1) : p2;
+    if (reader != MIFARE && ins == 0x24 && (c = cell_find(reader, -2, 0, pin, 1)) >= 0) {
+        memcpy(cells[c].d, data, (size_t)lc);
+        cells[c].len = lc, pin_fails[reader][pin] = 0;
+    } else if (reader != MIFARE && ins == 0x20 && (c = cell_find(reader, -2, 0, pin, 0)) >= 0) {
+        if (cells[c].len != lc || memcmp(cells[c].d, data, (size_t)lc)) {
+            pin_fails[reader][pin] += pin_fails[reader][pin] < 3;
+            out[0] = 0x63, out[1] = (unsigned char)(0xC0 + 3 - pin_fails[reader][pin]);
+            return 2;
+        }
+        pin_fails[reader][pin] = 0;
+    }
+
     if (reader == SAM) {
-        /* CHANGE PIN keeps the new PIN per PIN id (P2); a VERIFY that differs from a kept PIN
-         * answers 63Cx, x = tries left of 3. Commands that compute data (mutual authenticate,
-         * generate key, encrypt, decrypt, prepare authentication or transaction, get key) hold
-         * it back: 61 len, then GET RESPONSE returns it (pending); the stand-in holds no keys,
-         * so the data is fresh random bytes (len = Lc for encrypt and decrypt). */
+        /* Commands that compute data (mutual authenticate, generate key, encrypt, decrypt,
+         * prepare authentication or transaction, get key) hold it back: 61 len, then GET RESPONSE
+         * returns it (pending); the stand-in holds no keys, so the data is fresh random bytes
+         * (len = Lc for encrypt and decrypt). */
         static const unsigned char held_ins[] = { 0x82, 0x88, 0x74, 0x76, 0x78, 0x7C, 0xCA };
         static const int held_len[] = { 8, 16, -1, -1, 16, 11, 28 };
-        if (ins == 0x24 && (c = cell_find(reader, -2, 0, p2, 1)) >= 0) {
-            memcpy(cells[c].d, data, (size_t)lc);
-            cells[c].len = lc, pin_fails[p2] = 0;
-        } else if (ins == 0x20 && (c = cell_find(reader, -2, 0, p2, 0)) >= 0) {
-            if (cells[c].len != lc || memcmp(cells[c].d, data, (size_t)lc)) {
-                pin_fails[p2] += pin_fails[p2] < 3;
-                out[0] = 0x63, out[1] = (unsigned char)(0xC0 + 3 - pin_fails[p2]);
-                return 2;
-            }
-            pin_fails[p2] = 0;
-        }
         for (size_t i = 0; i < sizeof held_ins && !(ins == 0x82 && lc != 16); i++)
             if (ins == held_ins[i]) {
                 random_bytes(pending[reader].d, held_len[i] < 0 ? lc : held_len[i]);

@@ -77,6 +77,13 @@ namespace SmartCardTool.Tests
             Assert.False(connection.IsSubmittedIssuerCode);
             Assert.True(connection.submitCode(SECURITY_CODE_TYPE.IssuerCode, new byte[] { 0x41, 0x43, 0x4F, 0x53, 0x54, 0x45, 0x53, 0x54 }).Response.SW.Success);
             Assert.True(connection.IsSubmittedIssuerCode);
+            // After Change PIN, another PIN is a wrong code with the tries left; the new PIN passes.
+            byte[] pin = { 0x31, 0x32, 0x33, 0x34, 0x35, 0x36, 0x37, 0x38 };
+            Assert.True(connection.changePin(pin).Response.SW.Success);
+            Apdu wrong = connection.submitCode(SECURITY_CODE_TYPE.PIN, new byte[8]);
+            Assert.False(wrong.Response.SW.Success);
+            Assert.Equal("Wrong code; 2 remaining number of retries", wrong.Response.SW.Description);
+            Assert.True(connection.submitCode(SECURITY_CODE_TYPE.PIN, pin).Response.SW.Success);
             byte[] cardRandom, response;
             Assert.True(connection.startSession(out cardRandom).Response.SW.Success);
             Assert.Equal(8, cardRandom.Length);

@@ -118,6 +118,7 @@ namespace SmartCardTool.Tests
             byte[] vcard = tool.encodeToNdefVCard("Ada", "", "Lovelace");
             Assert.Equal(Hex("D2 0C"), vcard.Take(2).ToArray());
             Assert.Equal(vcard.Length - 15, vcard[2]);
+            Assert.Contains("BEGIN:VCARD\r\nVERSION:3.0\r\n", System.Text.Encoding.ASCII.GetString(vcard));
             Assert.StartsWith("text/x-vCard|Lovelace|Ada||", tool.interpretReceivedData(vcard));
             session.ActiveConnection.disconnect();
         }

@@ -137,7 +137,7 @@ namespace Acr1251uReaderToolWidget
         {
             // The vCard is built as CRLF-separated lines; blank fields still emit their property
             // lines, and only the three name parts come from the caller.
-            string text = "BEGIN:VCARD\r\nVERSION3.0";
+            string text = "BEGIN:VCARD\r\nVERSION:3.0";
             IdentificationType identification = new IdentificationType();
             identification.givenName = givenName;
             identification.additionalName = middleName;
@@ -404,7 +404,7 @@ namespace Acr1251uReaderToolWidget
                 recognizedNdef += "|";
 
                 // Append the title data
-                recognizedNdef += Encoding.ASCII.GetString(ndefRecord.payload.Skip(29).Take(ndefRecord.payload.Length - 29).ToArray());
+                recognizedNdef += Encoding.ASCII.GetString(ndefRecord.payload.Skip(30).Take(ndefRecord.payload.Length - 30).ToArray());
                 // Replacing ";" with "|" turns the vCard field separators into the same delimiter
                 // used for the other record types.
                 recognizedNdef = recognizedNdef.Replace(";", "|");
