@@ -11,7 +11,7 @@ namespace Acr1251uReaderToolWidget
 
     /// <summary>
     /// Panel for sending one escape command (SCardControl) to the reader: control code, length and
-    /// command bytes, with the control transmit logs. UICustomDeviceTransmit with a control code in
+    /// command bytes, with the control transmit logs. UICustomDirectTransmit with a control code in
     /// place of the expected response length.
     /// </summary>
     public class UICustomDeviceTransmit : UserControl
