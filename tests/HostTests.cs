@@ -236,7 +236,7 @@ namespace SmartCardTool.Tests
         }
 
         /// <summary>Weak keys, which the public API refuses; expected values computed with openssl
-        /// (des-ecb, des-ede3).</summary>
+        /// (des-ecb, des-ede3, des-ede).</summary>
         [Fact]
         public void DesCalculatorTakesWeakKeys()
         {
@@ -245,6 +245,9 @@ namespace SmartCardTool.Tests
             // The first two keys equal: single DES with the last one.
             Assert.Equal("9AB9B188B16A6240", Des("3DES", "ECB", "0001020304050607", "0123456789ABCDEF0123456789ABCDEF1122334455667788"));
             Assert.Equal("CEB90B2B4A3BD03A", Des("3DES", "ECB", "0001020304050607", "0123456789ABCDEF0123456789ABCDEF1122334455667788", "", "ButtonDecrypt_Click"));
+            // A weak eight-byte part in a key that is not weak as a whole.
+            Assert.Equal("18F608A9380F4E78", Des("3DES", "ECB", "0001020304050607", "00000000000000000123456789ABCDEF"));
+            Assert.Equal("0001020304050607", Des("3DES", "ECB", "18F608A9380F4E78", "00000000000000000123456789ABCDEF", "", "ButtonDecrypt_Click"));
         }
 
         [Fact]

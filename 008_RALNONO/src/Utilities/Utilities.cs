@@ -251,23 +251,23 @@ namespace RALNONO.Utilities
         }
 
         /// <summary>
-        /// The public API rejects a weak 3DES key. One whose first two keys are equal is single DES
-        /// with its last eight bytes; one whose last two are equal, or a 16-byte key with equal
-        /// halves, is single DES with its first eight. Each computes the same result.
+        /// Mono's 3DES transform makes one DES transform per eight-byte key, and each refuses a weak
+        /// or semi-weak key: the transform is made with the provider's own strong key, then each part
+        /// (E1, D2, E3 encrypting; D3, E2, D1 decrypting) is given K1, K2, K3 through SetKey. A 16-byte
+        /// key has K3 = K1.
         /// </summary>
         public static ICryptoTransform create3DesTransform(SymmetricAlgorithm Symm, byte[] Key, bool encrypt)
         {
-            if (TripleDES.IsWeakKey(Key))
+            ICryptoTransform transform = encrypt ? Symm.CreateEncryptor(Symm.Key, Symm.IV) : Symm.CreateDecryptor(Symm.Key, Symm.IV);
+            string[] parts = encrypt ? new string[] { "E1", "D2", "E3" } : new string[] { "D3", "E2", "D1" };
+            for (int i = 0; i < 3; i++)
             {
-                SymmetricAlgorithm des = new DESCryptoServiceProvider();
-                des.Mode = Symm.Mode;
-                des.Padding = Symm.Padding;
-                byte[] firstTwoKeys = new byte[16], desKey = new byte[8];
-                Array.Copy(Key, firstTwoKeys, 16);
-                Array.Copy(Key, TripleDES.IsWeakKey(firstTwoKeys) ? Key.Length - 8 : 0, desKey, 0, 8);
-                return createDesTransform(des, desKey, Symm.IV, encrypt);
+                byte[] desKey = new byte[8];
+                Array.Copy(Key, i * 8 % Key.Length, desKey, 0, 8);
+                object des = transform.GetType().GetField(parts[i], System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(transform);
+                des.GetType().GetMethod("SetKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(des, new object[] { desKey });
             }
-            return encrypt ? Symm.CreateEncryptor(Key, Symm.IV) : Symm.CreateDecryptor(Key, Symm.IV);
+            return transform;
         }
 
         public static byte[] encrypt3Des(byte[] Data, byte[] Key, int encryptLength, System.Security.Cryptography.CipherMode mode, int outputLength)
