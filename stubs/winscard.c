@@ -68,6 +68,7 @@ static const struct {
  * only while that file is selected. Data is cut or padded to Le; the status word follows. */
 #define ACOS3_SERIAL "0A03000000000001"
 #define ACOS3_VERSION "41434F5303010000"  /* "ACOS" 03 ...: byte 4 = 3 is what 006 checks */
+#define ACOS3_ISSUER_CODE "41434F5354455354" /* "ACOSTEST": security file FF03 record 0 until written */
 #define SAM_VERSION "41434F5306010A00"    /* "ACOS" 06 ...: what 004 CExplorerTool checks */
 static const struct {
     int card, cla, ins, p1, file;
@@ -399,7 +400,8 @@ static int hold_back(int reader, int len, unsigned char *out)
 static int card_answer(int reader, const unsigned char *a, int n, unsigned char *out)
 {
     unsigned char buf[CELL_SIZE];
-    int cla, ins, p1, p2, lc = 0, le = 0, len = 0, c, pin;
+    int cla, ins, p1, p2, lc = 0, le = 0, len = 0, c, pin, rec;
+    long store;
     const unsigned char *data = a + 5;
     if (n < 4)
         goto wrong_length;
@@ -428,14 +430,18 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
     if (reader == SAM && (c = sam_files(reader, cla, ins, p1, p2, data, lc, le, out)) >= 0)
         return c;
 
-    /* CHANGE PIN keeps the new PIN per PIN id (Acos6Sam: P2; Acos3: code type 06, the PIN); a
-     * VERIFY or SUBMIT CODE (Acos3: code type in P1) that differs from a kept PIN answers 63Cx,
-     * x = tries left of 3. */
+    /* CHANGE PIN keeps the new PIN per PIN id (Acos6Sam: P2); the Acos3 keeps its codes as the
+     * records of its security file FF03 (code type in P1: 07 the issuer code, record 0; 06 the PIN,
+     * record 1, which CHANGE PIN writes; AC1-AC5 01-05, records 5-9). A VERIFY or SUBMIT CODE that
+     * differs from a kept code answers 63Cx, x = tries left of 3. */
     pin = reader == ACOS3 ? (ins == 0x24 ? 0x06 : p1) : p2;
-    if (reader != MIFARE && ins == 0x24 && (c = cell_find(reader, -2, 0, pin, 1)) >= 0) {
+    store = reader == ACOS3 ? 0xFF03 : -2, rec = reader != ACOS3 ? pin : pin == 0x07 ? 0 : pin == 0x06 ? 1 : pin + 4;
+    if (reader == ACOS3 && cell_find(reader, store, 0, 0, 0) < 0 && (c = cell_find(reader, store, 0, 0, 1)) >= 0)
+        cells[c].len = hex_to_bytes(ACOS3_ISSUER_CODE, cells[c].d);
+    if (reader != MIFARE && ins == 0x24 && (c = cell_find(reader, store, rec, 0, 1)) >= 0) {
         memcpy(cells[c].d, data, (size_t)lc);
         cells[c].len = lc, pin_fails[reader][pin] = 0;
-    } else if (reader != MIFARE && ins == 0x20 && (c = cell_find(reader, -2, 0, pin, 0)) >= 0) {
+    } else if (reader != MIFARE && ins == 0x20 && (c = cell_find(reader, store, rec, 0, 0)) >= 0) {
         if (cells[c].len != lc || memcmp(cells[c].d, data, (size_t)lc)) {
             pin_fails[reader][pin] += pin_fails[reader][pin] < 3;
             out[0] = 0x63, out[1] = (unsigned char)(0xC0 + 3 - pin_fails[reader][pin]);
