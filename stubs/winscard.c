@@ -436,7 +436,7 @@ static int card_answer(int reader, const unsigned char *a, int n, unsigned char 
      * differs from a kept code answers 63Cx, x = tries left of 3. */
     pin = reader == ACOS3 ? (ins == 0x24 ? 0x06 : p1) : p2;
     store = reader == ACOS3 ? 0xFF03 : -2, rec = reader != ACOS3 ? pin : pin == 0x07 ? 0 : pin == 0x06 ? 1 : pin + 4;
-    if (reader == ACOS3 && cell_find(reader, store, 0, 0, 0) < 0 && (c = cell_find(reader, store, 0, 0, 1)) >= 0)
+    if (reader == ACOS3 && (c = cell_find(reader, store, 0, 0, 1)) >= 0 && !cells[c].len)
         cells[c].len = hex_to_bytes(ACOS3_ISSUER_CODE, cells[c].d);
     if (reader != MIFARE && ins == 0x24 && (c = cell_find(reader, store, rec, 0, 1)) >= 0) {
         memcpy(cells[c].d, data, (size_t)lc);
