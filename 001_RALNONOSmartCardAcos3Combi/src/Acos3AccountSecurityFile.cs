@@ -113,6 +113,7 @@ namespace RALNONO.SmartCard.Acos3Combi
         void EventHandlerPersonalizationFileRead(Acos3InternalFile file)
         {
             _accountFile = ((Acos3PersonalizationFile)file).AccountFile;
+            PersonalizationFileUpdated(file);
         }
     }
 }
