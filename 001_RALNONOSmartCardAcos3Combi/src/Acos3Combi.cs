@@ -808,7 +808,7 @@ namespace RALNONO.SmartCard.Acos3Combi
 				// SortedList while enumerating it throws InvalidOperationException.
 				foreach (KeyValuePair<int, byte[]> record in new List<KeyValuePair<int, byte[]>>(_records))
 				{
-					recordNo = Convert.ToByte(record.Key + (byte)_recordNumbering);
+					recordNo = Convert.ToByte(record.Key);
 					// Each call selects the file again and raises its own update event on success,
 					// so a full run raises one event per record plus one at the end.
 					returnValue = updateRecord(recordNo, record.Value);
