@@ -54,6 +54,8 @@ namespace RALNONO.SmartCard.Acos3Combi
 			{
 				file.EventAcos3InternalFileRead -= new delAcos3InternalFileRead(EventHandlerAcos3InternalFileRead);
 				file.EventAcos3InternalFileRead += new delAcos3InternalFileRead(EventHandlerAcos3InternalFileRead);
+				file.EventAcos3InternalFileUpdated -= new delAcos3InternalFileUpdated(EventHandlerAcos3InternalFileUpdated);
+				file.EventAcos3InternalFileUpdated += new delAcos3InternalFileUpdated(EventHandlerAcos3InternalFileUpdated);
 			}
 		}
 
@@ -80,6 +82,8 @@ namespace RALNONO.SmartCard.Acos3Combi
 			{
 				file.EventAcos3InternalFileRead -= new delAcos3InternalFileRead(EventHandlerAcos3InternalFileRead);
 				file.EventAcos3InternalFileRead += new delAcos3InternalFileRead(EventHandlerAcos3InternalFileRead);                
+				file.EventAcos3InternalFileUpdated -= new delAcos3InternalFileUpdated(EventHandlerAcos3InternalFileUpdated);
+				file.EventAcos3InternalFileUpdated += new delAcos3InternalFileUpdated(EventHandlerAcos3InternalFileUpdated);
 			}
 			// Assigning through the property hands the reader to every file; the files start
 			// offline, so without it their reads and writes never reach the card.
