@@ -138,14 +138,14 @@ namespace RALNONO.SmartCard.Acos3Combi
         /// <returns>Returns <c>TRUE</c> if fuse was blown successfully, returns <c>FALSE</c> otherwise.</returns>
         public bool blowManufacturerFuse()
         {
-            // Always reads cache key 0 and writes record 0, whatever the active numbering is.
-            byte active = this._records[0][0];
+            // Reads and writes the active record, following the current record numbering.
+            byte active = this._records[(int)this._recordNumbering][0];
             byte[] record = new byte[this._recordLength];
-            record[0] = this._records[0][0];
+            record[0] = this._records[(int)this._recordNumbering][0];
             // Only byte 0 keeps the fuse bit and the other bits of the current byte; the rest of
             // the record is written as zeros.
             record[0] = Convert.ToByte(active | 0x80);
-            bool retVal = this.updateRecord(0, record);
+            bool retVal = this.updateRecord((byte)this._recordNumbering, record);
             if (retVal == true)
             {
                 this._readAccess = FILE_ACCESS.Free;
