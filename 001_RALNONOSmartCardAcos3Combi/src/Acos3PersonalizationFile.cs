@@ -144,16 +144,18 @@ namespace RALNONO.SmartCard.Acos3Combi
                 optionRegister.RevDeb = revokeDebit;
                 optionRegister.TrnsAuth = transAuth;
                 optionRegister.InqAut = inquireAuth;
-                // This edits the cached array in place, so the cache holds the new option byte
-                // even when the card write fails.
-                byte[] record = this._records[0];
+                // This edits a copy of the cached array, so the cache keeps the old option byte
+                // when the card write fails.
+                byte[] record = (byte[])this._records[(int)this._recordNumbering].Clone();
                 record[0] = optionRegister.getByte();
                 Apdu apdu = this._acos3.writeRecord((byte)this._recordNumbering, 0x00, (byte)4, record);
                 if (apdu.Response.SW.Success == true)
+                {
                     this._records[(int)this._recordNumbering] = record;
-                // Subscribers are notified whether or not the write succeeded, so the account
-                // file's IsCreated may follow the edited cache.
-                notifyAcos3InternalFileUpdate(this);
+                    // Subscribers are notified only when the write succeeded, so the account
+                    // file's IsCreated follows the edited cache.
+                    notifyAcos3InternalFileUpdate(this);
+                }
                 retVal = apdu.Response.SW.Success;
             }
             return retVal;
@@ -166,17 +168,15 @@ namespace RALNONO.SmartCard.Acos3Combi
         {
             byte[] record = new byte[this._recordLength];
             Array.Copy(this._records[(int)this._recordNumbering], record, this._recordLength);
-            // This writes 0x01 into byte 3, while LifeCycleState tests bit 0x80, so the cache
-            // still reads as Personalization after this call.
-            record[3] = 0x01;
+            // This writes 0x80 into byte 3, the bit LifeCycleState tests, so the cache
+            // reads as User after this call.
+            record[3] = 0x80;
 
             byte recordNo = Convert.ToByte(this._recordNumbering);
             Apdu apdu = this._acos3.writeRecord(recordNo, 0x00, (byte)this._recordLength, record);
             if (apdu.Response.SW.Success == true)
             {
-                // Always stores into key 0, which differs from the written record when numbering
-                // starts at index 1.
-                this._records[0] = record;
+                this._records[(int)this._recordNumbering] = record;
                 this._readAccess = FILE_ACCESS.Free;
                 this._writeAccess = FILE_ACCESS.Never;
                 notifyAcos3InternalFileUpdate(this);
