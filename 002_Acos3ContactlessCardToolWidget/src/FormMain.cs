@@ -112,9 +112,8 @@ namespace Acos3ContactlessCardToolWidget
             // later lookup only finds it when the two names are equal.
             if (TabControlReaderConnections.TabPages.ContainsKey(connection.ConnectionName))
             {
-                // Takes the page from the currently selected tab, not from the tab matched by
-                // name.
-                readerConnection = (TabPageReaderConnection)TabControlReaderConnections.SelectedTab.Controls[0];
+                // Takes the page from the tab matched by name.
+                readerConnection = (TabPageReaderConnection)TabControlReaderConnections.TabPages[connection.ConnectionName].Controls[0];
                 readerConnection.ActiveConnection = connection;
             }
             else
@@ -151,7 +150,7 @@ namespace Acos3ContactlessCardToolWidget
 
             if (TabControlReaderConnections.TabPages.ContainsKey(connection.ConnectionName))
             {
-                readerConnection = (TabPageReaderConnection)TabControlReaderConnections.SelectedTab.Controls[0];
+                readerConnection = (TabPageReaderConnection)TabControlReaderConnections.TabPages[connection.ConnectionName].Controls[0];
                 readerConnection.ActiveConnection = connection;
             }
 
