@@ -186,7 +186,10 @@ namespace RALNONO.SmartCard.Acos6Sam
 					apdu = _acos6Sam.getFileCount(out fileCountFromFile);
 					// A failing count drops this child; it is not added to parent.
 					if (!apdu.Response.SW.Success)
+					{
+						apdu = _acos6Sam.selectFile(parentId);
 						continue;
+					}
 
 					if (fileCountFromFile > 0)
 						file = readFileStructure(fileCountFromFile, file.FileId.getBytes(), file);
