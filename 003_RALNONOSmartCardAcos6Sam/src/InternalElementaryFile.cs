@@ -30,6 +30,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 			this._shortFileId = 0x00;
 			_lifeCycleStatus = LIFE_CYCLE_STATUS.Creation;
 			_sac = new SecurityAttributeCompactForInternalEF();
+			_baseSAC = _sac;
 		}
 		#endregion
 
