@@ -15,7 +15,7 @@ namespace RALNONO.SmartCard.Acos6Sam
             : base(new FileId(0x3F, 0x00))
         {
             _fileType = FILE_TYPE.MF;
-            _sac = new SecurityAttributeCompactForMFDF();
+            _baseSAC = _sac = new SecurityAttributeCompactForMFDF();
             // Zero here, and constructTlvs never writes a short file id entry for the MF.
             _shortFileId = 0;
             // The SE and FCI ids default to 00 00 and are always written, even at that default.
