@@ -61,7 +61,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 			{
 				pinIdentifierByte = System.Convert.ToByte(System.Convert.ToInt16(pinIdentifierByte) | 0x40);
 				if (EncryptionAlgorithm == ENCRYPTION_ALGORITHM.DES)
-					pinIdentifierByte = System.Convert.ToByte(System.Convert.ToInt32(pinIdentifierByte) | 0x40);
+					pinIdentifierByte = System.Convert.ToByte(System.Convert.ToInt32(pinIdentifierByte) | 0x20);
 			}
 
 			// Identifiers above 31 lose their high bits to the 0x1F mask.
