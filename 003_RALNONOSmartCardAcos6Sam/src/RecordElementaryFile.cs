@@ -43,6 +43,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 					this._shortFileId = 0x00;
 					this._lifeCycleStatus = LIFE_CYCLE_STATUS.Creation;
 					_sac = new SecurityAttributeCompactForEF();
+					_baseSAC = _sac;
 					break;
 			}
 		}
