@@ -15,6 +15,7 @@ namespace RALNONO.SmartCard.Acos6Sam
             _fileSize = new FileSize(0, 0);
             _lifeCycleStatus = LIFE_CYCLE_STATUS.Creation;
             _sac = new SecurityAttributeCompactForEF();
+            _baseSAC = _sac;
         }
 
         /// <summary>
