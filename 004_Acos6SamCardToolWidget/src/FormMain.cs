@@ -103,8 +103,8 @@ namespace Acos6SamCardToolWidget
             else
             {
                 // When a tab with this key already exists, no new tab is created. The widget on
-                // the currently selected tab is rebound to the connection instead.
-                readerWidget = (TabPageReaderConnection)TabControlReaderConnections.SelectedTab.Controls[0];
+                // the tab with this key is rebound to the connection instead.
+                readerWidget = (TabPageReaderConnection)TabControlReaderConnections.TabPages[connection.ConnectionName].Controls[0];
                 readerWidget.ActiveConnection = connection;
             }
 
@@ -119,7 +119,7 @@ namespace Acos6SamCardToolWidget
             TabPageReaderConnection readerWidget = null;
             if (TabControlReaderConnections.TabPages.ContainsKey(connection.ConnectionName))
             {
-                readerWidget = (TabPageReaderConnection)TabControlReaderConnections.SelectedTab.Controls[0];
+                readerWidget = (TabPageReaderConnection)TabControlReaderConnections.TabPages[connection.ConnectionName].Controls[0];
                 readerWidget.ActiveConnection = connection;
             }
 
