@@ -123,13 +123,13 @@ namespace RALNONO.SmartCardReader.Pcsc.Acr1251u
             };
             dataSend[4] = (byte)len;
 
-            Helper.appendArrays(dataSend, parameter.nfcId);
-            Helper.appendArrays(dataSend, parameter.deviceId);
-            Helper.appendArrays(dataSend, parameter.sendBitRate);
-            Helper.appendArrays(dataSend, parameter.bitRate);
-            Helper.appendArrays(dataSend, parameter.optionalParameter);
-            Helper.appendArrays(dataSend, (byte)parameter.generalBytes.Length);
-            Helper.appendArrays(dataSend, parameter.generalBytes);
+            dataSend = Helper.appendArrays(dataSend, parameter.nfcId);
+            dataSend = Helper.appendArrays(dataSend, parameter.deviceId);
+            dataSend = Helper.appendArrays(dataSend, parameter.sendBitRate);
+            dataSend = Helper.appendArrays(dataSend, parameter.bitRate);
+            dataSend = Helper.appendArrays(dataSend, parameter.optionalParameter);
+            dataSend = Helper.appendArrays(dataSend, (byte)parameter.generalBytes.Length);
+            dataSend = Helper.appendArrays(dataSend, parameter.generalBytes);
 
             ControlCommand command = new ControlCommand(CONTROL_CODE, dataSend, dataSend.Length, 0xFF);
             command.Description = "Attribute (ATR) Request";
