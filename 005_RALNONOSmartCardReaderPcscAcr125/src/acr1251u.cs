@@ -514,9 +514,8 @@ namespace RALNONO.SmartCardReader.Pcsc.Acr1251u
         /// <returns>Response of control command</returns>
         public ControlResponse readAutomaticPiccPolling(out PiccPolling setting)
         {
-            // The cached setting is assigned before the command is sent. It is not assigned again
-            // after the refresh below, so on success the out value holds the old setting while
-            // PollingSetting holds the new one.
+            // The cached setting is assigned before the command is sent. It is assigned again
+            // after the refresh below, so on success the out value matches PollingSetting.
             setting = _piccPolling;
 
             byte[] command = { 0xE0, 0x00, 0x00, 0x23, 0x00 };
@@ -544,6 +543,7 @@ namespace RALNONO.SmartCardReader.Pcsc.Acr1251u
                     _piccPolling = new PiccPolling(data);
                 }
             }
+            setting = _piccPolling;
 
             return response;
         }
