@@ -223,10 +223,10 @@ namespace Acr1251uReaderToolWidget
             // _nfc is only set by the Connected handler or resetSetting; before either one runs,
             // this call throws.
             ControlResponse response = _nfc.enterInitiatorMode(NFC_MODE.PEER_TO_PEER_INITIATOR, operationMode, speed);
-            // Data[5] is read before Status is checked, so a response shorter than 6 bytes throws
-            // instead of counting as a failure. A 0x63 at that index is treated as a failed mode
+            // Status is checked before Data[5] is read, so an unsuccessful response counts as a
+            // failure whatever its length. A 0x63 at that index is treated as a failed mode
             // change.
-            if (response.Data[5] == 0x63 || !response.Status.IsSuccess)
+            if (!response.Status.IsSuccess || response.Data[5] == 0x63)
             {
                 _nfcModeSet = false;
             }
@@ -239,7 +239,7 @@ namespace Acr1251uReaderToolWidget
         public void enableTargetMode()
         {
             ControlResponse response = _nfc.enterTargetMode();
-            if (response.Data[5] == 0x63 || !response.Status.IsSuccess)
+            if (!response.Status.IsSuccess || response.Data[5] == 0x63)
             {
                 _nfcModeSet = false;
             }
@@ -253,7 +253,7 @@ namespace Acr1251uReaderToolWidget
         {
             ControlResponse response = _nfc.enterTargetMode(speed, operationMode);
 
-            if (response.Data[5] == 0x63 || !response.Status.IsSuccess)
+            if (!response.Status.IsSuccess || response.Data[5] == 0x63)
             {
                 _nfcModeSet = false;
             }
