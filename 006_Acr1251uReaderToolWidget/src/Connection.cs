@@ -229,11 +229,14 @@ namespace Acr1251uReaderToolWidget
             if (rv.IsSuccess)
             {
                 // A successful call with a non-empty ATR or ATS sets CardDetected to true. An
-                // empty or null result leaves CardDetected unchanged rather than clearing it, so
-                // removal is not detected here.
+                // empty or null result sets CardDetected to false, so removal is detected here.
                 if (atrOrAts != null && atrOrAts.Length != 0)
                 {
                     _cardDetected = true;
+                }
+                else
+                {
+                    _cardDetected = false;
                 }
             }
             return rv;
@@ -333,15 +336,14 @@ namespace Acr1251uReaderToolWidget
         /// <param name="state">new state</param>
         private void notifyConnectionStateChanged(CONNECTION_STATE state)
         {
-            // ConnectionStateChanged is raised only when EventConnectionStateChanged has at least
-            // one subscriber. A listener attached to ConnectionStateChanged alone never hears
-            // connects or disconnects through this method.
+            // EventConnectionStateChanged and ConnectionStateChanged are each raised when they
+            // have at least one subscriber.
             if (EventConnectionStateChanged != null)
             {
                 EventConnectionStateChanged(this, state);
-                if (ConnectionStateChanged != null)
-                    ConnectionStateChanged(this, state);
             }
+            if (ConnectionStateChanged != null)
+                ConnectionStateChanged(this, state);
         }
 
         /// <summary>
