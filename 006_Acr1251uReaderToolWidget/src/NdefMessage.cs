@@ -56,12 +56,10 @@ namespace Acr1251uReaderToolWidget
                 currentPosition = ndefMessage.Length;
 
                 // The first record is flagged as message begin and the last as message end; a
-                // single record gets both. Flags are set on the stored records and are never
-                // cleared, so moving records around after a call leaves old flags set.
-                if (i == 0)
-                    ndefRecords[i].messageBegin = true;
-                if (((i+1) == ndefRecords.Count))
-                    ndefRecords[i].messageEnd = true;
+                // single record gets both. Flags are set on the stored records and are
+                // recomputed on every call.
+                ndefRecords[i].messageBegin = (i == 0);
+                ndefRecords[i].messageEnd = ((i+1) == ndefRecords.Count);
 
                 recordData = ndefRecords[i].encodeToNdef();
 
