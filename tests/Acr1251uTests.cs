@@ -140,8 +140,10 @@ namespace SmartCardTool.Tests
             FormMain form;
             Session session = Open(PICC, out form);
             UICustomApduTransmit panel = form.UiApduTransmitPanel;
-            SetGrid(panel, "DataGridViewHexApdu", 0xFF, 0xD6, 0x00, 0x08, 0x02);
+            SetGrid(panel, "DataGridViewHexApdu", 0xFF, 0xD6, 0x00, 0x07, 0x02);
             SetGrid(panel, "DataGridViewHexData", 0xAB, 0xCD);
+            // Editing P2 after the data keeps the Data In bytes; only an Lc edit rebuilds them.
+            ((DataGridViewHex)typeof(UICustomApduTransmit).GetField("DataGridViewHexApdu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel))[3, 0].Value = "08";
             SetGrid(panel, "DataGridViewHexLe", 0x00);
             session.Controllers.ApduTransmit.transmit();
             // No data: Le takes the P3 place.

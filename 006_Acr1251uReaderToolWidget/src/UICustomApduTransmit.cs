@@ -249,8 +249,11 @@ namespace Acr1251uReaderToolWidget
         {
             // Index 4 is the Lc cell, so the Data In grid is rebuilt with exactly Lc enabled
             // cells. This runs whenever editing ends at the last APDU cell and again when a cell
-            // value changes, so both paths must stay identical.
+            // value changes, so both paths must stay identical. A grid that already has Lc enabled
+            // cells is kept, with the bytes typed into it.
             int numCells = Convert.ToInt32(DataGridViewHexApdu.GetHexData()[4]);
+            if (DataGridViewHexData.ColumnCount == numCells && DataGridViewHexData.EnabledCellCount == numCells)
+                return;
 
             // Build the data grid
             BuildDataGrid(DataGridViewHexData, numCells, numCells);
@@ -292,10 +295,11 @@ namespace Acr1251uReaderToolWidget
 
         private void DataGridViewHexApdu_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // The Data In grid is rebuilt on every APDU cell change, not only on Lc edits. Any
-            // bytes already typed into Data In are replaced by a fresh grid sized from the current
-            // Lc value.
+            // The Data In grid is rebuilt only when Lc asks for another size than it has. Any bytes
+            // already typed into Data In are then replaced by a fresh grid sized from that value.
             int numCells = Convert.ToInt32(DataGridViewHexApdu.GetHexData()[4]);
+            if (DataGridViewHexData.ColumnCount == numCells && DataGridViewHexData.EnabledCellCount == numCells)
+                return;
 
             // Build the data grid
             BuildDataGrid(DataGridViewHexData, numCells, numCells);
