@@ -358,6 +358,8 @@ namespace Acr1251uReaderToolWidget
 
             if (_stopProcess)
                 ToolStripStatus.Text = "Communication cancelled";
+            else if (e.Error != null)
+                ToolStripStatus.Text = e.Error.Message;
             else
             {
                 if (_p2pSuccess)
@@ -1027,6 +1029,7 @@ namespace Acr1251uReaderToolWidget
             _p2pParams.connectComplete = 0x00;
             _p2pParams.receiveComplete = false;
             _p2pParams.endLoop = false;
+            _p2pSuccess = true;
 
             do
             {
@@ -1083,6 +1086,8 @@ namespace Acr1251uReaderToolWidget
 
                     case MESSAGE_TYPES.DEP_REQUEST:
                         depRequest(startBack, tempMsg, snepMessage);
+                        if (!_p2pSuccess)
+                            return;
                         break;
 
                     case MESSAGE_TYPES.DSL_REQUEST:
