@@ -92,14 +92,22 @@ namespace Acr1251uReaderToolWidget
             foreach (string itm in lines)
             {
                 tmpS = itm;
-                tmpS.TrimEnd();
-                tmpS.TrimStart();
-                tmpS.Trim('\0', '\n', '\r');
+                tmpS = tmpS.TrimEnd();
+                tmpS = tmpS.TrimStart();
+                tmpS = tmpS.Trim('\0', '\n', '\r');
 
                 // The FN value starts after the three-character "FN:" prefix, and the match
                 // ignores case.
-                if (itm.Substring(0, 2).ToLower() == "fn") formattedName = itm.Substring(3);
-                else if (itm.Substring(0, 2).ToLower() == "n") formattedName = itm.Substring(2);
+                if (tmpS.Length >= 2 && tmpS.Substring(0, 2).ToLower() == "fn") formattedName = tmpS.Length >= 3 ? tmpS.Substring(3) : "";
+                else if (tmpS.Length >= 2 && tmpS.Substring(0, 2).ToLower() == "n:")
+                {
+                    string[] parts = (tmpS.Substring(2) + ";;;;").Split(';');
+                    familyName = parts[0];
+                    givenName = parts[1];
+                    additionalName = parts[2];
+                    honorificPrefix = parts[3];
+                    honorificSuffix = parts[4];
+                }
 
             }
         }
