@@ -410,12 +410,12 @@ namespace DalveVan
             logContent.AppendLine();
             logContent.AppendLine(logText);
 
-            // Opening the file sits outside the try, so an open failure escapes without the error
-            // notice. The file is written as UTF-16 and overwrites any existing file.
-            TextWriter tw = new StreamWriter(fileName, false, System.Text.Encoding.Unicode);
+            // The file is written as UTF-16 and overwrites any existing file.
+            TextWriter tw = null;
 
             try
             {
+                tw = new StreamWriter(fileName, false, System.Text.Encoding.Unicode);
                 tw.Write(logContent.ToString());
                 tw.Flush();
                 notifier.NotifySuccess(localResource.GetString("Logfilesavedto") + fileName);
@@ -425,7 +425,7 @@ namespace DalveVan
                 notifier.NotifyError(localResource.GetString("Failedtosavelogfilein") + fileName + Environment.NewLine + Environment.NewLine + e.Message);
             }
             finally
-            { tw.Close(); }
+            { if (tw != null) tw.Close(); }
         }
 
         /// <summary>
