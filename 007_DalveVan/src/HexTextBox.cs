@@ -90,7 +90,7 @@ namespace DalveVan
                 else
                 {
                     e.Handled = false;                    
-                    // KeyDown has already raised this event for the same keystroke.
+                    // KeyDown has already queued this event for the same keystroke.
                     if (HexCharacterCountChanged != null)
                         HexCharacterCountChanged(this, new EventArgs());                    
                 }
@@ -138,8 +138,12 @@ namespace DalveVan
             else
             {
                 trigger = true;
-                if (HexCharacterCountChanged != null)
-                    HexCharacterCountChanged(this, new EventArgs());
+                // Queued so that listeners run after the keystroke has changed the text.
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    if (HexCharacterCountChanged != null)
+                        HexCharacterCountChanged(this, new EventArgs());
+                }));
             }
         }
 
