@@ -78,10 +78,7 @@ namespace DalveVan
 
                         foreach (Type type in AssemTypes)
                         {
-                            // IsAssignableFrom is also true for the interface itself and for
-                            // abstract types. CreateInstance fails on those, and the catch then
-                            // drops the rest of that file.
-                            if (searchForType.IsAssignableFrom(type))
+                            if (searchForType.IsAssignableFrom(type) && !type.IsInterface && !type.IsAbstract)
                             {
                                 dllInfo = DllInfo.getDllInfo(type);
                                 // The driver argument is passed down the recursion but is never
@@ -143,7 +140,7 @@ namespace DalveVan
 
                         foreach (Type type in AssemTypes)
                         {
-                            if (searchForType.IsAssignableFrom(type))
+                            if (searchForType.IsAssignableFrom(type) && !type.IsInterface && !type.IsAbstract)
                             {
                                 dllInfo = DllInfo.getDllInfo(type);
                                 instance = (ISmartCardReader)type.Assembly.CreateInstance(type.FullName);
