@@ -154,7 +154,7 @@ namespace RALNONO
         /// </summary>
         private void initializeConstructor()
         {
-            _guid = new System.Guid(AssemblyGUID);
+            _guid = AssemblyGUID == "" ? System.Guid.Empty : new System.Guid(AssemblyGUID);
             // Appends .dll to the simple name: MyLib gives MyLib.dll.
             _fileName = AssemblyName + ".dll";
             _title = AssemblyTitle;
