@@ -108,7 +108,7 @@ namespace RALNONO.SmartCard
             _commandLength = _commandBytes.Length;
             
             // The resize sets the final size to 5 + length, replacing the 5 + p3 size, so with
-            // length 3 and p3 4 the command is 8 bytes while _commandLength stays 9.
+            // length 3 and p3 4 the command is 8 bytes and _commandLength follows it.
             if (length > 0)
             {
                 _parameters = new byte[length];
@@ -119,6 +119,7 @@ namespace RALNONO.SmartCard
                 Array.Copy(_parameters, 0, _commandBytes, 5, length);
             }
 
+            _commandLength = _commandBytes.Length;
             _expectedResponseLength = 2;
         }
 
@@ -173,8 +174,8 @@ namespace RALNONO.SmartCard
 
             _commandLength = _commandBytes.Length;
             
-            // After the resize the array is 5 + lengthOfParameters long, while _commandLength
-            // keeps 5 + p3.
+            // After the resize the array is 5 + lengthOfParameters long, and _commandLength
+            // follows it.
             if (lengthOfParameters > 0)
             {
                 _parameters = new byte[lengthOfParameters];
@@ -185,6 +186,7 @@ namespace RALNONO.SmartCard
                 Array.Copy(_parameters, 0, _commandBytes, 5, lengthOfParameters);
             }
 
+            _commandLength = _commandBytes.Length;
             _expectedResponseLength = expectedResponseLength + 2;
         }
 
@@ -247,12 +249,12 @@ namespace RALNONO.SmartCard
         }
 
         /// <summary>
-        /// The getter returns the stored total including the two status bytes, cast to byte, while
-        /// the setter adds two, so setting 16 reads back as 18.
+        /// The getter returns the stored total less the two status bytes, cast to byte, while
+        /// the setter adds two, so setting 16 reads back as 16.
         /// </summary>
         public byte Le
         {
-            get { return (byte)_expectedResponseLength; }
+            get { return (byte)(_expectedResponseLength - 2); }
             set
             { 
                 _expectedResponseLength = 2 + value;
@@ -278,6 +280,8 @@ namespace RALNONO.SmartCard
                     throw new RalnonoIncorrectParameterLengthException("Parameters", "Must be equal to P3");
                 }
                 _parameters = value;
+                if (_commandBytes.Length < 5 + _p3) Array.Resize<byte>(ref _commandBytes, 5 + _p3);
+                _commandLength = 5 + _p3;
 
                 // Puts the content of the _parameters into the _commandBytes byte array
                 Array.Copy(_parameters, 0, _commandBytes, 5, _p3);
