@@ -73,6 +73,12 @@ namespace RALNONO.SmartCard
             _data = new byte[data.Length];
 
             Array.Copy(data, _data, data.Length);
+            _length = data.Length;
+            if (_length >= 2)
+            {
+                _swStatus.SW1 = data[_length - 2];
+                _swStatus.SW2 = data[_length - 1];
+            }
         }
 
         /// <summary>
