@@ -36,8 +36,7 @@ namespace RALNONO.SmartCardReader
 
             if (data != null)
             {
-                if (data.Length == _data.Length)
-                    Array.Copy(data, _data, lengthOfData);
+                Array.Copy(data, _data, Math.Min(data.Length, lengthOfData));
             }
 
             _length = lengthOfData;
