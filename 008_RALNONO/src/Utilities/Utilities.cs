@@ -39,7 +39,7 @@ namespace RALNONO.Utilities
                 return String.Empty;
             for (int i = 0; i < hex.Length; i++)
             {
-                value += String.Format("{0:X}", hex[i]);
+                value += String.Format("{0:X2}", hex[i]);
             }
             return value;
         }
