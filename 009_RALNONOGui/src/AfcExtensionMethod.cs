@@ -42,8 +42,8 @@ namespace RALNONO.Gui
 
     public static void localize(this Control control)
     {
-      // Looks up resources keyed to the Control type, not to the control's own type.
-      localize(control, new ComponentResourceManager(typeof(Control)));
+      // Looks up resources keyed to the control's own type.
+      localize(control, new ComponentResourceManager(control.GetType()));
     }
 
     public static void localize(this Control control, ComponentResourceManager resource)
