@@ -131,6 +131,7 @@ namespace RALNONO.Gui.CustomControls
             // new mode is stored. Otherwise the old handlers stay attached beside the new ones.
             set
             {
+                HexGridMode previousMode = _hexGridMode;
                 UnwireEvents();
                 // Set the DataGridView column and row headers to the current Mode
                 _hexGridMode = value;
@@ -138,7 +139,12 @@ namespace RALNONO.Gui.CustomControls
                 switch (_hexGridMode)
                 {
                     case HexGridMode.Hex:
-                        SetGridToHexMode();
+                        // Only Ascii cells hold single characters to convert; other modes keep
+                        // their two-character text and just reset the input length.
+                        if (previousMode == HexGridMode.Ascii)
+                            SetGridToHexMode();
+                        else
+                            SetGridToDecimalMode();
                         break;
                     case HexGridMode.Ascii:
                         SetGridToAsciiMode();
@@ -360,7 +366,7 @@ namespace RALNONO.Gui.CustomControls
         {
             // Save Off Old Data
             if (!clearData)
-                oldData = this.GetHexData();
+                oldData = (_hexGridMode == HexGridMode.Ascii) ? System.Text.Encoding.ASCII.GetBytes(GetAsciiData()) : this.GetHexData();
 
             // Resize the grid
             InitializeHexGrid(numberOfRows, numberOfColumns, enabledCellCount);
@@ -377,7 +383,10 @@ namespace RALNONO.Gui.CustomControls
                 else
                     Array.Copy(oldData, 0, newData, 0, enabledCellCount);
 
-                this.SetHexData(newData);
+                if (_hexGridMode == HexGridMode.Ascii)
+                    this.SetAsciiData(System.Text.Encoding.ASCII.GetChars(newData));
+                else
+                    this.SetHexData(newData);
 
                 // Clear Variable
                 newData = null;
@@ -898,6 +907,8 @@ namespace RALNONO.Gui.CustomControls
         /// </summary>
         private void EventHandler_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            e.Control.KeyPress -= new KeyPressEventHandler(EventHandlerDecimal_CellKeyPress);
+            e.Control.KeyUp -= new KeyEventHandler(EventHandlerDecimal_CellKeyUp);
             e.Control.KeyPress -= new KeyPressEventHandler(EventHandler_CellKeyPress);
             e.Control.KeyUp -= new KeyEventHandler(EventHandler_CellKeyUp);
             e.Control.KeyPress += new KeyPressEventHandler(EventHandler_CellKeyPress);
@@ -1087,7 +1098,7 @@ namespace RALNONO.Gui.CustomControls
                     }
                     else
                     {
-                        if (!(Convert.ToByte(e.KeyChar) < 32))
+                        if (!(e.KeyChar < 32))
                         {
                             SelectedCells[0].Value = e.KeyChar.ToString();
                             this.BeginEdit(false);
@@ -1243,8 +1254,10 @@ namespace RALNONO.Gui.CustomControls
         {
             e.Control.KeyPress -= new KeyPressEventHandler(EventHandler_CellKeyPress);
             e.Control.KeyUp -= new KeyEventHandler(EventHandler_CellKeyUp);
-            e.Control.KeyPress += new KeyPressEventHandler(EventHandler_CellKeyPress);
-            e.Control.KeyUp += new KeyEventHandler(EventHandler_CellKeyUp);
+            e.Control.KeyPress -= new KeyPressEventHandler(EventHandlerDecimal_CellKeyPress);
+            e.Control.KeyUp -= new KeyEventHandler(EventHandlerDecimal_CellKeyUp);
+            e.Control.KeyPress += new KeyPressEventHandler(EventHandlerDecimal_CellKeyPress);
+            e.Control.KeyUp += new KeyEventHandler(EventHandlerDecimal_CellKeyUp);
         }
 
         private void EventHandlerDecimal_GridKeyPress(object sender, KeyPressEventArgs e)
@@ -1323,7 +1336,7 @@ namespace RALNONO.Gui.CustomControls
             // Each displayed character is encoded as ASCII, so characters outside 0-127 become '?'
             // (0x3F) and spaces become 0x20. GetAsciiData needs single-character cells here.
             char[] asciiData = GetAsciiData();
-            byte[] hexData = System.Text.Encoding.ASCII.GetBytes(asciiData);
+            byte[] hexData = System.Text.Encoding.ASCII.GetBytes(asciiData, 0, Math.Min(_enabledCellCount, asciiData.Length));
             SetHexData(hexData);
 
             foreach (DataGridViewRow r in this.Rows)
