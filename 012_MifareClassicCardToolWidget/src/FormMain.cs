@@ -110,7 +110,7 @@ namespace MifareClassicCardToolWidget
             TabPageReaderConnection controls;
             if (this.TabControlReaderConnections.TabPages.ContainsKey(connection.ConnectionName))
             {
-                controls = (TabPageReaderConnection) this.TabControlReaderConnections.SelectedTab.Controls[0x00];
+                controls = (TabPageReaderConnection) this.TabControlReaderConnections.TabPages[connection.ConnectionName].Controls[0x00];
                 controls.ActiveConnection = connection;
             }
             else
@@ -144,7 +144,7 @@ namespace MifareClassicCardToolWidget
             TabPageReaderConnection controls = null;
             if (this.TabControlReaderConnections.TabPages.ContainsKey(connection.ConnectionName))
             {
-                controls = (TabPageReaderConnection) this.TabControlReaderConnections.SelectedTab.Controls[0x00];
+                controls = (TabPageReaderConnection) this.TabControlReaderConnections.TabPages[connection.ConnectionName].Controls[0x00];
                 controls.ActiveConnection = connection;
             }
             return controls;
