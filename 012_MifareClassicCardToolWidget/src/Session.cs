@@ -123,14 +123,14 @@ namespace MifareClassicCardToolWidget
             else statusInfo = _driver.isContextValid();
 
             // A failure is only reported through the notifier, so Notifier must be set before this
-            // call. The value returned does not depend on the status.
+            // call. The value returned reflects the status.
             if (!statusInfo.IsSuccess)
             {
                 string strError = string.Format("[{0}] - {1}", statusInfo.ReturnCode, statusInfo.Description);
                 _notifier.NotifyError(strError);
             }
 
-            return true;
+            return statusInfo.IsSuccess;
         }
 
         /// <summary>
