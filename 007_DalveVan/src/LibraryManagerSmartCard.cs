@@ -80,7 +80,7 @@ namespace DalveVan
 
                         foreach (Type type in AssemTypes)
                         {
-                            if (type.IsSubclassOf(typeof(SmartCard)))
+                            if (type.IsSubclassOf(typeof(SmartCard)) && !type.IsAbstract)
                             {
                                 dllInfo = DllInfo.getDllInfo(type);
                                 instance = (SmartCard)type.Assembly.CreateInstance(type.FullName);
