@@ -26,6 +26,7 @@ namespace RALNONO.SmartCard.Acos6Sam
 		{
 			_fileType = FILE_TYPE.DF;
 			_sac = new SecurityAttributeCompactForMFDF();
+			_baseSAC = _sac;
 			_shortFileId = 0x00;
 			_seFile = new FileId(0,0);
 			_fciFile = new FileId(0,0);
