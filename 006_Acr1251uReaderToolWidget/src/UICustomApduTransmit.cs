@@ -295,14 +295,9 @@ namespace Acr1251uReaderToolWidget
 
         private void DataGridViewHexApdu_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // The Data In grid is rebuilt only when Lc asks for another size than it has. Any bytes
-            // already typed into Data In are then replaced by a fresh grid sized from that value.
-            int numCells = Convert.ToInt32(DataGridViewHexApdu.GetHexData()[4]);
-            if (DataGridViewHexData.ColumnCount == numCells && DataGridViewHexData.EnabledCellCount == numCells)
-                return;
-
-            // Build the data grid
-            BuildDataGrid(DataGridViewHexData, numCells, numCells);
+            // The same rebuild as at the end of an edit: only when Lc asks for another size than
+            // the Data In grid has, which then replaces any bytes typed into it.
+            DataGridViewHexApdu_EventEditEndAtLastCell();
         }
         #endregion
     }
