@@ -233,6 +233,7 @@ namespace SmartCardTool.Tests
             // A 3DES key whose halves are equal is single DES with its first half.
             Assert.Equal("85E813540F0AB405", Des("3DES", "ECB", "0123456789ABCDEF", "133457799BBCDFF1133457799BBCDFF1"));
             Assert.Equal("Key for 3DES encryption must be 16 or 24 bytes.", Des("3DES", "ECB", "0123456789ABCDEF", "1334577"));
+            Assert.Equal("Key for 3DES encryption must be 16 or 24 bytes.", Des("3DES", "ECB", "0123456789ABCDEF", "133457799BBCDFF1133457799BBCDFF101020304"));
         }
 
         /// <summary>Weak keys, which the public API refuses; expected values computed with openssl

@@ -427,8 +427,7 @@ namespace DalveVan
         }
 
         /// <summary>
-        /// Same as DESEncrypt except for the key check. The range allows any length from 16 to 24,
-        /// for example 20 bytes, even though the message asks for 16 or 24.
+        /// Same as DESEncrypt except for the key check: the key must be 16 or 24 bytes.
         /// </summary>
         private void TriDESEncrypt(byte[] data, byte[] key, byte[] initialVector, CALCULATOR_OPTIONS option)
         {
@@ -449,7 +448,7 @@ namespace DalveVan
                 DisplayInfo(localResource.GetString("Sizeofdatatoencryptmustbemultipleof8"));
             else if (key == null)
                 DisplayInfo(localResource.GetString("Pleaseenter3DESkey"));
-            else if (key.Length < 16 || key.Length > 24)
+            else if (key.Length != 16 && key.Length != 24)
                 DisplayInfo(localResource.GetString("Keyfor3DESencryptionmustbe16or24bytes"));
             else if (option == CALCULATOR_OPTIONS.CBC && initialVector == null)
                 DisplayInfo(localResource.GetString("Pleaseentertheinitialvector"));
@@ -458,7 +457,7 @@ namespace DalveVan
         }
 
         /// <summary>
-        /// Mirrors TriDESEncrypt, including the 16 to 24 byte key range, but uses the decrypt
+        /// Mirrors TriDESEncrypt, including the 16 or 24 byte key check, but uses the decrypt
         /// messages.
         /// </summary>
         private void TriDESDecrypt(byte[] data, byte[] key, byte[] initialVector, CALCULATOR_OPTIONS option)
@@ -480,7 +479,7 @@ namespace DalveVan
                 DisplayInfo(localResource.GetString("Sizeofdatatodecryptmustbemultipleof8"));
             else if (key == null)
                 DisplayInfo(localResource.GetString("Pleaseenter3DESkey"));
-            else if (key.Length < 16 || key.Length > 24)
+            else if (key.Length != 16 && key.Length != 24)
                 DisplayInfo(localResource.GetString("Keyfor3DESdecryptionmustbe16or24bytes"));
             else if (option == CALCULATOR_OPTIONS.CBC && initialVector == null)
                 DisplayInfo(localResource.GetString("Pleaseentertheinitialvector"));
